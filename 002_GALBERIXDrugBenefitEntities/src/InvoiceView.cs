@@ -1,0 +1,3 @@
+namespace GALBERIX.DrugBenefit.Entities
+{
+}

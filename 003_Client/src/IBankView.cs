@@ -1,0 +1,12 @@
+using System;
+
+namespace Client
+{
+    /// <summary>
+    /// Bank editor. Its only request is to save.
+    /// </summary>
+    interface IBankView : IView
+    {
+        event EventHandler Saving;
+    }
+}

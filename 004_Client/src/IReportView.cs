@@ -1,0 +1,12 @@
+namespace Client
+{
+    /// <summary>
+    /// Report view with a settable search control. GenerateReportEnabled is write-only.
+    /// </summary>
+    public interface IReportView : IView
+    {
+        Client.Controls.EntityReportViewer EntityReportViewer { get; }
+        Client.Controls.IEntitySearch JournalSearch { get; set; }
+        bool GenerateReportEnabled { set; }
+    }
+}

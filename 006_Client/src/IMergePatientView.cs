@@ -1,0 +1,16 @@
+namespace Client
+{
+    using Client.Common;
+    using System;
+
+    /// <summary>
+    /// Screen contract for merging two patient records.
+    /// </summary>
+    internal interface IMergePatientView : IView
+    {
+        /// <summary>
+        /// The merge details travel in the event arguments.
+        /// </summary>
+        event EventHandler<MergeEventArgs> Merge;
+    }
+}

@@ -1,0 +1,14 @@
+namespace Client
+{
+    /// <summary>
+    /// Lower-case member names; the order gives read the value zero.
+    /// </summary>
+    internal enum PrescriptionActions
+    {
+        read,
+        create,
+        edit,
+        assure,
+        release
+    }
+}

@@ -1,0 +1,26 @@
+using Microsoft.Practices.CompositeUI.WinForms;
+using Common;
+using Microsoft.Practices.CompositeUI;
+using GALBERIX.DrugBenefit.Entities;
+
+namespace Client
+{
+    public class PrescriptionJournalWorkItem :WorkItem
+    {
+        public PrescriptionJournalWorkItem()
+        {
+            //создаем представление
+            IView jView = new PrescriptionJournalPanel();
+            this.Presenter = new PrescriptionJournalPresenter();
+            this.Presenter.View = jView;
+        }
+
+        public PrescriptionJournalWorkItem(PrescriptionState prescriptionState)
+        {
+            //создаем представление
+            IView jView = new PrescriptionJournalPanel();
+            this.Presenter = new PrescriptionJournalPresenter(prescriptionState);
+            this.Presenter.View = jView;
+        } 
+    }
+}
