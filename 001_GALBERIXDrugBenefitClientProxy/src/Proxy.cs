@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.Entities.Import.Foms;
-using GALBERIX.DrugBenefit.Entities.Import.FederalDoctorCertificate;
-using GALBERIX.DrugBenefit.Entities.Import.Prescriptions;
 using Action = GALBERIX.DrugBenefit.Entities.Action;
 using System.ServiceModel;
 using GALBERIX.ValidationErrors;
@@ -1136,6 +1134,23 @@ namespace GALBERIX.DrugBenefit.ClientProxy
                 throw new BusinessLogicException(exception.Detail.ValidationResults);
             }
 
+        }
+
+        /// <summary>
+        /// Удалить роль
+        /// </summary>
+        /// <param name="role">Роль</param>
+        /// <param name="userId">Идентификатор пользователя</param>
+        public void DeleteRole(Role role, Guid userId)
+        {
+            try
+            {
+                Client.DeleteRole(role, userId);
+            }
+            catch (FaultException<BusinessLogicError> exception)
+            {
+                throw new BusinessLogicException(exception.Detail.ValidationResults);
+            }
         }
 
         /// <summary>

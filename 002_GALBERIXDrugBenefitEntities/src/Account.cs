@@ -3,7 +3,6 @@ using System.ServiceModel;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using GALBERIX.DAO;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using GALBERIX.ValidationErrors;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using GALBERIX.DataMapping;
-using GALBERIX.Generic.Data;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

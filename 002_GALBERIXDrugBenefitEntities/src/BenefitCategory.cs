@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using System.ComponentModel.DataAnnotations;
 using GALBERIX.ValidationErrors;
 
 namespace GALBERIX.DrugBenefit.Entities

@@ -18,7 +18,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// only through loading.
         /// </summary>
         [DataMember]
-        [FieldMap("id", isPrimary: true, isAutoIncrement: true)]
+        [FieldMap("id", true, true)]
         private Guid _id;
 
         [DataMember]

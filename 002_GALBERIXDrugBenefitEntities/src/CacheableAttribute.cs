@@ -18,6 +18,14 @@ namespace GALBERIX.DrugBenefit.Entities
 		{
 		}
 
+		/// <summary>
+		/// Session-level entries live until the program ends (a timeout of zero).
+		/// </summary>
+		public CacheableAttribute(DataCacheLevel cacheLevel)
+			: this(0)
+		{
+		}
+
 		public CacheableAttribute(int timeout)
 		{
 			_timeout = timeout;
@@ -27,5 +35,13 @@ namespace GALBERIX.DrugBenefit.Entities
 		{
 			get { return _timeout; }
 		}
+	}
+
+	/// <summary>
+	/// Уровень кэширования справочника.
+	/// </summary>
+	internal enum DataCacheLevel
+	{
+		Session
 	}
 }

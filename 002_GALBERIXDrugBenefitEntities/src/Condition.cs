@@ -48,7 +48,7 @@ namespace GALBERIX.DrugBenefit.Entities
             set
             {
                 // Allowed Comparison values run from 0 to 6.
-                if ((int)Comparison < 0 || (int)Comparison > 6)
+                if ((int)value < 0 || (int)value > 6)
                     throw new ArgumentOutOfRangeException("Указана несуществующая операция сравнения", (Exception)null);
 
                 _comparison = value;

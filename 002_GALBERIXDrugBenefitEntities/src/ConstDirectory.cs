@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GALBERIX.DataAccess;
 
 namespace GALBERIX.DrugBenefit.Entities
 {
@@ -267,11 +266,11 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		private void PrescriptionStateTextPopulate()
 		{
-			_prescriptionStateText.Add(new ByteRef((byte)Domain.PrescriptionStateText.Exhibited, "выписан"));
-			_prescriptionStateText.Add(new ByteRef((byte)Domain.PrescriptionStateText.Leased, "отпущен"));
-			_prescriptionStateText.Add(new ByteRef((byte)Domain.PrescriptionStateText.Overdue, "просрочен"));
-			_prescriptionStateText.Add(new ByteRef((byte)Domain.PrescriptionStateText.Deferred, "отсрочен"));
-			_prescriptionStateText.Add(new ByteRef((byte)Domain.PrescriptionStateText.Cancelled, "отменен"));
+			_prescriptionStateText.Add(new ByteRef((byte)PrescriptionState.Written, "выписан"));
+			_prescriptionStateText.Add(new ByteRef((byte)PrescriptionState.Released, "отпущен"));
+			_prescriptionStateText.Add(new ByteRef((byte)PrescriptionState.Expired, "просрочен"));
+			_prescriptionStateText.Add(new ByteRef((byte)PrescriptionState.Deferred, "отсрочен"));
+			_prescriptionStateText.Add(new ByteRef((byte)PrescriptionState.Canceled, "отменен"));
 		}
 
 		/// <summary>
@@ -294,19 +293,19 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		private void DocTypesPopulate()
 		{
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoiceCW, "Поступление ЛС"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoiceWW, "Перемещение ЛС"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoiceWP, "Перемещение ЛС в аптеку"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoicePP, "Перемещение ЛС аптека - аптека"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.WriteOff, "Списание ЛС со склада"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoiceWC, "Возврат ЛС поставщику"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoicePW, "Возврат ЛС на склад"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.Inventory, "Инвентаризация"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoiceSurplus, "Ввод излишков"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InputOldDrug, "Ввод первичных остатков"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoicePHCU, "Перемещение ЛС в ЛПУ"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.WriteOffP, "Списание ЛС из аптеки"));
-			_docTypes.Add(new ByteRef((byte)Domain.DocType.InvoicePU, "Внутреннее перемещение ЛС по ЛПУ в аптеке"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoiceCW, "Поступление ЛС"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoiceWW, "Перемещение ЛС"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoiceWP, "Перемещение ЛС в аптеку"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoicePP, "Перемещение ЛС аптека - аптека"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.WriteOff, "Списание ЛС со склада"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoiceWC, "Возврат ЛС поставщику"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoicePW, "Возврат ЛС на склад"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.Inventory, "Инвентаризация"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoiceSurplus, "Ввод излишков"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InputOldDrug, "Ввод первичных остатков"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoiceWHCU, "Перемещение ЛС в ЛПУ"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.WriteOffInPharmacy, "Списание ЛС из аптеки"));
+			_docTypes.Add(new ByteRef((byte)DocumentType.InvoicePLpu, "Внутреннее перемещение ЛС по ЛПУ в аптеке"));
 		}
 
 		/// <summary>
@@ -376,11 +375,11 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		private void DeductionTypePopulate()
 		{
-			_deductionType.Add(new ByteRef((byte)Domain.DeductionType.Analysis, "на анализ"));
-			_deductionType.Add(new ByteRef((byte)Domain.DeductionType.DefectiveLeasing, "в бой"));
-			_deductionType.Add(new ByteRef((byte)Domain.DeductionType.Defects, "брак"));
-			_deductionType.Add(new ByteRef((byte)Domain.DeductionType.ShortageOfArrival, "недостача по приходу"));
-			_deductionType.Add(new ByteRef((byte)Domain.DeductionType.Other, "прочее"));
+			_deductionType.Add(new ByteRef((byte)DeductionReason.Analysis, "на анализ"));
+			_deductionType.Add(new ByteRef((byte)DeductionReason.Breakage, "в бой"));
+			_deductionType.Add(new ByteRef((byte)DeductionReason.Defect, "брак"));
+			_deductionType.Add(new ByteRef((byte)DeductionReason.InvoiceDeficit, "недостача по приходу"));
+			_deductionType.Add(new ByteRef((byte)DeductionReason.Other, "прочее"));
 		}
 
 		/// <summary>
@@ -389,10 +388,10 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		private void DrugStateToInvoiceCWPopulate()
 		{
-			_drugStateToInvoiceCW.Add(new ByteRef((byte)Domain.DrugState.NotProcessed, "Не обработано"));
-			_drugStateToInvoiceCW.Add(new ByteRef((byte)Domain.DrugState.OnAnalysis, "На анализе"));
-			_drugStateToInvoiceCW.Add(new ByteRef((byte)Domain.DrugState.AnalysisReady, "Анализ готов"));
-			_drugStateToInvoiceCW.Add(new ByteRef((byte)Domain.DrugState.ForCashing, "Оприходовано"));
+			_drugStateToInvoiceCW.Add(new ByteRef((byte)InvoicePositionState.Created, "Не обработано"));
+			_drugStateToInvoiceCW.Add(new ByteRef((byte)InvoicePositionState.Analysing, "На анализе"));
+			_drugStateToInvoiceCW.Add(new ByteRef((byte)InvoicePositionState.Certified, "Анализ готов"));
+			_drugStateToInvoiceCW.Add(new ByteRef((byte)InvoicePositionState.Active, "Оприходовано"));
 		}
 
 		/// <summary>
@@ -446,8 +445,8 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		private void FinSourcePopulate()
 		{
-			_finSource.Add(new ByteRef((byte)Domain.FinancialSource.Regional, "Региональный бюджет"));
-			_finSource.Add(new ByteRef((byte)Domain.FinancialSource.Federal, "Федеральный бюджет"));
+			_finSource.Add(new ByteRef((byte)Budget.Regional, "Региональный бюджет"));
+			_finSource.Add(new ByteRef((byte)Budget.Federal, "Федеральный бюджет"));
 		}
 
 		/// <summary>
@@ -468,8 +467,8 @@ namespace GALBERIX.DrugBenefit.Entities
 			// The key is the numeric value of FinancialSource cast to int, not a separate
 			// patient-category code. This ties the Regional and Federal patient types to the same
 			// numbers as the budgets in FinSource.
-			_patientBenefit.Add(new Ref(((int)Domain.FinancialSource.Regional), "Областной льготник"));
-			_patientBenefit.Add(new Ref(((int)Domain.FinancialSource.Federal), "Федеральный льготник"));
+			_patientBenefit.Add(new Ref(((int)Budget.Regional), "Областной льготник"));
+			_patientBenefit.Add(new Ref(((int)Budget.Federal), "Федеральный льготник"));
 		}
 
 		/// <summary>
@@ -477,9 +476,9 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		void OrderStatePopulate()
 		{
-			_orderSate.Add(new ByteRef((byte)Domain.OrderState.Changed, "Изменена"));
-			_orderSate.Add(new ByteRef((byte)Domain.OrderState.Accepted, "Принята"));
-			_orderSate.Add(new ByteRef((byte)Domain.OrderState.Canceled, "Отменена"));
+			_orderSate.Add(new ByteRef((byte)Entities.OrderState.Changed, "Изменена"));
+			_orderSate.Add(new ByteRef((byte)Entities.OrderState.Accepted, "Принята"));
+			_orderSate.Add(new ByteRef((byte)Entities.OrderState.Cancelled, "Отменена"));
 		}
 
 	}

@@ -19,7 +19,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// saved.
         /// </summary>
         [DataMember]
-        [FieldMap("id",isPrimaryKey:true,supportsNull:true)]
+        [FieldMap("id", true, true)]
         private Guid? _id;
 
         [DataMember]

@@ -1,7 +1,6 @@
 using System.IO;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using GALBERIX.DAO;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

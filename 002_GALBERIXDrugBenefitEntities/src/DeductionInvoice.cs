@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using GALBERIX.DAO;
 using GALBERIX.ValidationErrors;
 
 namespace GALBERIX.DrugBenefit.Entities
@@ -170,7 +169,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 // A new invoice gets its id from storage. It is then read back, because the
                 // document number is assigned by storage and not by this object.
                 this._id = DataProxy.SaveWriteOff(this, this._writeOffPositions, User.Instance.UserId);
-                List<DeductionInvoice> updatedInstance = Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+                List<DeductionInvoice> updatedInstance = Get<DeductionInvoice>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
                 if (updatedInstance.Count == 1)
                     this._docNumber = updatedInstance[0]._docNumber;
                 else

@@ -128,7 +128,7 @@ namespace GALBERIX.DrugBenefit.Entities
         public Entity GetExtendEntity()
         {
             // Loads the editable write-off entity behind this view row by the same id.
-            System.Collections.Generic.List<DeductionInvoice> list = DeductionInvoice.Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+            System.Collections.Generic.List<DeductionInvoice> list = DeductionInvoice.Get<DeductionInvoice>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
             if (list.Count == 1)
             {
                 // Exactly one match is the only successful case.

@@ -42,6 +42,11 @@ namespace GALBERIX.DrugBenefit.Entities
 			return Get(dataProxy, query.Condition, query.MaxCount);
 		}
 
+		public static List<TEntityType> Get(IBenefitProxy dataProxy)
+		{
+			return Get(dataProxy, null, 0);
+		}
+
 		public static new List<TEntityType> Get(IBenefitProxy dataProxy,
 			ICondition condition)
 		{

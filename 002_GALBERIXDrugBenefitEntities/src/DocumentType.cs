@@ -1,4 +1,3 @@
-using GALBERIX.DrugBenefit.Entities.Exceptions;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 using GALBERIX.ValidationErrors;
 

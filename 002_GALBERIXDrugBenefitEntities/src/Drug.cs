@@ -11,7 +11,7 @@ namespace GALBERIX.DrugBenefit.Entities
     /// ЛС
     /// </summary>
     [TableMap("gtbenefit.ЛС")]
-    [CacheableDirectory(directoryExpiresInSeconds: 600)]
+    [CacheableDirectory(timeout: 600)]
     [DataContract]
     public class Drug : Directory<Drug>
     {
@@ -22,7 +22,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// null Id marks an unsaved drug.
         /// </summary>
         [DataMember]
-        [FieldMap("id", isPrimary: true, isAutoIncrement: true)]
+        [FieldMap("id", true, true)]
         private int? _id;
 
         [DataMember]

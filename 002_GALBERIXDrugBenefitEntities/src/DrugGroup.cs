@@ -1,9 +1,7 @@
 using System.Runtime.Serialization;
-using GALBERIX.DataAccess;
 using GALBERIX.ValidationErrors;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using GALBERIX.DataAccess.EnterpriseLibraryExtentions;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

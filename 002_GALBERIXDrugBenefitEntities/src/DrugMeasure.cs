@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using GALBERIX.DAO;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.ServiceModel;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using GALBERIX.DAO;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

@@ -342,11 +342,11 @@ namespace GALBERIX.DrugBenefit.Entities
                 throw new BusinessLogicException(vrs);
             // признак того, что все позиции накладной выполнены
             _allPositionCertified = true;
-            // The flag stays true only if every position is Complete or CompleteWithViolation. The
+            // The flag stays true only if every position is Certified or Active. The
             // list cannot be empty here, because an empty list was rejected above. Any value set
             // through AllPositionCertified is overwritten.
             foreach (InvoiceCWDrugItem iItem in DocumentDrugItems)
-                if (iItem.InvoicePositionState != InvoicePositionState.Complete && iItem.InvoicePositionState != InvoicePositionState.CompleteWithViolation)
+                if (iItem.InvoicePositionState != (byte)InvoicePositionState.Certified && iItem.InvoicePositionState != (byte)InvoicePositionState.Active)
                 {
                     _allPositionCertified = false;
                     break;

@@ -1,5 +1,4 @@
 using System;
-using GALBERIX.DrugBenefit.Entities.Accounting;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
@@ -118,7 +117,7 @@ namespace GALBERIX.DrugBenefit.Entities
 				// While a line of an incoming invoice is in the Analysis state, this value is
 				// frozen and assignments are silently ignored; the same guard protects
 				// AnalysisDate, Count, CountByDocument and Vat.
-				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysis && IsInvoiceElement))
+				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysing && IsInvoiceElement))
 				{
 					_analysisNumber = value;
 				}
@@ -131,7 +130,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			get { return _analysisDate; }
 			set
 			{
-				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysis && IsInvoiceElement))
+				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysing && IsInvoiceElement))
 				{
 					_analysisDate = value;
 				}
@@ -201,7 +200,7 @@ namespace GALBERIX.DrugBenefit.Entities
 		protected string _contractor;
 		[DataMember, FieldMap("Причина_неоприходования")]
 		protected string _comment;
-		[DataMember, FieldMap("Номер_протокола", isInverted: false)]
+		[DataMember, FieldMap("Номер_протокола")]
 		private string _auctionNumber;
 		#endregion Накладная
 		#region Склад
@@ -337,7 +336,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			}
 			set
 			{
-				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysis && IsInvoiceElement))
+				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysing && IsInvoiceElement))
 				{
 					_count = value;
 				}
@@ -354,7 +353,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			}
 			set
 			{
-				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysis && IsInvoiceElement))
+				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysing && IsInvoiceElement))
 				{
 					_countByDocument = value;
 					// Setting the document quantity moves the actual count to keep the deficit
@@ -392,7 +391,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			get { return _vat; }
 			set
 			{
-				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysis && IsInvoiceElement))
+				if (!(_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysing && IsInvoiceElement))
 				{
 					_vat = value;
 				}
@@ -527,7 +526,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			get
 			{
 				// Reason for not booking in is hidden for lines in the Analysis state.
-				if (_invoicePositionState != (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysis)
+				if (_invoicePositionState != (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysing)
 				{
 					return _comment;
 				}
@@ -621,7 +620,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			if (!_certificateId.HasValue)
 			{
 				// A certificate is required only for the Certification and Analysis states.
-				if ((_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Certification) || (_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysis))
+				if ((_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Certified) || (_invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Analysing))
 				{
 					ValidationResult vr = new ValidationResult("Не задан сертификат при установленном флаге сертификации в позиции " + _number, this, "_certificateId", "", null);
 					results.AddResult(vr);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Runtime.Serialization;
-using System.ComponentModel.DataAnnotations;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

@@ -191,7 +191,7 @@ namespace GALBERIX.DrugBenefit.Entities
                     // On insert the server assigns the id and the number. The invoice is reloaded
                     // to get the number.
                     _id = DataProxy.SaveInvoicePP(this, _warehouseDrugs, User.Instance.UserId);
-                    List<InvoiceDocumentPP> lst = InvoiceDocumentPP.Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+                    List<InvoiceDocumentPP> lst = InvoiceDocumentPP.Get<InvoiceDocumentPP>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
 
                     // Exactly one row is required. Zero rows also throw.
                     if (lst.Count == 1)

@@ -8,7 +8,6 @@ using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
 using System.ServiceModel;
 using System.Data.SqlClient;
-using Microsoft.Practices.EnterpriseLibrary.Validation.Integration;
 
 namespace GALBERIX.DrugBenefit.Entities
 {
@@ -162,7 +161,7 @@ namespace GALBERIX.DrugBenefit.Entities
 		{
 			// The lookup goes by this row's id and returns the editable invoice record behind the
 			// read-only view.
-			List<InvoiceDocumentPP> lstInvs = InvoiceDocumentPP.Get(this.DataProxy, new Condition("_id", Comparison.Equal, this._id));
+			List<InvoiceDocumentPP> lstInvs = InvoiceDocumentPP.Get<InvoiceDocumentPP>(this.DataProxy, new Condition("_id", Comparison.Equal, this._id), 0);
 			// Exactly one match is expected. The message speaks of more than one, but zero matches
 			// also lands in this throw.
 			if (lstInvs.Count == 1)

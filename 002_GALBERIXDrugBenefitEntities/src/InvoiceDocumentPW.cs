@@ -1,5 +1,4 @@
 using System;
-using GALBERIX.DrugBenefit.Entities.Accounting;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
@@ -126,7 +125,7 @@ namespace GALBERIX.DrugBenefit.Entities
 				// First save returns the new id; the record is read back to get the document
 				// number assigned on the storage side.
 				_id = DataProxy.SaveInvoicePW(this, _warehouseDrugs, User.Instance.UserId);
-				List<InvoiceDocumentPW> proxy_list = InvoiceDocumentPW.Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+				List<InvoiceDocumentPW> proxy_list = InvoiceDocumentPW.Get<InvoiceDocumentPW>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
 				if (proxy_list.Count == 1)
 				{
 					_docNumber = proxy_list[0]._docNumber;

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
-using Microsoft.Practices.EnterpriseLibrary.Validation.Integration;
 
 using System.ServiceModel;
 using System.Data.SqlClient;

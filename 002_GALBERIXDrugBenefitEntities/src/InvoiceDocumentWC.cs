@@ -103,7 +103,7 @@ namespace GALBERIX.DrugBenefit.Entities
             {
                 // Loads the full division list from the data service on every read, with no
                 // condition.
-                return WarehouseDivision.Get(DataProxy, null);
+                return WarehouseDivision.Get(DataProxy);
             }
         }
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using GALBERIX.Generic.Data;
 using System.Runtime.Serialization;
-using GALBERIX.DataMapping;
 
 namespace GALBERIX.DrugBenefit.Entities
 {
@@ -79,7 +77,7 @@ namespace GALBERIX.DrugBenefit.Entities
         {
             // An empty result also reaches the else branch, so a missing record reports "more than
             // one" in the message.
-            List<InvoiceDocumentWC> docs = InvoiceDocumentWC.Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+            List<InvoiceDocumentWC> docs = InvoiceDocumentWC.Get<InvoiceDocumentWC>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
             if (docs.Count == 1)
                 return docs[0];
             else

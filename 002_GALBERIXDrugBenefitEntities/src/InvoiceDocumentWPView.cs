@@ -96,7 +96,7 @@ namespace GALBERIX.DrugBenefit.Entities
 		public Entity GetExtendEntity()
 		{
 			ICondition condition = new Condition("_id", Comparison.Equal, _id);
-			List<InvoiceDocumentWP> proxy_list = InvoiceDocumentWP.Get(DataProxy, condition);
+			List<InvoiceDocumentWP> proxy_list = InvoiceDocumentWP.Get<InvoiceDocumentWP>(DataProxy, condition, 0);
 			// Zero matches also take this branch, and the message then speaks of more than one.
 			if (proxy_list.Count == 1)
 			{

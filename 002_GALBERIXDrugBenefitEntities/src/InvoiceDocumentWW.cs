@@ -117,7 +117,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 // On insert the server assigns both the id and the document number. The number is
                 // not returned, so the invoice is read back to get it.
                 _id = DataProxy.SaveInvoiceWW(this, _warehouseDrugs, User.Instance.UserId);
-                List<InvoiceDocumentWW> lst = InvoiceDocumentWW.Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+                List<InvoiceDocumentWW> lst = InvoiceDocumentWW.Get<InvoiceDocumentWW>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
 
                 // Exactly one row is expected for the new id. Zero rows also lead to the
                 // exception.

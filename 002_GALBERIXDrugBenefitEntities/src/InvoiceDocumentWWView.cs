@@ -146,7 +146,7 @@ namespace GALBERIX.DrugBenefit.Entities
         public Entity GetExtendEntity()
         {
             // Loads the full transfer document that has this view's id.
-            List<InvoiceDocumentWW> invoiceDocumentsWw = InvoiceDocumentWW.Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+            List<InvoiceDocumentWW> invoiceDocumentsWw = InvoiceDocumentWW.Get<InvoiceDocumentWW>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
             // Throws when no document is found as well as when several are, although the message
             // names only the second case.
             if(invoiceDocumentsWw.Count != 1)

@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using GALBERIX.DataMapping;
-using GALBERIX.Generic.Data;
 using GALBERIX.ValidationErrors;
 
 namespace GALBERIX.DrugBenefit.Entities

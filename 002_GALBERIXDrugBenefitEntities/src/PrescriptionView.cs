@@ -1,7 +1,5 @@
 using System;
-using GALBERIX.Generic.Data;
 using System.Runtime.Serialization;
-using GALBERIX.DataMapping;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using GALBERIX.ValidationErrors;
-using GALBERIX.DrugBenefit.Utils;
 
 namespace GALBERIX.DrugBenefit.Entities
 {

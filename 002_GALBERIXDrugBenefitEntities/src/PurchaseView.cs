@@ -8,7 +8,7 @@ namespace GALBERIX.DrugBenefit.Entities
     /// <summary>
     /// список документов "Закупки"
     /// </summary>
-    [Cacheable(directoryExpiresInSeconds: 3600)]
+    [Cacheable(timeout: 3600)]
     [DataContract]
     [TableMap("[gtbenefit].[VW_Закупка]")]
     public class PurchaseView : Directory<PurchaseView>, IEntityView

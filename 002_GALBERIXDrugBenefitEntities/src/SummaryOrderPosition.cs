@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using GALBERIX.DataAccess;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
 namespace GALBERIX.DrugBenefit.Entities

@@ -78,7 +78,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 _deductionReasonId = value;
                 // Any reason other than Other clears the comment, so the reason must be set before
                 // the comment.
-                if (_deductionReasonId != (byte)DeductionReasonType.Other)
+                if (_deductionReasonId != (byte)DeductionReason.Other)
                 {
                     _writeOffReasonComment = string.Empty;
                 }
@@ -114,7 +114,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 _id = DataProxy.SaveWriteOffInPharmacy(this, _writeOffPositions, User.Instance.UserId); ;
                 // After an insert the document is read back by id to get the number assigned by
                 // the store.
-                List<WriteOffInPharmacy> _writeOffs = Get(DataProxy, new Condition("_id", Comparison.Equal, _id));
+                List<WriteOffInPharmacy> _writeOffs = Get<WriteOffInPharmacy>(DataProxy, new Condition("_id", Comparison.Equal, _id), 0);
                 // Anything but exactly one match throws, including zero rows.
                 if (_writeOffs.Count == 1)
                     _docNumber = _writeOffs[0]._docNumber;

@@ -79,9 +79,9 @@ namespace Client
             if (!((bool)((e.Argument as List<object>)[1])))
             {
                 List<CustomReportGrouping> groupings = new List<CustomReportGrouping>();
-                groupings.Add(CustomReportGrouping.PoorLPUOrgName);
-                groupings.Add(CustomReportGrouping.SkladOrgName);
-                groupings.Add(CustomReportGrouping.InputDate);
+                groupings.Add(CustomReportGrouping.Organization);
+                groupings.Add(CustomReportGrouping.WarehouseDivision);
+                groupings.Add(CustomReportGrouping.DocumentDate);
                 groupings.Add(CustomReportGrouping.Sort);
                 List<object> idsList = new List<object>();
                 idsList.Add(User.Instance.OrganizationId);
@@ -90,11 +90,11 @@ namespace Client
                 docTypeList.Add(DocumentType.InputPharmacy);
 
                 Dictionary<CustomReportFilters, object> filters = new Dictionary<CustomReportFilters, object>();
-                filters.Add(CustomReportFilters.SkladOrgId, idsList);
+                filters.Add(CustomReportFilters.WarehouseDivisionList, idsList);
                 // Unboxing fails if the budget lookup has no value. RunWorkerCompleted sets it to
                 // 1 after the first load, so refreshes have one.
-                filters.Add(CustomReportFilters.FinSourceId, (byte)(controls[5] as DevExpress.XtraEditors.LookUpEdit).EditValue);
-                filters.Add(CustomReportFilters.DocumentType, docTypeList);
+                filters.Add(CustomReportFilters.Budget, (byte)(controls[5] as DevExpress.XtraEditors.LookUpEdit).EditValue);
+                filters.Add(CustomReportFilters.DocumentTypeList, docTypeList);
                 filters.Add(CustomReportFilters.StartDate, startDate);
                 filters.Add(CustomReportFilters.EndDate, endDate);
 

@@ -157,7 +157,7 @@ namespace Client
 				groupList.Add(CustomReportGrouping.DrugGroup);
 				groupList.Add(CustomReportGrouping.FinanceSource);
 				groupList.Add(CustomReportGrouping.Drug);
-				groupList.Add(CustomReportGrouping.Cost);
+				groupList.Add(CustomReportGrouping.Price);
 
 				// Формируем идентификаторы выбранных организаций
 				List<object> organizationIds = new List<object>();
@@ -168,22 +168,22 @@ namespace Client
 				Dictionary<CustomReportFilters, object> filters = new Dictionary<CustomReportFilters, object>();
 				if (organizationIds.Count > 0)
 				{
-					filters.Add(CustomReportFilters.Organization, organizationIds);
+					filters.Add(CustomReportFilters.OrganizationList, organizationIds);
 				}
 
 				if (producerIds.Count > 0)
 				{
-					filters.Add(CustomReportFilters.Producer, producerIds);
+					filters.Add(CustomReportFilters.ProducerList, producerIds);
 				}
 
 				if (divisionIds != null && divisionIds.Count > 0)
 				{
-					filters.Add(CustomReportFilters.WarehouseDivision, divisionIds);
+					filters.Add(CustomReportFilters.WarehouseDivisionList, divisionIds);
 				}
 
 				// The budget is cast to byte unconditionally; this assumes the view has a budget
 				// set, which the completion handler sets to 1 when it is empty.
-				filters.Add(CustomReportFilters.FinSource, (byte)reportParameters.Budget);
+				filters.Add(CustomReportFilters.Budget, (byte)reportParameters.Budget);
 				filters.Add(CustomReportFilters.StartDate, startDate);
 
 				if (drugIds.Count > 0)

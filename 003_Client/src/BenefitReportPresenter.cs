@@ -89,7 +89,7 @@ namespace Client
                     null));
                 prevouis.Conditions.Add(new Condition
                     ("_cancelDate",
-                    Comparison.GreaterEqual,
+                    Comparison.GreaterOrEqual,
                     DateTime.Now.Date));
 
                 condition.Conditions.Add(prevouis);

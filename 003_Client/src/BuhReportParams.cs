@@ -134,9 +134,9 @@ namespace Client {
                 }
                 // Дата выписки
                 condition.Conditions.Add(new Condition("_releaseDate",
-                    Comparison.Gte, beginDate));
+                    Comparison.GreaterOrEqual, beginDate));
                 condition.Conditions.Add(new Condition("_releaseDate",
-                    Comparison.Lte, endDate));
+                    Comparison.LessOrEqual, endDate));
             }
             else
             {

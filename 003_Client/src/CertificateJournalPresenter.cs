@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
 using System.ServiceModel;
@@ -131,12 +131,12 @@ namespace Client
             switch (action)
             {
                 // Update appends the view row whenever it still matches the search.
-                case GALBERIX.DrugBenefit.Entities.EntityAction.Update:
+                case GALBERIX.DrugBenefit.Entities.EntityAction.SAVE:
                     modified = GetEntityView(entity);
                     if (modified != null) //значит происходит обновление. Иначе - создание
                         binding.Add(modified);
                     break;
-                case GALBERIX.DrugBenefit.Entities.EntityAction.Delete:
+                case GALBERIX.DrugBenefit.Entities.EntityAction.DELETE:
                     if (index != -1)
                         binding.RemoveAt(index);
                     break;
@@ -196,7 +196,7 @@ namespace Client
             // Clears the cache so the query reflects the saved state.
             Directory<CertificateView>.ClearCache();
             findObjectIdentifierCondition.Conditions.Add(
-                new GALBERIX.DrugBenefit.Entities.Condition("_id", Comparison.Equals, ((Certificate)entity).Id));
+                new GALBERIX.DrugBenefit.Entities.Condition("_id", Comparison.Equal, ((Certificate)entity).Id));
 
             List<CertificateView> searchResults = Directory<CertificateView>.Get(
                     Proxy.Instance, findObjectIdentifierCondition);

@@ -332,11 +332,11 @@ namespace Client
 
                 if (isNewCertificate)
                 {
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Insert);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                 }
                 else
                 {
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Update);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                 }
 
                 // EndEdit runs only after a successful save; if Save throws, the edit stays open

@@ -172,8 +172,8 @@ namespace Client
                 // day becomes midnight. No date adds no condition.
                 if (this.intervalDateTime1.IsInterval)
                 {
-                    condition.Conditions.Add(new Condition("_startDate", Comparison.GreaterThan, intervalDateTime1.Interval[0]));
-                    condition.Conditions.Add(new Condition("_startDate", Comparison.LessThan, intervalDateTime1.Interval[1]));
+                    condition.Conditions.Add(new Condition("_startDate", Comparison.Greater, intervalDateTime1.Interval[0]));
+                    condition.Conditions.Add(new Condition("_startDate", Comparison.Less, intervalDateTime1.Interval[1]));
                 }
                 else if (intervalDateTime1.Date.HasValue)
                     condition.Conditions.Add(new Condition("_startDate", Comparison.Equal, DateTime.Parse(intervalDateTime1.Date.Value.ToShortDateString())));
@@ -185,8 +185,8 @@ namespace Client
                 // The end date follows the same rules as the start date.
                 if (this.intervalDateTime2.IsInterval)
                 {
-                    condition.Conditions.Add(new Condition("_finishDate", Comparison.GreaterThan, intervalDateTime2.Interval[0]));
-                    condition.Conditions.Add(new Condition("_finishDate", Comparison.LessThan, intervalDateTime2.Interval[1]));
+                    condition.Conditions.Add(new Condition("_finishDate", Comparison.Greater, intervalDateTime2.Interval[0]));
+                    condition.Conditions.Add(new Condition("_finishDate", Comparison.Less, intervalDateTime2.Interval[1]));
                 }
                 else if (intervalDateTime2.Date.HasValue)
                     condition.Conditions.Add(new Condition("_finishDate", Comparison.Equal, DateTime.Parse(intervalDateTime2.Date.Value.ToShortDateString())));

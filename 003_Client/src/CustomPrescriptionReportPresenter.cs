@@ -123,14 +123,14 @@ namespace Client
 
                 // Если в фильтре только аптеки и нет филтра по ЛПУ,
                 // то ищем связанные с аптеками ЛПУ и ставим их в фильтр
-                if (filters.ContainsKey(CustomReportFilters.Pharmacy) &&
-                    !filters.ContainsKey(CustomReportFilters.Lpu))
+                if (filters.ContainsKey(CustomReportFilters.PharmacyList) &&
+                    !filters.ContainsKey(CustomReportFilters.HcuList))
                 {
                     List<object> hcuIds = new List<object>();
                     // The pharmacy filter value must be a List<object> holding Guids, since the
                     // loop casts each entry to Guid. The LPU filter collects the ids of every LPU
                     // associated with the chosen pharmacies, each id once.
-                    foreach (Guid item in (List<Object>)filters[CustomReportFilters.Pharmacy])
+                    foreach (Guid item in (List<Object>)filters[CustomReportFilters.PharmacyList])
                     {
                         List<HcuPharmacyAssociation> assocs = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance,
                             new Condition("_pharmacyId", Comparison.Equal, item));
@@ -148,10 +148,10 @@ namespace Client
                     // Add throws if the key already exists, which the enclosing condition rules
                     // out. The dictionary comes from the view, so it keeps the added LPU filter
                     // and the empty pharmacy id after this run.
-                    filters.Add(CustomReportFilters.Lpu, hcuIds);
+                    filters.Add(CustomReportFilters.HcuList, hcuIds);
 
                     // Добавляем пустой ИД, чтобы показать рецепты, где аптека не указана
-                    ((List<object>)filters[CustomReportFilters.Pharmacy]).Add(Guid.Empty);
+                    ((List<object>)filters[CustomReportFilters.PharmacyList]).Add(Guid.Empty);
                 }
 
                 List<PrescriptionsCustomReport> reportItems = PrescriptionsCustomReport.GetPrescriptions(Proxy.Instance, TypedView.Grouping, TypedView.VisualGrouping, filters, User.Instance.UserId);

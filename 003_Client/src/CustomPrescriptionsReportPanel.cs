@@ -169,13 +169,13 @@ namespace Client
                 case CustomReportGrouping.Remains:
                     colGroupText.Caption = "Наименование ЛС";
                     break;
-                case CustomReportGrouping.Series:
+                case CustomReportGrouping.DrugSeries:
                     colGroupText.Caption = "Серия ЛС";
                     break;
                 case CustomReportGrouping.Producer:
                     colGroupText.Caption = "Производитель";
                     break;
-                case CustomReportGrouping.PrescriptionDocument:
+                case CustomReportGrouping.Prescription:
                     colGroupText.Caption = "Документ";
                     break;
             }
@@ -188,55 +188,55 @@ namespace Client
                 if (grouping != _parametersPanel.VisualGrouping)
                     switch (grouping)
                     {
-                        case CustomReportGrouping.PrescritionHcu:
+                        case CustomReportGrouping.HCU:
                             colHCUName1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionPharmasy:
+                        case CustomReportGrouping.Pharmasy:
                             colPharmasyName1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionMedic:
+                        case CustomReportGrouping.Doctor:
                             colWriteOutFio1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionEmployeeNo:
+                        case CustomReportGrouping.EmployeeNo:
                             colEmployeeNo1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatient:
+                        case CustomReportGrouping.Patient:
                             colPatientFio1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientSnils:
+                        case CustomReportGrouping.Snils:
                             colSnils1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientInsurancePolicyNumber:
+                        case CustomReportGrouping.InsurancePolicy:
                             colInsurancePolicyNumber1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientBenefitCategoryCode:
+                        case CustomReportGrouping.BenefitCategoryCode:
                             colBenefitCategoryCode1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientBenefitCategory:
+                        case CustomReportGrouping.BenefitCategory:
                             colBenefitCategory1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientDiseaseCode:
+                        case CustomReportGrouping.DiseaseCode:
                             colDiseaseCode1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientDiseaseName:
+                        case CustomReportGrouping.DiseaseName:
                             colDiseaseName1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientBirthDate:
+                        case CustomReportGrouping.BirthDate:
                             colBirthDate1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionNo:
+                        case CustomReportGrouping.Prescription:
                             colPrescriptionNumber1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionWriteOutDate:
+                        case CustomReportGrouping.WriteOutDate:
                             colWriteOutDate1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionReleaseDate:
+                        case CustomReportGrouping.ReleaseDate:
                             colReleaseDate1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionStatus:
+                        case CustomReportGrouping.State:
                             colState1.VisibleIndex = detailVisibleIndex++;
                             break;
-                        case CustomReportGrouping.DrugName:
+                        case CustomReportGrouping.Drug:
                             colDrugName1.VisibleIndex = detailVisibleIndex++;
                             break;
                         case CustomReportGrouping.Contractor:
@@ -290,55 +290,55 @@ namespace Client
                 if (grouping != _parametersPanel.VisualGrouping)
                     switch (grouping)
                     {
-                        case CustomReportGrouping.PrescritionHcu:
+                        case CustomReportGrouping.HCU:
                             colHCUName.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionPharmasy:
+                        case CustomReportGrouping.Pharmasy:
                             colPharmasyName.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionMedic:
+                        case CustomReportGrouping.Doctor:
                             colWriteOutFio.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionEmployeeNo:
+                        case CustomReportGrouping.EmployeeNo:
                             colEmployeeNo.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatient:
+                        case CustomReportGrouping.Patient:
                             colPatientFio.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientSnils:
+                        case CustomReportGrouping.Snils:
                             colSnils.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientInsurancePolicyNumber:
+                        case CustomReportGrouping.InsurancePolicy:
                             colInsurancePolicyNumber.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientBenefitCategoryCode:
+                        case CustomReportGrouping.BenefitCategoryCode:
                             colBenefitCategoryCode.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientBenefitCategory:
+                        case CustomReportGrouping.BenefitCategory:
                             colBenefitCategory.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientDiseaseCode:
+                        case CustomReportGrouping.DiseaseCode:
                             colDiseaseCode.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientDiseaseName:
+                        case CustomReportGrouping.DiseaseName:
                             colDiseaseName.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionPatientBirthDate:
+                        case CustomReportGrouping.BirthDate:
                             colBirthDate.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescriptionNo:
+                        case CustomReportGrouping.Prescription:
                             colPrescriptionNumber.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionWriteOutDate:
+                        case CustomReportGrouping.WriteOutDate:
                             colWriteOutDate.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionReleaseDate:
+                        case CustomReportGrouping.ReleaseDate:
                             colReleaseDate.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.PrescritionStatus:
+                        case CustomReportGrouping.State:
                             colState.VisibleIndex = masterVisibleIndex++;
                             break;
-                        case CustomReportGrouping.DrugName:
+                        case CustomReportGrouping.Drug:
                             colDrugName.VisibleIndex = masterVisibleIndex++;
                             break;
                         case CustomReportGrouping.Contractor:

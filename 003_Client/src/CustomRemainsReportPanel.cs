@@ -56,7 +56,7 @@ namespace Client
       // designer or by the previous Apply.
       switch (_parametersPanel.VisualGrouping)
       {
-        case CustomReportGrouping.DrugName:
+        case CustomReportGrouping.Drug:
           colGroupText.Caption = "Наименование ЛС";
           break;
         case CustomReportGrouping.DrugSeries:
@@ -120,7 +120,7 @@ namespace Client
             case CustomReportGrouping.DrugSeries:
               colDrugSeries.VisibleIndex = i++;
               break;
-            case CustomReportGrouping.ExpirationDate:
+            case CustomReportGrouping.ExpDate:
               colExpirationDate.VisibleIndex = i++;
               break;
             case CustomReportGrouping.Producer:
@@ -242,7 +242,7 @@ namespace Client
             case CustomReportGrouping.DrugSeries:
               colDrugSeries1.VisibleIndex = vIndex++;
               break;
-            case CustomReportGrouping.ExpirationDate:
+            case CustomReportGrouping.ExpDate:
               colExpirationDate1.VisibleIndex = vIndex++;
               break;
             case CustomReportGrouping.Producer:

@@ -81,7 +81,7 @@ namespace Client
                 try
                 {
                     _editableObject.Current.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Remove);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.DELETE);
                     TypedView.Close();
                 }
                 catch (Exception exc)
@@ -272,9 +272,9 @@ namespace Client
                         TypedView.Deduction(true);
 
                         if (isNew)
-                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Add);
+                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                         else
-                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Edit);
+                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
 
                         if (SaveComplete != null)
                             SaveComplete(this, null);

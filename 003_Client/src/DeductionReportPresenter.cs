@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using GALBERIX.DrugBenefit.Entities;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using GALBERIX.DrugBenefit.ClientProxy;
 
 namespace Client
@@ -53,7 +53,7 @@ namespace Client
                         bindingSource2.DataSource = Entity;
 
                         BindingSource bindingSource3 = new BindingSource(typeof(GALBERIX.DrugBenefit.Entities.DocumentDrugs), "");
-                        ICondition cond = new Condition("_documentId", Comparison.EqualTo, (Entity as DeductionInvoiceView).Id);
+                        ICondition cond = new Condition("_documentId", Comparison.Equal, (Entity as DeductionInvoiceView).Id);
                         // Loads the drug lines of this document synchronously on the UI thread,
                         // unlike the other reports.
                         bindingSource3.DataSource = Directory<DocumentDrugs>.Get(Proxy.Instance, cond);

@@ -74,11 +74,11 @@ namespace Client
         private void CreateBenefitConditions(LogicalOperation condition)
         {
             //льготник внесен в базу до "ДатаПо"
-            condition.Conditions.Add(new Condition("_setupDate", Comparison.Le, _writeOutInterval.Interval[1].Date));
+            condition.Conditions.Add(new Condition("_setupDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
             //льготник выбыл после "ДатаС" или не выбывал
             LogicalOperation diedCondition = new LogicalOperation(LogicalOperationType.Or);
-            diedCondition.Conditions.Add(new Condition("_cancelDate", Comparison.Ge, _writeOutInterval.Interval[0].Date));
-            diedCondition.Conditions.Add(new Condition("_cancelDate", Comparison.Eq, null));
+            diedCondition.Conditions.Add(new Condition("_cancelDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0].Date));
+            diedCondition.Conditions.Add(new Condition("_cancelDate", Comparison.Equal, null));
             condition.Conditions.Add(diedCondition);
         }
         
@@ -91,9 +91,9 @@ namespace Client
         private void CreatePrescriptionConditions(LogicalOperation condition)
         {
             //выписка ЛС произведена после "ДатаС"
-            condition.Conditions.Add(new Condition("_releaseDate", Comparison.Ge, _writeOutInterval.Interval[0].Date));
+            condition.Conditions.Add(new Condition("_releaseDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0].Date));
             //выписка ЛС произведена до "ДатаПо"
-            condition.Conditions.Add(new Condition("_releaseDate", Comparison.Le, _writeOutInterval.Interval[1].Date));
+            condition.Conditions.Add(new Condition("_releaseDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
             
 
 

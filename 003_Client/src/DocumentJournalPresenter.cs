@@ -91,7 +91,7 @@ namespace Client
                 //загрузка документов
                 ((DocumentSearchPanel)TypedView.Journal.JournalSearch).DocumentTypeBindingSource.DataSource =
                     ConstDirectory.Inst.DocTypes;
-                ((DocumentSearchPanel)TypedView.Journal.JournalSearch).DoctypesId = (byte)DocumentType.InCW;
+                ((DocumentSearchPanel)TypedView.Journal.JournalSearch).DoctypesId = (byte)DocumentType.InvoiceCW;
             }
             else if (User.Instance.OrganizationTypeId == OrganizationType.Pharmacy)
             {
@@ -113,7 +113,7 @@ namespace Client
                 refList.RemoveAt(4);
                 refList.RemoveAt(5);
                 ((DocumentSearchPanel)TypedView.Journal.JournalSearch).DocumentTypeBindingSource.DataSource = refList;
-                ((DocumentSearchPanel)TypedView.Journal.JournalSearch).DoctypesId = (byte)DocumentType.InWP;
+                ((DocumentSearchPanel)TypedView.Journal.JournalSearch).DoctypesId = (byte)DocumentType.InvoiceWP;
             }
             // Handlers are attached after the panel and its data sources are set, so a search
             // cannot start on a half-configured panel.
@@ -158,74 +158,74 @@ namespace Client
                 {
                     InvoiceDocumentCW invoiceDoc = (InvoiceDocumentCW)((InvoiceCWView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is InputOldDrugDocumentView)
                 {
                     InputOldDrugDocument oldDrug = (InputOldDrugDocument)((InputOldDrugDocumentView)selObject).GetExtendEntity();
                     oldDrug.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(oldDrug, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(oldDrug, EntityAction.DELETE);
                 }
                 else if (selObject is InvoiceDocumentWPView)
                 {
                     InvoiceDocumentWP invoiceDoc = (InvoiceDocumentWP)((InvoiceDocumentWPView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is InvoiceDocumentPWView)
                 {
                     InvoiceDocumentPW invoiceDoc = (InvoiceDocumentPW)((InvoiceDocumentPWView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is InvoiceDocumentWHCUView)
                 {
                     InvoiceDocumentWHCU invoiceDoc = (InvoiceDocumentWHCU)((InvoiceDocumentWHCUView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is DeductionInvoiceView)
                 {
                     DeductionInvoice invoiceDoc = (DeductionInvoice)((DeductionInvoiceView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is InvoiceDocumentPPView)
                 {
                     InvoiceDocumentPP invoiceDoc = (InvoiceDocumentPP)((InvoiceDocumentPPView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is InvoiceDocumentPLPUView)
                 {
                     InvoiceDocumentPLPU invoiceDoc = (InvoiceDocumentPLPU)((InvoiceDocumentPLPUView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is InvoiceDocumentWWView)
                 {
                     InvoiceDocumentWW invoiceDoc = (InvoiceDocumentWW)((InvoiceDocumentWWView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is InventoryView)
                 {
                     InventoryDocument inventory = (InventoryDocument)((InventoryView)selObject).GetExtendEntity();
                     // Inventory documents are removed through Delete rather than DeleteDocument.
                     inventory.Delete();
-                    SmartApplication.Instance.UpdateWorkItems(inventory, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(inventory, EntityAction.DELETE);
                 }
                 else if (selObject is InvoiceDocumentWCView)
                 {
                     InvoiceDocumentWC invoiceDoc = (InvoiceDocumentWC)((InvoiceDocumentWCView)selObject).GetExtendEntity();
                     invoiceDoc.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(invoiceDoc, EntityAction.DELETE);
                 }
                 else if (selObject is WriteOffInPharmacyView)
                 {
                     WriteOffInPharmacy writeOff = (WriteOffInPharmacy) ((WriteOffInPharmacyView)selObject).GetExtendEntity();
                     writeOff.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(writeOff, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(writeOff, EntityAction.DELETE);
                 }
             }
             catch (Exception ex){
@@ -244,43 +244,43 @@ namespace Client
             // selected row is cast to that type's view.
             switch ((DocumentType)_currentDocType)
             {
-                case DocumentType.InCW://приходная склад заявок - склад заявок
+                case DocumentType.InvoiceCW://приходная склад заявок - склад заявок
                     workItem = new InvoiceWorkItem((InvoiceCWView)selObject);
                     break;
-                case DocumentType.InWW:
+                case DocumentType.InvoiceWW:
                     workItem = new InvoiceWWWorkItem((InvoiceDocumentWWView)selObject);
                     break;
-                case DocumentType.InWP://Приходная накладная склад заявок - аптека
+                case DocumentType.InvoiceWP://Приходная накладная склад заявок - аптека
                     workItem = new InvoiceWPWorkItem((InvoiceDocumentWPView)selObject);
                     break;
-                case DocumentType.InPP:
+                case DocumentType.InvoicePP:
                     workItem = new InvoicePPWorkItem((InvoiceDocumentPPView)selObject);
                     break;
-                case DocumentType.OutCW://Расходная склад заявок-склад заявок
+                case DocumentType.InvoiceCW://Расходная склад заявок-склад заявок
                     workItem = new DeductionInvoiceWorkItem((DeductionInvoiceView)selObject);
                     break;
-                case DocumentType.OutWC:
+                case DocumentType.InvoiceWC:
                     workItem = new InvoiceWCWorkItem((InvoiceDocumentWCView)selObject);
                     break;
-                case DocumentType.OutPW://Расходная накладная аптека - склад заявок
+                case DocumentType.InvoicePW://Расходная накладная аптека - склад заявок
                     workItem = new InvoicePWWorkItem((InvoiceDocumentPWView)selObject);
                     break;
                 case DocumentType.InRW:
                     workItem = new InventoryWorkItem((InventoryView)selObject);
                     break;
-                case DocumentType.InWSurplus:
+                case DocumentType.InvoiceSurplus:
                     workItem = new InvoiceSurplusWorkItem((InvoiceDocumentSurplusView)selObject);
                     break;
-                case DocumentType.InOldDrugDocument: //Приходная накладная из ЛПУ по старому лекарству                                          
+                case DocumentType.InputOldDrug: //Приходная накладная из ЛПУ по старому лекарству                                          
                     workItem = new InputOldDrugDocumentWorkItem((InputOldDrugDocumentView)selObject);
                     break;
-                case DocumentType.InWHCU:
+                case DocumentType.InvoiceWHCU:
                     workItem = new InvoiceWHCUWorkItem((InvoiceDocumentWHCUView)selObject);
                     break;
                 case DocumentType.WriteOffInPharmacy://Акт списания гос. медикаментов в аптеке
                     workItem = new WriteOffInPharmacyWorkItem((WriteOffInPharmacyView)selObject);
                     break;
-                case DocumentType.InPLPU://Приходная накладная заягвки ЛПУ-ЛПУ
+                case DocumentType.InvoicePLpu://Приходная накладная заягвки ЛПУ-ЛПУ
                     workItem = new InvoicePLPUWorkItem((InvoiceDocumentPLPUView)selObject);
                     break;
             }
@@ -335,7 +335,7 @@ namespace Client
             resultValue.Add(((Condition)arg.Conditions[0]).Value);
             switch ((byte)((Condition)arg.Conditions[0]).Value)
             {
-                case (byte)DocumentType.InCW://приходная склад заявок - склад заявок
+                case (byte)DocumentType.InvoiceCW://приходная склад заявок - склад заявок
                     // _entityType and _extendEntityType are set on the worker thread.
                     // GetEntityView and EntityType read them later, so they always describe the
                     // most recent load.
@@ -346,7 +346,7 @@ namespace Client
                     List<InvoiceCWView> invoiceCW = Directory<InvoiceCWView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(invoiceCW);
                     break;
-                case (byte)DocumentType.InWW:
+                case (byte)DocumentType.InvoiceWW:
                     _entityType = typeof(InvoiceDocumentWWView);
                     _extendEntityType = typeof(InvoiceDocumentWW);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -354,7 +354,7 @@ namespace Client
                     List<InvoiceDocumentWWView> invoiceWW = Directory<InvoiceDocumentWWView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(invoiceWW);
                     break;
-                case (byte)DocumentType.InWP://Приходная накладная склад заявок - аптека
+                case (byte)DocumentType.InvoiceWP://Приходная накладная склад заявок - аптека
                     _entityType = typeof(InvoiceDocumentWPView);
                     _extendEntityType = typeof(InvoiceDocumentWP);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -381,7 +381,7 @@ namespace Client
                     List<InvoiceDocumentWPView> invoiceWP = Directory<InvoiceDocumentWPView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(invoiceWP);
                     break;
-                case (byte)DocumentType.InPP:
+                case (byte)DocumentType.InvoicePP:
                     _entityType = typeof(InvoiceDocumentPPView);
                     _extendEntityType = typeof(InvoiceDocumentPP);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -451,7 +451,7 @@ namespace Client
 
                     resultValue.Add(invoicePPViewList);
                     break;
-                case (byte)DocumentType.OutCW://Расходная склад заявок-склад заявок
+                case (byte)DocumentType.InvoiceCW://Расходная склад заявок-склад заявок
                     _entityType = typeof(DeductionInvoiceView);
                     _extendEntityType = typeof(DeductionInvoice);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -459,7 +459,7 @@ namespace Client
                     List<DeductionInvoiceView> deductionInvoiceViewList = Directory<DeductionInvoiceView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(deductionInvoiceViewList);
                     break;
-                case (byte)DocumentType.OutWC:
+                case (byte)DocumentType.InvoiceWC:
                     _entityType = typeof(InvoiceDocumentWCView);
                     _extendEntityType = typeof(InvoiceDocumentWC);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -467,7 +467,7 @@ namespace Client
                     List<InvoiceDocumentWCView> invoiceDocumentWCViewList = Directory<InvoiceDocumentWCView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(invoiceDocumentWCViewList);
                     break;
-                case (byte)DocumentType.OutPW://Расходная накладная аптека - склад заявок
+                case (byte)DocumentType.InvoicePW://Расходная накладная аптека - склад заявок
                     _entityType = typeof(InvoiceDocumentPWView);
                     _extendEntityType = typeof(InvoiceDocumentPW);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -502,7 +502,7 @@ namespace Client
                     List<InventoryView> inventoryViewList = Directory<InventoryView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(inventoryViewList);
                     break;
-                case (byte)DocumentType.InWSurplus:
+                case (byte)DocumentType.InvoiceSurplus:
                     _entityType = typeof(InvoiceDocumentSurplusView);
                     _extendEntityType = typeof(InvoiceDocumentSurplus);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -510,7 +510,7 @@ namespace Client
                     List<InvoiceDocumentSurplusView> invoiceSurplusViewList = Directory<InvoiceDocumentSurplusView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(invoiceSurplusViewList);
                     break;
-                case (byte)DocumentType.InOldDrugDocument: //Приходная накладная из ЛПУ по старому лекарству
+                case (byte)DocumentType.InputOldDrug: //Приходная накладная из ЛПУ по старому лекарству
                     _entityType = typeof(InputOldDrugDocumentView);
                     _extendEntityType = typeof(InputOldDrugDocument);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -533,7 +533,7 @@ namespace Client
                     List<InputOldDrugDocumentView> oldDrugViewList = Directory<InputOldDrugDocumentView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(oldDrugViewList);
                     break;
-                case (byte)DocumentType.InWHCU:
+                case (byte)DocumentType.InvoiceWHCU:
                     _entityType = typeof(InvoiceDocumentWHCUView);
                     _extendEntityType = typeof(InvoiceDocumentWHCU);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -579,7 +579,7 @@ namespace Client
                     List<WriteOffInPharmacyView> writeOffInPharmacyViewList = Directory<WriteOffInPharmacyView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(writeOffInPharmacyViewList);
                     break;
-                case (byte)DocumentType.InPLPU://Приходная накладная заягвки ЛПУ-ЛПУ
+                case (byte)DocumentType.InvoicePLpu://Приходная накладная заягвки ЛПУ-ЛПУ
                     _entityType = typeof(InvoiceDocumentPLPUView);
                     _extendEntityType = typeof(InvoiceDocumentPLPU);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -640,31 +640,31 @@ namespace Client
                 // with "as", so a list of the wrong type reaches SetData as null.
                 switch ((byte)((List<object>)e.Result)[0])
                 {
-                    case (byte)DocumentType.InCW://приходная склад заявок - склад заявок
+                    case (byte)DocumentType.InvoiceCW://приходная склад заявок - склад заявок
                         TypedView.Journal.SetData<InvoiceCWView>(((List<object>)e.Result)[1] as List<InvoiceCWView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InWW:
+                    case (byte)DocumentType.InvoiceWW:
                         TypedView.Journal.SetData<InvoiceDocumentWWView>(((List<object>)e.Result)[1] as List<InvoiceDocumentWWView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InWP://Приходная накладная склад заявок - аптека
+                    case (byte)DocumentType.InvoiceWP://Приходная накладная склад заявок - аптека
                         TypedView.Journal.SetData<InvoiceDocumentWPView>(((List<object>)e.Result)[1] as List<InvoiceDocumentWPView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InPP:
+                    case (byte)DocumentType.InvoicePP:
                         TypedView.Journal.SetData<InvoiceDocumentPPView>(((List<object>)e.Result)[1] as List<InvoiceDocumentPPView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.OutCW://Расходная склад заявок-склад заявок
+                    case (byte)DocumentType.InvoiceCW://Расходная склад заявок-склад заявок
                         TypedView.Journal.SetData<DeductionInvoiceView>(((List<object>)e.Result)[1] as List<DeductionInvoiceView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.OutWC:
+                    case (byte)DocumentType.InvoiceWC:
                         TypedView.Journal.SetData<InvoiceDocumentWCView>(((List<object>)e.Result)[1] as List<InvoiceDocumentWCView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.OutPW://Расходная накладная аптека - склад заявок
+                    case (byte)DocumentType.InvoicePW://Расходная накладная аптека - склад заявок
                         TypedView.Journal.SetData<InvoiceDocumentPWView>(((List<object>)e.Result)[1] as List<InvoiceDocumentPWView>);
                         TypedView.CanDeleteElement = true;
                         break;
@@ -672,10 +672,10 @@ namespace Client
                         TypedView.Journal.SetData<InventoryView>(((List<object>)e.Result)[1] as List<InventoryView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InWSurplus:
+                    case (byte)DocumentType.InvoiceSurplus:
                         TypedView.Journal.SetData<InvoiceDocumentSurplusView>(((List<object>)e.Result)[1] as List<InvoiceDocumentSurplusView>);
                         break;
-                    case (byte)DocumentType.InOldDrugDocument: //Приходная накладная из ЛПУ по старому лекарству
+                    case (byte)DocumentType.InputOldDrug: //Приходная накладная из ЛПУ по старому лекарству
                         TypedView.Journal.SetData<InputOldDrugDocumentView>(((List<object>)e.Result)[1] as List<InputOldDrugDocumentView>);
                         // With no organisation chosen, the list mixes organisations. An
                         // "Организация" column is inserted at position 3 and sorted ascending so
@@ -694,7 +694,7 @@ namespace Client
                         }
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InWHCU:
+                    case (byte)DocumentType.InvoiceWHCU:
                         TypedView.Journal.SetData<InvoiceDocumentWHCUView>(((List<object>)e.Result)[1] as List<InvoiceDocumentWHCUView>);
                         TypedView.CanDeleteElement = true;
                         break;
@@ -702,7 +702,7 @@ namespace Client
                         TypedView.Journal.SetData<WriteOffInPharmacyView>(((List<object>)e.Result)[1] as List<WriteOffInPharmacyView>);                        
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InPLPU://Приходная накладная заягвки ЛПУ-ЛПУ
+                    case (byte)DocumentType.InvoicePLpu://Приходная накладная заягвки ЛПУ-ЛПУ
                         TypedView.Journal.SetData<InvoiceDocumentPLPUView>(((List<object>)e.Result)[1] as List<InvoiceDocumentPLPUView>);
                         TypedView.CanDeleteElement = true;
                         break;
@@ -749,18 +749,18 @@ namespace Client
             }
             switch (action)
             {
-                case EntityAction.Insert:
+                case EntityAction.ADD:
                     // An inserted document is added only if it passes the current filters, because
                     // GetEntityView returns null otherwise.
                     Entity newEntity = GetEntityView(entity);
                     if (newEntity != null)
                         jourBndSource.Add(newEntity);
                     break;
-                case EntityAction.Delete:
+                case EntityAction.DELETE:
                     if (currentPosition != -1)
                         jourBndSource.RemoveAt(currentPosition);
                     break;
-                case EntityAction.Update:
+                case EntityAction.SAVE:
                     Entity updatedEntity = GetEntityView(entity);
                     // An update can move a document into or out of the filter. No longer matching
                     // removes the row; newly matching adds it; still matching replaces the row in

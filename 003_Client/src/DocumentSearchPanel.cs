@@ -78,8 +78,8 @@ namespace Client
                     // message states.
                     if (_writeOutInterval.Interval[0] < _writeOutInterval.Interval[1])
                     {
-                        condition.Conditions.Add(new Condition("_createdDate", Comparison.GreaterEqual, _writeOutInterval.Interval[0]));    
-                        condition.Conditions.Add(new Condition("_createdDate", Comparison.LessEqual, _writeOutInterval.Interval[1]));    
+                        condition.Conditions.Add(new Condition("_createdDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0]));    
+                        condition.Conditions.Add(new Condition("_createdDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1]));    
                     }
                     else
                     {

@@ -55,7 +55,7 @@ namespace Client
             drugName.Save(Proxy.Instance);
             // The row is removed locally rather than reloaded, so no round trip to the service is
             // needed.
-            RefreshDrugName(drugName, EntityAction.Deleted);
+            RefreshDrugName(drugName, EntityAction.DELETE);
         }
 
         private void TypedView_EditDrug(object sender, EventArgs e)
@@ -140,17 +140,17 @@ namespace Client
             }
             switch (action)
             {
-                case EntityAction.Added:
+                case EntityAction.ADD:
                     if (entity != null)
                         bindingSource.Add(entity);
                     break;
 
-                case EntityAction.Deleted:
+                case EntityAction.DELETE:
                     if (index != -1)
                         bindingSource.RemoveAt(index);
                     break;
 
-                case EntityAction.Changed:
+                case EntityAction.SAVE:
                     // The Changed case assumes the row was found; with index -1 the list
                     // assignment throws.
                     bindingSource.List[index] = entity;

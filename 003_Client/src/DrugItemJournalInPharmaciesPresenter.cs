@@ -42,7 +42,7 @@ namespace Client
             {
                 // Only pharmacy-type organizations are offered in the filter. A failed lookup
                 // reports an error but still wires the events below.
-                TypedView.OrganizationViewBindingSource.DataSource = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equals, OrganizationType.Pharmacy));
+                TypedView.OrganizationViewBindingSource.DataSource = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Pharmacy));
                 TypedView.WarehouseDivisionBindingSource.DataSource = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
             }
             catch (Exception)
@@ -355,7 +355,7 @@ namespace Client
             var warehDrugs = Directory<WarehouseDrugs>.Get(Proxy.Instance, condition);
             results.Add(warehDrugs);
 
-            var drugList = Directory<DrugView>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equals, false));
+            var drugList = Directory<DrugView>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
             results.Add(drugList);
 
             e.Result = results;

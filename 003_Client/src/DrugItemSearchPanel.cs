@@ -78,13 +78,13 @@ namespace Client
 			// The warehouse organization condition is always added, whatever the editors hold.
 			condition.Conditions.Add(new Condition(
 				"_organizationId",
-				Comparison.EQ,
+				Comparison.Equal,
 				ConstDirectory.Inst.WarehouseId));
             if (budgetDivisionPanel1.DivisionLookUp.EditValue != null)
             {
                 condition.Conditions.Add(new Condition(
 				    "_warehouseDivision_ID",
-				    Comparison.EQ,
+				    Comparison.Equal,
 					budgetDivisionPanel1.DivisionLookUp.EditValue));
             }
 
@@ -93,7 +93,7 @@ namespace Client
             {
                 condition.Conditions.Add(new Condition(
                     "_invoiceCreatedDate",
-                    Comparison.LT,
+                    Comparison.Less,
                     dateEdit.EditValue));
             }
 
@@ -102,7 +102,7 @@ namespace Client
             states.Add((byte)0);
             states.Add((byte)7);
 			condition.Conditions.Add(
-				new Condition("_drugItemState", Comparison.IN, states));
+				new Condition("_drugItemState", Comparison.In, states));
 			// EditValue must be a boxed byte, or the unboxing cast throws. A budget of 0 adds no
 			// budget condition.
 			if (budgetDivisionPanel1.BudgetLookUp.EditValue != null 
@@ -111,7 +111,7 @@ namespace Client
 				condition.Conditions.Add(
 					new Condition(
 					"_budget",
-					Comparison.EQ,
+					Comparison.Equal,
 					budgetDivisionPanel1.BudgetLookUp.EditValue));
 			}
 
@@ -121,7 +121,7 @@ namespace Client
                 condition.Conditions.Add(
                     new Condition(
                     "_isEssential",
-                    Comparison.EQ,
+                    Comparison.Equal,
                     true)
                    );
             }

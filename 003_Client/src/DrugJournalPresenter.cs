@@ -44,7 +44,7 @@ namespace Client
 			SearchEventArgs args = new SearchEventArgs();
 			// The first search excludes rows marked deleted, matching the soft delete done by the
 			// delete handler.
-			args.Condition.Conditions.Add(new Condition("_deleted", Comparison.Equals, false));
+			args.Condition.Conditions.Add(new Condition("_deleted", Comparison.Equal, false));
 			JournalSearch_SearchBegin(args);
 
 			//Добавим свой кнопку копирования в журнал
@@ -156,7 +156,7 @@ namespace Client
             int addedDrugId = (int) sender;
 
             List<Condition> conditions = new List<Condition>();
-            conditions.Add(new Condition("_id", Comparison.Equals, addedDrugId));
+            conditions.Add(new Condition("_id", Comparison.Equal, addedDrugId));
 
             // Both caches are cleared so the new row is read from the server and not served stale.
             Directory<DrugView>.ClearCache();
@@ -190,7 +190,7 @@ namespace Client
             int updatedDrugId = (int) sender;
 
             List<Condition> conditions = new List<Condition>();
-            conditions.Add(new Condition("_id", Comparison.Equals, updatedDrugId));
+            conditions.Add(new Condition("_id", Comparison.Equal, updatedDrugId));
 
             Directory<DrugView>.ClearCache();
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using GALBERIX.DrugBenefit.Entities.Attributes;
 
 namespace Client
@@ -77,7 +77,7 @@ namespace Client
                 {
                     _editableObject.Current.DeleteDocument();
                     // Other open work items are told about the deletion before this view closes.
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Deleted);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.DELETE);
                     TypedView.CloseView();
                 }
                 catch (Exception ex)
@@ -500,10 +500,10 @@ namespace Client
 
                 if (wasnew)
                     SmartApplication.Instance.UpdateWorkItems(_editableObject.Current,
-                        EntityAction.Created);
+                        EntityAction.ADD);
                 else
                     SmartApplication.Instance.UpdateWorkItems(_editableObject.Current,
-                        EntityAction.Saved);
+                        EntityAction.SAVE);
             }
             catch (Exception e)
             {

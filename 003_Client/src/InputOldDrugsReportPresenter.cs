@@ -41,7 +41,7 @@ namespace Client
                     new System.Windows.Forms.BindingSource(typeof(InvoiceCWDrugItem), "");
                 // The line items are fetched by the document's Id. Entity must be an
                 // InputOldDrugDocumentView, or the cast gives null and reading Id throws.
-                invoiceCwDrugItemBindingSource.DataSource = Directory<InvoiceCWDrugItem>.Get(Proxy.Instance, new Condition("_documentId", Comparison.EQUAL, (Entity as InputOldDrugDocumentView).Id));
+                invoiceCwDrugItemBindingSource.DataSource = Directory<InvoiceCWDrugItem>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Equal, (Entity as InputOldDrugDocumentView).Id));
 
                 TypedView.EntityReportViewer.ReportPath = @"Reports\InputOldDrugs\InputOldDrugsReport.rdlc";
                 // These data source names must match the dataset names declared in the .rdlc file,
@@ -72,7 +72,7 @@ namespace Client
                     {
                         Entity wellKnownEntity = null;
                         List<Condition> conditions = new List<Condition>();
-                        conditions.Add(new Condition("_id", Comparison.EQUAL, (Entity as InputOldDrugDocumentView).Id));
+                        conditions.Add(new Condition("_id", Comparison.Equal, (Entity as InputOldDrugDocumentView).Id));
                         List<InputOldDrugDocumentView> viewEntities = Directory<InputOldDrugDocumentView>.Get(Proxy.Instance, conditions);
                         // An empty result makes [0] throw, and the catch below reports it.
                         wellKnownEntity = viewEntities[0];

@@ -75,16 +75,16 @@ namespace Client
 			// each run, so the same object collects repeated organization and state filters if the
 			// request is raised again with it.
 			LogicalOperation disposition = (LogicalOperation)(((List<object>)e.Argument)[1]);
-			disposition.Conditions.Add( new Condition( "_organizationId", Comparison.EQUAL, User.Instance.OrganizationId ) );
+			disposition.Conditions.Add( new Condition( "_organizationId", Comparison.Equal, User.Instance.OrganizationId ) );
 			// Only positions in the OK or OkCertified state and drug items in the OK state count
 			// as stock on hand.
 			List<byte> PositionsState = new List<byte>();
-			PositionsState.Add( (byte)InvoicePositionState.OK );
-			PositionsState.Add( (byte)InvoicePositionState.OkCertified );
-			disposition.Conditions.Add( new Condition( "_invoicePositionState", Comparison.INn, PositionsState ) );
+			PositionsState.Add( (byte)InvoicePositionState.Active );
+			PositionsState.Add( (byte)InvoicePositionState.Certified );
+			disposition.Conditions.Add( new Condition( "_invoicePositionState", Comparison.In, PositionsState ) );
 			List<int> DrugItemState = new List<int>();
 			DrugItemState.Add( (int)DrugFundsState.OK );
-			disposition.Conditions.Add( new Condition( "_drugItemState", Comparison.INn, DrugItemState ) );
+			disposition.Conditions.Add( new Condition( "_drugItemState", Comparison.In, DrugItemState ) );
 
 			List<WarehouseDrugs> result = Directory<WarehouseDrugs>.Get( Proxy.Instance, disposition );
 			e.Result = result;
@@ -162,14 +162,14 @@ namespace Client
 
 			List<InventoryPosition> inventoryPositions = _doc.InventoryPositions;
 
-			List<Organization> organizations = Directory<Organization>.Get( Proxy.Instance, new Condition( "_id", Comparison.EQUAL, User.Instance.OrganizationId ) );
+			List<Organization> organizations = Directory<Organization>.Get( Proxy.Instance, new Condition( "_id", Comparison.Equal, User.Instance.OrganizationId ) );
 			resList.Add(organizations);
 			
 			List<WarehouseDivision> warehouseDivisions = Directory<WarehouseDivision>.Get( Proxy.Instance, (Condition)null );
 			resList.Add( warehouseDivisions );
 			
 
-			List<Organization> producers = Directory<Organization>.Get(Proxy.Instance, new Condition("_organizationType", Comparison.EQUAL, OrganizationType.Producer));
+			List<Organization> producers = Directory<Organization>.Get(Proxy.Instance, new Condition("_organizationType", Comparison.Equal, OrganizationType.Producer));
 			resList.Add(producers);
 
 			List<InvoiceCWDrugItem> invoicePositionList = Directory<InvoiceCWDrugItem>.Get(Proxy.Instance, (Condition)null);
@@ -304,9 +304,9 @@ namespace Client
 				_editableObject.EndEdit();
 
 				if( needToInsert )
-					SmartApplication.Instance.UpdateWorkItems( _editableObject.Current, EntityAction.Insert );
+					SmartApplication.Instance.UpdateWorkItems( _editableObject.Current, EntityAction.ADD );
 				else
-					SmartApplication.Instance.UpdateWorkItems( _editableObject.Current, EntityAction.Update );
+					SmartApplication.Instance.UpdateWorkItems( _editableObject.Current, EntityAction.SAVE );
 
 				if( _saveComplete != null )
 					_saveComplete( this, null );
@@ -377,7 +377,7 @@ namespace Client
 			List<WarehouseDrugs> warehouseDrugs = new List<WarehouseDrugs>();
 			{
 				List<Condition> conds = new List<Condition>();
-				conds.Add(new Condition("_invoicePositionId", Comparison.INn, invPosIds));
+				conds.Add(new Condition("_invoicePositionId", Comparison.In, invPosIds));
 				List<InvoiceCWDrugItem> positions = Directory<InvoiceCWDrugItem>.Get(Proxy.Instance, conds);
 				WarehouseDrugs item;
 				foreach( InvoiceCWDrugItem position in positions )

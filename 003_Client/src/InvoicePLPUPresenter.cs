@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using Client.Prescription.Invoice;
 
 namespace Client {
@@ -39,7 +39,7 @@ namespace Client {
 		private void TypedView_Print(object sender, EventArgs e) {
 			WorkItem item;
 			if (_editableObject.Current.Id != null) {
-				item = new Torg12ReportWorkItem(Directory<InvoiceDocumentPLPUView>.Get(Proxy.Instance, new Condition("_id", Comparison.Eq, _editableObject.Current.Id))[0]);
+				item = new Torg12ReportWorkItem(Directory<InvoiceDocumentPLPUView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, _editableObject.Current.Id))[0]);
 				SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
 			}
 			else {
@@ -60,7 +60,7 @@ namespace Client {
 			}
 			else if (e.Argument is InvoiceDocumentPLPUView) {
 				List<Condition> conditions = new List<Condition>();
-				conditions.Add(new Condition("_id", Comparison.Eq, ((InvoiceDocumentPLPUView)e.Argument).Id));
+				conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPLPUView)e.Argument).Id));
                 invoice = ((InvoiceDocumentPLPUView)e.Argument).GetExtendEntity() as InvoiceDocumentPLPU;
 			}
 			// A saved document (Id set) gets its drug lines reloaded from the server. A new one
@@ -68,7 +68,7 @@ namespace Client {
 			// a pharmacy.
 			if (invoice.Id != null) {
                 // заполним препараты и количества
-                List<DocumentDrugs> docDrugs = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Eq, invoice.Id));
+                List<DocumentDrugs> docDrugs = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Equal, invoice.Id));
 
                 foreach (DocumentDrugs dd in docDrugs)	{
                     invoice.WarehouseDrugs.Add(dd.ConvertToWarehouseDrugs());
@@ -82,7 +82,7 @@ namespace Client {
 
 			}
 			// получим список ЛПУ аптеки
-			List<HcuPharmacyAssociation> hcuAssoc = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance, new Condition("_pharmacyId", Comparison.Eq, invoice.PharmacyId));
+			List<HcuPharmacyAssociation> hcuAssoc = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance, new Condition("_pharmacyId", Comparison.Equal, invoice.PharmacyId));
 			// Only units linked to the document's pharmacy are offered. Each association must
 			// carry a unit id, because HcuId.Value throws otherwise.
 			List<Guid> hcuIds = new List<Guid>();
@@ -93,7 +93,7 @@ namespace Client {
 			
 			List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
 
-			List<OrganizationView> producers = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Producer));
+			List<OrganizationView> producers = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
 			list.Add(invoice);
 			list.Add(drugs);
 			list.Add(producers);
@@ -157,10 +157,10 @@ namespace Client {
 					// Обновление привязок данных
 					TypedView.BindingData.ResetBindings(false);
 					if (isNew) {
-						SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Create);
+						SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
 					}
 					else {
-						SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Update);
+						SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
 					}
 					if (SaveComplete != null) {
 						SaveComplete(this, null);

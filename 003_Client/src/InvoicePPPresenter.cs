@@ -76,7 +76,7 @@ namespace Client
                 try
                 {
                     _editableObject.Current.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Deleted);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.DELETE);
 
                     TypedView.Close();
                 }
@@ -94,7 +94,7 @@ namespace Client
             {
                 // The printable view is looked up again by Id; indexing [0] assumes the saved
                 // document is found.
-                WorkItem workItem = new Torg12ReportWorkItem(Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.EQ, _editableObject.Current.Id))[0]);
+                WorkItem workItem = new Torg12ReportWorkItem(Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, _editableObject.Current.Id))[0]);
                 SmartApplication.Instance.TabWorkspace.ShowWorkItem(workItem);
             }
             else
@@ -149,7 +149,7 @@ namespace Client
             else if (e.Argument is InvoiceDocumentPPView)
             {
                 List<Condition> ListCondition = new List<Condition>();
-                ListCondition.Add(new Condition("_id", Comparison.EQ, (e.Argument as InvoiceDocumentPPView).Id));
+                ListCondition.Add(new Condition("_id", Comparison.Equal, (e.Argument as InvoiceDocumentPPView).Id));
 
                 Entity = (e.Argument as InvoiceDocumentPPView).GetExtendEntity() as InvoiceDocumentPP;
             }
@@ -159,7 +159,7 @@ namespace Client
             // InputDrugs instead once loading completes.
             if (Entity.Id != null)
             {
-                List<DocumentDrugs> ListDD = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.EQ, Entity.Id));
+                List<DocumentDrugs> ListDD = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Equal, Entity.Id));
 
                 foreach (DocumentDrugs dd in ListDD)
                     Entity.WarehouseDrugs.Add(dd.ConvertToWarehouseDrugs());
@@ -171,24 +171,24 @@ namespace Client
             // fires.
             _hcuList = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance, null);
             _hcu = Directory<OrganizationView>.Get(Proxy.Instance,
-                new Condition("_organizationTypeId", Comparison.EQ, OrganizationType.Lpu));
+                new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
 
             List<DrugView> drugList = Directory<DrugView>.Get(Proxy.Instance, null);
             Result.Add(drugList);
 
             List<OrganizationView> producerList = Directory<OrganizationView>.Get(Proxy.Instance,
-                new Condition("_organizationTypeId", Comparison.EQ, OrganizationType.Producer));
+                new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
             Result.Add(producerList);
 
             List<OrganizationView> pharmacyList = Directory<OrganizationView>.Get(Proxy.Instance, 
-                new Condition("_organizationTypeId", Comparison.EQ, OrganizationType.Pharmacy));
+                new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Pharmacy));
             Result.Add(pharmacyList);
 
 
 
             Guid soursePharmacyId = Entity.SourcePharmacyId != null ? Entity.SourcePharmacyId.Value : User.Instance.OrganizationId;
             List<Employee> releaseList = Directory<Employee>.Get(Proxy.Instance,
-                new Condition("_organizationId", Comparison.EQ, soursePharmacyId));
+                new Condition("_organizationId", Comparison.Equal, soursePharmacyId));
             Result.Add(releaseList);
             
             List<Employee> acceptedList = null;
@@ -199,12 +199,12 @@ namespace Client
             {
                 Guid destPharmacyId = Entity.DestinationPharmacyId != null ? Entity.DestinationPharmacyId.Value : User.Instance.OrganizationId;
                 acceptedList = Directory<Employee>.Get(Proxy.Instance,
-                    new Condition("_organizationId", Comparison.EQ, destPharmacyId));
+                    new Condition("_organizationId", Comparison.Equal, destPharmacyId));
             }
             Result.Add(acceptedList);
 
             List<OrganizationView> hcuList = Directory<OrganizationView>.Get(Proxy.Instance,
-                new Condition("_organizationTypeId", Comparison.EQ, OrganizationType.Lpu));
+                new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
             Result.Add(hcuList);
 
             
@@ -359,9 +359,9 @@ namespace Client
                 if (User.Instance.OrganizationId == _editableObject.Current.SourcePharmacyId)
                 {
                     if (insertDocument)
-                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Inserted);
+                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                     else
-                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Updated);
+                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
 
                     if (SaveComplete != null)
                         SaveComplete(this, null);

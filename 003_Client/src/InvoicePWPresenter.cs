@@ -57,7 +57,7 @@ namespace Client
                     // The view is closed only after the delete succeeds, so a failure leaves the
                     // document open and the error reported.
                     _editableObject.Current.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.DELETE);
                     TypedView.Close();
                 }
                 catch (Exception ex)
@@ -74,7 +74,7 @@ namespace Client
             if (_editableObject.Current.Id != null)
             {
                 // Takes the first match by id; an empty result would throw here.
-                WorkItem item = new Torg12ReportWorkItem(Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equals, _editableObject.Current.Id))[0]);
+                WorkItem item = new Torg12ReportWorkItem(Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, _editableObject.Current.Id))[0]);
                 SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             }
             else
@@ -110,9 +110,9 @@ namespace Client
                     _editableObject.EndEdit();
                     TypedView.BindingData.ResetBindings(true);
                     if (isNew)
-                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.New);
+                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                     else
-                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Edit);
+                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                     if (SaveComplete != null)
                         SaveComplete(this, null);
 
@@ -136,7 +136,7 @@ namespace Client
             TypedView.Enabled = false; 
 
             List<WarehouseDivision> warehouseDivisions = Directory<WarehouseDivision>.Get(Proxy.Instance,
-                    new Condition("_subdivisionId", Comparison.Equals, User.Instance.SubdivisionId));
+                    new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
 
             // Read before the check because the match predicate uses this field; throws if the
             // document has no warehouse division.
@@ -194,7 +194,7 @@ namespace Client
             else if (e.Argument is InvoiceDocumentPWView) 
             {
                 List<Condition> condition = new List<Condition>();
-                condition.Add(new Condition("_id", Comparison.Equals, ((InvoiceDocumentPWView)e.Argument).Id));
+                condition.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPWView)e.Argument).Id));
                 // A view argument is expanded into the full document.
                 doc = (InvoiceDocumentPW)((InvoiceDocumentPWView)e.Argument).GetExtendEntity();
                 
@@ -208,7 +208,7 @@ namespace Client
             // drugs later.
             if (doc.Id != null)
             {
-                List<DocumentDrugs> drugsViews = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Equals, doc.Id));
+                List<DocumentDrugs> drugsViews = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Equal, doc.Id));
                 foreach (DocumentDrugs d in drugsViews)
                 {
                     doc.WarehouseDrugs.Add(d.ConvertToWarehouseDrugs());
@@ -221,11 +221,11 @@ namespace Client
             var dv = Directory<DrugView>.Get(Proxy.Instance, null);
             res.Add(dv);
 
-            List<OrganizationView> pr = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equals, OrganizationType.Producer));
+            List<OrganizationView> pr = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
             res.Add(pr);
 
             List<OrganizationView> pharmacyViews = Directory<OrganizationView>.Get(Proxy.Instance,
-                                                                               new Condition("_organizationTypeId", Comparison.Equals, OrganizationType.Pharmacy));
+                                                                               new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Pharmacy));
             res.Add(pharmacyViews);
 
             // A new document with no pharmacy yet uses the user's own organization to pick the
@@ -234,11 +234,11 @@ namespace Client
 
             //ответсвенный
             List<Employee> releaseEmployees = Directory<Employee>.Get(Proxy.Instance,
-                new Condition("_organizationId", Comparison.Equals, pharmacyId));
+                new Condition("_organizationId", Comparison.Equal, pharmacyId));
             res.Add(releaseEmployees);
 
             //получатель 
-            List<Employee> acceptedEmpoyees = Directory<Employee>.Get(Proxy.Instance, new Condition("_organizationId", Comparison.Equals, ConstDirectory.Inst.WarehouseId));
+            List<Employee> acceptedEmpoyees = Directory<Employee>.Get(Proxy.Instance, new Condition("_organizationId", Comparison.Equal, ConstDirectory.Inst.WarehouseId));
             res.Add(acceptedEmpoyees);
 
             e.Result = res;

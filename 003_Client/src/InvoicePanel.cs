@@ -18,7 +18,7 @@ using DevExpress.XtraReports.UI;
 using InvoiceReport=Client.Invoice.InvoiceReport;
 
 using DevExpress.XtraGrid.Views.Grid;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using Client.Common;
 using Client.Report;
 

@@ -194,7 +194,7 @@ namespace Client
             {
                 LogicalOperation operation = new LogicalOperation(LogicalOperationType.And);
                 operation.Conditions.Add(new Condition("_invoicePositionId", Comparison.Equal, item.InvoicePositionId));
-                operation.Conditions.Add(new Condition("_writeOffReasonID", Comparison.Equal, DeductionReason.OtherReason));
+                operation.Conditions.Add(new Condition("_writeOffReasonID", Comparison.Equal, DeductionReason.Other));
                 // At most one deduction row per position and reason is expected. If there is none,
                 // or more than one, the full recorded count is used.
                 List<DeductionByInvoicePosition> d = Directory<DeductionByInvoicePosition>.Get(Proxy.Instance, operation);
@@ -262,7 +262,7 @@ namespace Client
             // If nothing is left to write off, no form is opened and the user gets no message.
             if (warehouseDrugs.Count > 0)
             {
-                DeductionInvoiceWorkItem workItem = new DeductionInvoiceWorkItem(warehouseDrugs, (byte)DeductionReason.OtherReason);
+                DeductionInvoiceWorkItem workItem = new DeductionInvoiceWorkItem(warehouseDrugs, (byte)DeductionReason.Other);
                 SmartApplication.Instance.WindowWorkspace.ShowWorkItem(workItem);
             }
         }
@@ -283,7 +283,7 @@ namespace Client
             {
                 LogicalOperation operation = new LogicalOperation(LogicalOperationType.And);
                 operation.Conditions.Add(new Condition("_invoicePositionId", Comparison.Equal, item.InvoicePositionId));
-                operation.Conditions.Add(new Condition("_writeOffReasonID", Comparison.Equal, DeductionReason.Break));
+                operation.Conditions.Add(new Condition("_writeOffReasonID", Comparison.Equal, DeductionReason.Breakage));
                 List<DeductionByInvoicePosition> d = Directory<DeductionByInvoicePosition>.Get(Proxy.Instance, operation);
 
                 // Remaining broken count = recorded breaks minus what was already deducted for
@@ -350,7 +350,7 @@ namespace Client
             }
             if (warehouseDrugs.Count > 0)
             {
-                DeductionInvoiceWorkItem workItem = new DeductionInvoiceWorkItem(warehouseDrugs, (byte)DeductionReason.Break);
+                DeductionInvoiceWorkItem workItem = new DeductionInvoiceWorkItem(warehouseDrugs, (byte)DeductionReason.Breakage);
                 SmartApplication.Instance.WindowWorkspace.ShowWorkItem(workItem);
             }
         }
@@ -786,7 +786,7 @@ namespace Client
                 }
                 else
                 {
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Update);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                 }
 
                 this.TypedView.EnablePrintButton = true;
@@ -803,9 +803,9 @@ namespace Client
 
         private void SetWriteOffPermission()/*Установка возможности списания*/
         {
-            this.TypedView.CanWriteOffBreak = CheckWriteOffByReason(DeductionReason.Break);
+            this.TypedView.CanWriteOffBreak = CheckWriteOffByReason(DeductionReason.Breakage);
             this.TypedView.CanWriteOffAnalysis = CheckWriteOffByReason(DeductionReason.Analysis);
-            this.TypedView.CanWriteOffOtherReason = CheckWriteOffByReason(DeductionReason.OtherReason);
+            this.TypedView.CanWriteOffOtherReason = CheckWriteOffByReason(DeductionReason.Other);
         }
 
         /// <summary>
@@ -822,10 +822,10 @@ namespace Client
                     case DeductionReason.Analysis:
                         count = item.AnalysisCount;
                         break;
-                    case DeductionReason.Break:
+                    case DeductionReason.Breakage:
                         count = item.BreakCount;
                         break;
-                    case DeductionReason.OtherReason:
+                    case DeductionReason.Other:
                         count = item.OtherWriteOffCount;
                         break;
                 }

@@ -291,11 +291,11 @@ namespace Client
 
       if (added)
       {
-        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Add);
+        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
       }
       else
       {
-        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Update);
+        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
       }
       // Raised only after a successful save.
       if (SaveComplete != null)

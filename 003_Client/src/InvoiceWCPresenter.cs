@@ -224,9 +224,9 @@ namespace Client
                             // Other open screens are told whether the document was added or
                             // changed, so they can refresh.
                             if (insert)
-                                SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Insert);
+                                SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                             else
-                                SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Update);
+                                SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                             if (SaveComplete != null)
                                 SaveComplete(this, null);
                             this.TypedView.WCComplete(true);

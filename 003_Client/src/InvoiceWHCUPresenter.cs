@@ -2,7 +2,7 @@ namespace Client
 {
     using GALBERIX.DrugBenefit.ClientProxy;
     using GALBERIX.DrugBenefit.Entities;
-    using GT.ValidationErrors;
+    using GALBERIX.ValidationErrors;
     using Microsoft.Practices.EnterpriseLibrary.Validation;
     using System;
     using System.Collections.Generic;
@@ -55,7 +55,7 @@ namespace Client
                     // The document is deleted on the server first. Open work items are then told,
                     // and the view is closed only if both succeed.
                     _editableObject.Current.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Deleted);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.DELETE);
                     TypedView.Close();
                 }
                 catch (Exception ex)
@@ -71,7 +71,7 @@ namespace Client
             if (_editableObject.Current.Id != null)
             {
                 List<Condition> conditions = new List<Condition>();
-                conditions.Add(new Condition("_id", Comparison.Eq, _editableObject.Current.Id));
+                conditions.Add(new Condition("_id", Comparison.Equal, _editableObject.Current.Id));
                 // Assumes the view query returns the row for this id, because index 0 is read
                 // directly.
                 InvoiceDocumentWHCUView o = GALBERIX.DrugBenefit.Entities.Directory<InvoiceDocumentWHCUView>.Get(Proxy.Instance, conditions)[0];
@@ -104,7 +104,7 @@ namespace Client
             else if (e.Argument is InvoiceDocumentWHCUView)
             {
                 List<Condition> conditions = new List<Condition>();
-                conditions.Add(new Condition("_id", Comparison.Eq, ((InvoiceDocumentWHCUView)e.Argument).Id));
+                conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWHCUView)e.Argument).Id));
                 invoice = (InvoiceDocumentWHCU)(((InvoiceDocumentWHCUView)e.Argument).GetExtendEntity());
             }
             _result.Add(invoice);
@@ -113,7 +113,7 @@ namespace Client
             if (invoice.Id != null)
             {
                 List<Condition> conditions = new List<Condition>();
-                conditions.Add(new Condition("_documentId", Comparison.Eq, invoice.Id));
+                conditions.Add(new Condition("_documentId", Comparison.Equal, invoice.Id));
                 List<DocumentDrugs> docDrugs = Directory<DocumentDrugs>.Get(Proxy.Instance, conditions);
                 invoice.WarehouseDrugs = new List<WarehouseDrugs>();
                 foreach (DocumentDrugs dd in docDrugs)
@@ -128,11 +128,11 @@ namespace Client
             List<Condition> conds = new List<Condition>();
             // Producers and LPU organizations come from the same list and are split by
             // organization type.
-            conds.Add(new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Producer));
+            conds.Add(new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
             List<OrganizationView> producer = Directory<OrganizationView>.Get(Proxy.Instance, conds);
             _result.Add(producer);
             List<Condition> conds1 = new List<Condition>();
-            conds1.Add(new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Lpu));
+            conds1.Add(new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
             List<OrganizationView> lpu = Directory<OrganizationView>.Get(Proxy.Instance, conds1);
             _result.Add(lpu);
             e.Result = _result;
@@ -213,7 +213,7 @@ namespace Client
         protected override void TryToSaveEntity()
         {
             List<Condition> conditions = new List<Condition>();
-            conditions.Add(new Condition("_subdivisionId", Comparison.Eq, GALBERIX.DrugBenefit.Entities.User.Instance.SubdivisionId));
+            conditions.Add(new Condition("_subdivisionId", Comparison.Equal, GALBERIX.DrugBenefit.Entities.User.Instance.SubdivisionId));
             List<WarehouseDivision> subdivisionWD = Directory<WarehouseDivision>.Get(Proxy.Instance, conditions);
             // The user's subdivision must own at least one warehouse division, unless the user has
             // the test action. Otherwise nothing is saved and no message is shown. The view is
@@ -254,9 +254,9 @@ namespace Client
                         // Rebinds so the view shows values that changed during the save.
                         TypedView.BindingData.ResetBindings(true);
                         if (insert)
-                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Inserted);
+                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                         else
-                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Modified);
+                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                         // Raised only after a successful save, with null event arguments.
                         if (ed != null)
                             ed(this, null);

@@ -96,7 +96,7 @@ namespace Client
                     // The work items are told only after the delete succeeds, so a failed delete
                     // leaves the tab open and the lists unchanged.
                     _editableObject.Current.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Deleted);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.DELETE);
                     TypedView.Close();
                 }
                 catch (Exception exc)
@@ -436,9 +436,9 @@ namespace Client
                         TypedView.BindingData.ResetBindings(true);
 
                         if (isInserting)
-                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Inserted);
+                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                         else
-                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Updated);
+                            SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
 
                         if (SaveComplete != null)
                             SaveComplete(this, null);

@@ -44,7 +44,7 @@ namespace Client
             WorkItem item;
             if (_editableObject.Current.Id != null)
             {
-                view = Directory<InvoiceDocumentWWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Eq, _editableObject.Current.Id))[0];
+                view = Directory<InvoiceDocumentWWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, _editableObject.Current.Id))[0];
                 item = new Torg12ReportWorkItem(view);
                 SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
                 // A second report is shown only when the sending division Id is 1. The null check
@@ -73,7 +73,7 @@ namespace Client
             {
 
                 List<Condition> conditions = new List<Condition>();
-                conditions.Add(new Condition("_id", Comparison.Eq, ((InvoiceDocumentWWView)e.Argument).Id));
+                conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWWView)e.Argument).Id));
 
                 invoiceDocumentWW = (InvoiceDocumentWW)((InvoiceDocumentWWView)e.Argument).GetExtendEntity();                
             }
@@ -87,7 +87,7 @@ namespace Client
             // InputDrugs after loading.
             if (invoiceDocumentWW.Id != null)
             {
-                List<DocumentDrugs> drugs = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Eq, invoiceDocumentWW.Id));
+                List<DocumentDrugs> drugs = Directory<DocumentDrugs>.Get(Proxy.Instance, new Condition("_documentId", Comparison.Equal, invoiceDocumentWW.Id));
                 foreach (DocumentDrugs drug in drugs)
                 {
                     invoiceDocumentWW.WarehouseDrugs.Add(drug.ConvertToWarehouseDrugs());
@@ -100,22 +100,22 @@ namespace Client
             List<DrugView> drugs2 = Directory<DrugView>.Get(Proxy.Instance, null);
             list.Add(drugs2);
 
-            List<OrganizationView> orgs = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Producer));
+            List<OrganizationView> orgs = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
             list.Add(orgs);
 
             // Release employees always come from the warehouse organisation. A new document made
             // by a warehouse user is limited to that user's subdivision. A stored one is limited
             // to the subdivision of its sending division, which must exist or divisions[0] throws.
             LogicalOperation conditionEmployee = new LogicalOperation(LogicalOperationType.And);
-            conditionEmployee.Conditions.Add(new Condition("_organizationId", Comparison.Eq, ConstDirectory.Inst.WarehouseId));
+            conditionEmployee.Conditions.Add(new Condition("_organizationId", Comparison.Equal, ConstDirectory.Inst.WarehouseId));
             if ((invoiceDocumentWW.Id == null) && (User.Instance.OrganizationId == ConstDirectory.Inst.WarehouseId))
             {
-                conditionEmployee.Conditions.Add(new Condition("_subdivisionId", Comparison.Eq, User.Instance.SubdivisionId));
+                conditionEmployee.Conditions.Add(new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
             }
             else if (invoiceDocumentWW.Id != null)
             {
-                List<WarehouseDivision> divisions = Directory<WarehouseDivision>.Get(Proxy.Instance, new Condition("_id", Comparison.Eq, invoiceDocumentWW.WarehouseDivisionFromId));
-                conditionEmployee.Conditions.Add(new Condition("_subdivisionId", Comparison.Eq, divisions[0].SubdivisionId));
+                List<WarehouseDivision> divisions = Directory<WarehouseDivision>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, invoiceDocumentWW.WarehouseDivisionFromId));
+                conditionEmployee.Conditions.Add(new Condition("_subdivisionId", Comparison.Equal, divisions[0].SubdivisionId));
             }
             List<Employee> employees = Directory<Employee>.Get(Proxy.Instance, conditionEmployee);
             list.Add(employees);
@@ -207,9 +207,9 @@ namespace Client
                 TypedView.CanEdit = false;
 
                 if (isSaved)
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Edit);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                 else
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Create);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
 
                 if (SaveComplete != null)
                     SaveComplete(this, null);

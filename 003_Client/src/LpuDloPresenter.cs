@@ -34,7 +34,7 @@ namespace Client
             // The And operation has a single condition, so it filters only by the
             // prescription-writing permission code.
             LogicalOperation opNot = new LogicalOperation(LogicalOperationType.And);
-            opNot.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.EqualTo, EmployeePermissionCodes.WriteOutPrescription));
+            opNot.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, EmployeePermissionCodes.WriteOutPrescription));
 
             List<DoctorPermission> result = Directory<DoctorPermission>.Get(Proxy.Instance, opNot);
             e.Result = result;

@@ -92,7 +92,7 @@ namespace Client {
             }
 
             List<Condition> conditionList = new List<Condition>();
-            conditionList.Add(new Condition("_id", Comparison.Equals, User.Instance.UserId));
+            conditionList.Add(new Condition("_id", Comparison.Equal, User.Instance.UserId));
             List<Account> result;
             try
             {
@@ -115,7 +115,7 @@ namespace Client {
                         _employeeNameStatus.Text = result[0].EmployeeInfo.PersonFio + " (" + result[0].EmployeeInfo.JobName + ")";
                     }
 
-                    ICondition condition = new Condition("_id", Comparison.Equals, User.Instance.SubdivisionId);
+                    ICondition condition = new Condition("_id", Comparison.Equal, User.Instance.SubdivisionId);
                     List<Subdivision> subdivisions = Directory<Subdivision>.Get(Proxy.Instance, condition);
                     // Unless exactly one subdivision is found, both the caption and the value are
                     // hidden, so no placeholder is left standing alone in the status bar.
@@ -178,7 +178,7 @@ namespace Client {
                 List<OrganizationView> orgViewList = null;
                 try
                 {
-                    orgViewList = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equals, User.Instance.OrganizationId));
+                    orgViewList = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, User.Instance.OrganizationId));
                 }
                 catch(Exception ex)
                 {
@@ -206,7 +206,7 @@ namespace Client {
                     OrganizationSelector frm = new OrganizationSelector();
                     try
                     {
-                        frm.OrganizationViewBindingSource.DataSource = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equals, OrganizationType.Lpu));
+                        frm.OrganizationViewBindingSource.DataSource = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
                     }
                     catch (Exception ex)
                     {
@@ -304,18 +304,18 @@ namespace Client {
         {
             // Each journal item passes a state filter (Write, Release, Defer or Remove); the
             // unfiltered constructor is used by the general prescription journal.
-            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Release);
+            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Released);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(wi);
         }
 
         private void navBarItem15_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Write);
+            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Written);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(wi);
         }
         private void navBarItem17_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Defer);
+            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Deferred);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(wi);
         }
 
@@ -353,7 +353,7 @@ namespace Client {
         private void navBarItem20_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
             List<Condition> conditionList = new List<Condition>();
-            conditionList.Add(new Condition("_id", Comparison.Equals, 1));
+            conditionList.Add(new Condition("_id", Comparison.Equal, 1));
             // Server errors from this lookup are not caught here. The order opens only when
             // exactly one record comes back, and otherwise nothing happens.
             List<Order> orderList = Directory<Order>.Get(Proxy.Instance, conditionList);
@@ -614,7 +614,7 @@ namespace Client {
 
         private void navBarItem50_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Remove);
+            WorkItem wi = new PrescriptionJournalWorkItem(PrescriptionState.Canceled);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(wi);
         }
 

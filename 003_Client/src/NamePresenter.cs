@@ -68,8 +68,8 @@ namespace Client
 			if ((bool)e.Argument)
 			{
 				LogicalOperation lop = new LogicalOperation(LogicalOperationType.And);
-				lop.Conditions.Add(new Condition("_deleted", Comparison.Equals, false));
-				lop.Conditions.Add(new Condition("_isMnn", Comparison.Equals, true));
+				lop.Conditions.Add(new Condition("_deleted", Comparison.Equal, false));
+				lop.Conditions.Add(new Condition("_isMnn", Comparison.Equal, true));
 				List<DrugName> mnnTrade = Directory<DrugName>.Get(Proxy.Instance, lop);
 				results.Add(mnnTrade);
 			}
@@ -120,11 +120,11 @@ namespace Client
 				{
 					// A new record is always reported as Insert, even if it is flagged deleted.
 					// Delete applies only to existing records.
-					EntityAction action = EntityAction.Update;
+					EntityAction action = EntityAction.SAVE;
 					if (isNew)
-						action = EntityAction.Insert;
+						action = EntityAction.ADD;
 					else if (_editableObject.Current.Deleted)
-						action = EntityAction.Delete;
+						action = EntityAction.DELETE;
 
 					SaveComplete(this, new DrugNameEventArgs(_editableObject.Current, action));
 				}

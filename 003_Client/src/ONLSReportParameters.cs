@@ -96,10 +96,10 @@ namespace Client
         /// </summary>
         private void CreateBenefitConditions(LogicalOperation condition)
         {
-            condition.Conditions.Add(new Condition("_setupDate", Comparison.LessThanOrEqual, _writeOutInterval.Interval[1].Date));
+            condition.Conditions.Add(new Condition("_setupDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
 
             LogicalOperation lo1 = new LogicalOperation(LogicalOperationType.Or);
-            lo1.Conditions.Add(new Condition("_cancelDate", Comparison.GraterThanOrEqual, _writeOutInterval.Interval[0].Date));
+            lo1.Conditions.Add(new Condition("_cancelDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0].Date));
             lo1.Conditions.Add(new Condition("_cancelDate", Comparison.IsNull, null));
 
             condition.Conditions.Add(lo1);
@@ -113,12 +113,12 @@ namespace Client
         {
             LogicalOperation lo1 = new LogicalOperation(LogicalOperationType.Or);
             LogicalOperation lo2 = new LogicalOperation(LogicalOperationType.And);
-            lo2.Conditions.Add(new Condition("_writeOutDate", Comparison.GraterThanOrEqual, _writeOutInterval.Interval[0].Date));
-            lo2.Conditions.Add(new Condition("_writeOutDate", Comparison.LessThanOrEqual, _writeOutInterval.Interval[1].Date));
+            lo2.Conditions.Add(new Condition("_writeOutDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0].Date));
+            lo2.Conditions.Add(new Condition("_writeOutDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
 
             LogicalOperation lo3 = new LogicalOperation(LogicalOperationType.And);
-            lo3.Conditions.Add(new Condition("_releaseDate", Comparison.GraterThanOrEqual, _writeOutInterval.Interval[0].Date));
-            lo3.Conditions.Add(new Condition("_releaseDate", Comparison.LessThanOrEqual, _writeOutInterval.Interval[1].Date));
+            lo3.Conditions.Add(new Condition("_releaseDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0].Date));
+            lo3.Conditions.Add(new Condition("_releaseDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
 
             lo1.Conditions.Add(lo2);
             lo1.Conditions.Add(lo3);

@@ -32,7 +32,7 @@ namespace Client
 
             Order order = Entity as Order;
             // Defaults are the federal budget and the current calendar year.
-            order.Budget = (byte)Budget.FederalBudget;
+            order.Budget = (byte)Budget.Federal;
             order.Year = (short)System.DateTime.Now.Year;
 
             List<Organization> list = null;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 
 namespace Client {
 	/// <summary>
@@ -30,13 +30,13 @@ namespace Client {
 
 		private void TypedView_Find(object sender, EventArgs e) {
 			List<Condition> conditions = new List<Condition>();
-			conditions.Add(new Condition("_year", Comparison.Eq, TypedView.Year.EditValue));
+			conditions.Add(new Condition("_year", Comparison.Equal, TypedView.Year.EditValue));
 			// The quarter list is filled during loading, and Find needs a selected quarter for
 			// this cast.
-			conditions.Add(new Condition("_quarter", Comparison.Eq, ((ByteRef)TypedView.Quarter.SelectedItem).Id));
+			conditions.Add(new Condition("_quarter", Comparison.Equal, ((ByteRef)TypedView.Quarter.SelectedItem).Id));
 			// Budget - финансирование
 			if (TypedView.Budget.EditValue != null) {
-				conditions.Add(new Condition("_budget", Comparison.Eq, (byte)TypedView.Budget.EditValue));
+				conditions.Add(new Condition("_budget", Comparison.Equal, (byte)TypedView.Budget.EditValue));
 			}
 			RunAsyncLoad(conditions);
 		}
@@ -61,7 +61,7 @@ namespace Client {
 			// is set. Searches always add the approved-only filter.
 			if (e.Argument != null) {
 				List<Condition> conditions = e.Argument as List<Condition>;
-				conditions.Add(new Condition("_orderState", Comparison.Eq, OrderState.Approved));
+				conditions.Add(new Condition("_orderState", Comparison.Equal, OrderState.Accepted));
 				List<OrderPositionsView> entities = Directory<OrderPositionsView>.Get(Proxy.Instance, conditions);
 				e.Result = entities;
 			}

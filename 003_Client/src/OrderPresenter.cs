@@ -52,7 +52,7 @@ namespace Client
 			logOp.Conditions.Add(new Condition("_budget", Comparison.Equal, toLoad.Budget));
 			// Drug groups are offered for the order's budget and also those with no budget
 			// assigned.
-			logOp.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.NotAssigned));
+			logOp.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.NotSet));
 
 			List<DrugGroup> drugGroups = Directory<DrugGroup>.Get(Proxy.Instance, logOp); 
 			result.Add(drugGroups);

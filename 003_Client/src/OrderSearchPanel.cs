@@ -348,20 +348,20 @@ namespace Client
             // The year editor holds a DateTime under the "yyyy" mask, so only its Year part is
             // used, e.g. 01.01.2015 gives 2015.
             if (_yearTextEdit.EditValue != null)
-                condition.Conditions.Add(new Condition("_year", Comparison.Eq, ((DateTime)(_yearTextEdit.EditValue)).Year));
+                condition.Conditions.Add(new Condition("_year", Comparison.Equal, ((DateTime)(_yearTextEdit.EditValue)).Year));
 
             // EditValue is the chosen item itself, the string "1" or "2", not a number.
             if (_halfYearComboBox.EditValue != null)
-                condition.Conditions.Add(new Condition("_halfYear", Comparison.Eq, _halfYearComboBox.EditValue));
+                condition.Conditions.Add(new Condition("_halfYear", Comparison.Equal, _halfYearComboBox.EditValue));
 
             if (_hcuLookUpEdit.EditValue != null)
-                condition.Conditions.Add(new Condition("_lpuId", Comparison.Eq, _hcuLookUpEdit.EditValue));
+                condition.Conditions.Add(new Condition("_lpuId", Comparison.Equal, _hcuLookUpEdit.EditValue));
 
             if (_budgetLookUpEdit.EditValue != null)
-                condition.Conditions.Add(new Condition("_budget", Comparison.Eq, _budgetLookUpEdit.EditValue));
+                condition.Conditions.Add(new Condition("_budget", Comparison.Equal, _budgetLookUpEdit.EditValue));
 
             if (_stateLookUpEdit.EditValue != null)
-                condition.Conditions.Add(new Condition("_orderState", Comparison.Eq, _stateLookUpEdit.EditValue));
+                condition.Conditions.Add(new Condition("_orderState", Comparison.Equal, _stateLookUpEdit.EditValue));
         }
 
         public event SearchEventHandler SearchBegin;

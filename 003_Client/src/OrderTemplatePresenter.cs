@@ -98,7 +98,7 @@ namespace Client
                                         {
                                             drugGroup.GroupId = g.Id;
                                             //проверяем не ошибка ли
-                                            if ((int)g.Budget == _editableObject.Current.Budget || g.Budget == Budget.National) //не различаются
+                                            if ((int)g.Budget == _editableObject.Current.Budget || g.Budget == Budget.All) //не различаются
                                             {
                                                 drugGroup.Comment = "автоматически сопоставлено МНН";
                                                 matchCount++;
@@ -253,7 +253,7 @@ namespace Client
             lo1.Conditions.Add(new Condition("_budget", Comparison.Equal, orders_template[0].Budget));
             // Drug groups of the template's own budget plus national ones, the same pair the Excel
             // matching accepts as a budget match.
-            lo1.Conditions.Add(new Condition("_budget", Comparison.Equal, GALBERIX.DrugBenefit.Entities.Budget.National));
+            lo1.Conditions.Add(new Condition("_budget", Comparison.Equal, GALBERIX.DrugBenefit.Entities.Budget.Federal));
 
             List<DrugGroup> drug_group = Directory<DrugGroup>.Get(Proxy.Instance, lo1);
 

@@ -180,7 +180,7 @@ namespace Client
 
             switch (action)
             {
-                case EntityAction.Add:
+                case EntityAction.ADD:
                     {
                         // A new entity is added only if it matches the current search, checked by
                         // re-querying with the saved condition.
@@ -191,7 +191,7 @@ namespace Client
                         }
                         break;
                     }
-                case EntityAction.Delete:
+                case EntityAction.DELETE:
                     {
                         if (pos != -1)
                         {
@@ -201,7 +201,7 @@ namespace Client
                     }
                 // An update can move a row into or out of the filter: it is removed when it no
                 // longer matches, added when it now matches, and replaced in place otherwise.
-                case EntityAction.Update:
+                case EntityAction.SAVE:
                     {
                         ent = GetEntityView(entity);
                         if (ent == null && pos != -1)

@@ -102,9 +102,9 @@ namespace Client
                 _editableObject.Current.Save();
                 _editableObject.EndEdit();
                 if (isNew)
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Append);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                 else
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Edit);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
 
                 // Both directory caches are cleared so other screens reread the changed
                 // organisation.

@@ -45,7 +45,7 @@ namespace Client
 				search.Append("%");
 				condition.Conditions.Add(
 						new Condition("_fullName",
-						Comparison.EQ,
+						Comparison.Equal,
 						search.ToString()));
 			}
 
@@ -60,7 +60,7 @@ namespace Client
 					{
 						condition.Conditions.Add(
 							new Condition("_organizationTypeId",
-							Comparison.EQ,
+							Comparison.Equal,
 							item.Id));
 						break;
 					}

@@ -65,7 +65,7 @@ namespace Client
         protected override void LoadEntityBck_DoWork(object sender, DoWorkEventArgs e)
         {
             // Only rows not marked deleted are shown.
-            List<PackingName> list = Directory<PackingName>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Eq, false));
+            List<PackingName> list = Directory<PackingName>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
             e.Result = list;
         }
 

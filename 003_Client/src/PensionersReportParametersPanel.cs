@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Controls;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using DevExpress.XtraEditors.Repository;
 using GALBERIX.DrugBenefit.ClientProxy;
 
@@ -99,13 +99,13 @@ namespace Client
         private void CreateBenefitConditions(LogicalOperation condition)
         {
 
-            condition.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_setupDate", Comparison.LessOrEquals, _writeOutInterval.Interval[1].Date));
+            condition.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_setupDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
             
             LogicalOperation logOper = new LogicalOperation(LogicalOperationType.Or);
             logOper.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_cancelDate", Comparison.Greater, _writeOutInterval.Interval[0].Date));
             // A null cancel date gets its own branch so that benefits which were never cancelled
             // are kept.
-            logOper.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_cancelDate", Comparison.Equals, null));
+            logOper.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_cancelDate", Comparison.Equal, null));
             condition.Conditions.Add(logOper);
         }
 
@@ -116,7 +116,7 @@ namespace Client
         private void CreatePrescriptionConditions(LogicalOperation condition)
         {
             condition.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_releaseDate", Comparison.Greater, _writeOutInterval.Interval[0].Date));
-            condition.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_releaseDate", Comparison.LessOrEquals, _writeOutInterval.Interval[1].Date));
+            condition.Conditions.Add(new GALBERIX.DrugBenefit.Entities.Condition("_releaseDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
         }
 
         /// <summary>

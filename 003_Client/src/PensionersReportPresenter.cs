@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using GALBERIX.DrugBenefit.Entities;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using GALBERIX.DrugBenefit.ClientProxy;
 
 namespace Client

@@ -54,7 +54,7 @@ namespace Client
 		{
 			List<PharmacologicalGroup> list = Directory<PharmacologicalGroup>.Get(
 				Proxy.Instance, new Condition("_deleted",
-					Comparison.Equals, false));
+					Comparison.Equal, false));
 			e.Result = list;
 		}
 

@@ -95,12 +95,12 @@ namespace Client
                 // organisation.
                 if (User.Instance.Actions.Contains(ActionCode.MzSpOverallControl))
                 {
-                    ICondition lpuCondition = new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Lpu);
+                    ICondition lpuCondition = new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu);
                     lpus = Directory<OrganizationView>.Get(Proxy.Instance, lpuCondition);
                 }
                 else
                 {
-                    ICondition lpuCondition = new Condition("_id", Comparison.Eq, User.Instance.OrganizationId);
+                    ICondition lpuCondition = new Condition("_id", Comparison.Equal, User.Instance.OrganizationId);
                     lpus = Directory<OrganizationView>.Get(Proxy.Instance, lpuCondition);
                 }
 

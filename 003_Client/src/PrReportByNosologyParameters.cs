@@ -93,14 +93,14 @@ namespace Client
                 // A null value here means all clinics. The "Все" button and NullText both lead to
                 // this.
                 args.Add("HCU", _hcuLookUpEdit.EditValue);
-                // An empty budget is sent as Budget.Все rather than null, unlike HCU.
+                // An empty budget is sent as Budget.All rather than null, unlike HCU.
                 if(_budgetLookUpEdit.EditValue != null)
                 {
                     args.Add("Budget", _budgetLookUpEdit.EditValue);
                 }
                 else
                 {
-                    args.Add("Budget", Budget.Все);
+                    args.Add("Budget", Budget.All);
                 }
             }
             catch (BusinessLogicException ex)

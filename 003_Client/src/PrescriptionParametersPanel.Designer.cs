@@ -380,15 +380,15 @@ namespace Client
             // _totalsListBox
             // 
             myListBoxItem1.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem1.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.NoGrouping;
+            myListBoxItem1.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.None;
             myListBoxItem1.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.PrescriptionCount;
             myListBoxItem1.Value = "Кол-во рецептов";
             myListBoxItem2.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem2.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.NoGrouping;
+            myListBoxItem2.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.None;
             myListBoxItem2.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.GoodsCount;
             myListBoxItem2.Value = "Кол-во товара";
             myListBoxItem3.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem3.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.NoGrouping;
+            myListBoxItem3.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.None;
             myListBoxItem3.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.Sum;
             myListBoxItem3.Value = "Сумма";
             this._totalsListBox.Items.Add(myListBoxItem1);
@@ -406,7 +406,7 @@ namespace Client
             myListBoxItem4.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem4.Value = "Аптека";
             myListBoxItem5.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem5.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Hcu;
+            myListBoxItem5.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.HCU;
             myListBoxItem5.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem5.Value = "ЛПУ";
             myListBoxItem6.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -414,7 +414,7 @@ namespace Client
             myListBoxItem6.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem6.Value = "Врач";
             myListBoxItem7.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem7.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.TabNumber;
+            myListBoxItem7.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.EmployeeNo;
             myListBoxItem7.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem7.Value = "Табельный номер";
             myListBoxItem8.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -426,15 +426,15 @@ namespace Client
             myListBoxItem9.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem9.Value = "Снилс";
             myListBoxItem10.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem10.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Policy;
+            myListBoxItem10.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.InsurancePolicy;
             myListBoxItem10.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem10.Value = "Полис";
             myListBoxItem11.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem11.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.CategoryCode;
+            myListBoxItem11.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.BenefitCategoryCode;
             myListBoxItem11.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem11.Value = "Код категории";
             myListBoxItem12.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem12.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Category;
+            myListBoxItem12.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.BenefitCategory;
             myListBoxItem12.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem12.Value = "Категория";
             myListBoxItem13.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -442,7 +442,7 @@ namespace Client
             myListBoxItem13.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem13.Value = "Код МКБ";
             myListBoxItem14.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem14.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Disease;
+            myListBoxItem14.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.DiseaseName;
             myListBoxItem14.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem14.Value = "МКБ";
             myListBoxItem15.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -462,11 +462,11 @@ namespace Client
             myListBoxItem18.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem18.Value = "Дата отпуска";
             myListBoxItem19.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem19.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Mnn;
+            myListBoxItem19.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.DrugMnn;
             myListBoxItem19.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem19.Value = "МНН";
             myListBoxItem20.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem20.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Trn;
+            myListBoxItem20.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.DrugTrn;
             myListBoxItem20.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem20.Value = "ТРН";
             myListBoxItem21.CheckState = System.Windows.Forms.CheckState.Unchecked;
@@ -478,7 +478,7 @@ namespace Client
             myListBoxItem22.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem22.Value = "Производитель";
             myListBoxItem23.CheckState = System.Windows.Forms.CheckState.Unchecked;
-            myListBoxItem23.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Supplier;
+            myListBoxItem23.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.Contractor;
             myListBoxItem23.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.None;
             myListBoxItem23.Value = "Поставщик";
             myListBoxItem24.CheckState = System.Windows.Forms.CheckState.Unchecked;

@@ -55,7 +55,7 @@ namespace Client
                     return CustomReportGrouping.Drug;
                 // Any index other than 0, including -1 when nothing is selected, means no
                 // grouping.
-                return CustomReportGrouping.NoGrouping;
+                return CustomReportGrouping.None;
             }
         }
         public List<CustomReportGrouping> Grouping
@@ -95,48 +95,48 @@ namespace Client
             {
                 Dictionary<CustomReportFilters, object> filters = new Dictionary<CustomReportFilters, object>();
 
-                AddFilterValue(filters, CustomReportFilters.Hcu, ConvertToIdList(_hcuControl.SelectedList));
-                AddFilterValue(filters, CustomReportFilters.Pharmasy, ConvertToIdList(_pharmasyControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.HcuList, ConvertToIdList(_hcuControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.PharmacyList, ConvertToIdList(_pharmasyControl.SelectedList));
                 AddFilterValue(filters, CustomReportFilters.Budget, _budgetLookUpEdit.EditValue);
-                AddFilterValue(filters, CustomReportFilters.Mnns, ConvertToIdList(_mnnControl.SelectedList));
-                AddFilterValue(filters, CustomReportFilters.Trns, ConvertToIdList(_trnControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.MnnList, ConvertToIdList(_mnnControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.TrnList, ConvertToIdList(_trnControl.SelectedList));
                 AddFilterValue(filters, CustomReportFilters.Drugs, ConvertToIdList(_drugControl.SelectedList));
                 AddFilterValue(filters, CustomReportFilters.State, _stateLookUpEdit.EditValue);
-                AddFilterValue(filters, CustomReportFilters.Category, ConvertToIdList(_benefitCategoryControl.SelectedList));
-                AddFilterValue(filters, CustomReportFilters.Doctors, ConvertToIdList(_doctorControl.SelectedList));
-                AddFilterValue(filters, CustomReportFilters.Diseases, ConvertToIdList(_diseaseControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.BenefitCategoryList, ConvertToIdList(_benefitCategoryControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.DoctorList, ConvertToIdList(_doctorControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.DiseaseList, ConvertToIdList(_diseaseControl.SelectedList));
                 if (_personControl.Patient != null) filters.Add(CustomReportFilters.Patient, _personControl.Patient.Id);
-                if (checkEdit2.Checked) filters.Add(CustomReportFilters.SevenState, checkEdit2.EditValue);
+                if (checkEdit2.Checked) filters.Add(CustomReportFilters.SevenNosology, checkEdit2.EditValue);
 
                 // In interval mode both the start and end keys are set. A single date sets only
                 // the start key, so the report gets no end bound.
                 if (_writeOutInterval.IsInterval)
                 {
-                    filters.Add(CustomReportFilters.WriteOutDate, _writeOutInterval.Interval[0]);
-                    filters.Add(CustomReportFilters.EndWriteOutDate, _writeOutInterval.Interval[1]);
+                    filters.Add(CustomReportFilters.WriteOutStartDate, _writeOutInterval.Interval[0]);
+                    filters.Add(CustomReportFilters.WriteOutEndDate, _writeOutInterval.Interval[1]);
                 }
                 else if (_writeOutInterval.Date != null)
-                    AddFilterValue(filters, CustomReportFilters.WriteOutDate, _writeOutInterval.Date);
+                    AddFilterValue(filters, CustomReportFilters.WriteOutStartDate, _writeOutInterval.Date);
 
                 if (_releasePrDateInterval.IsInterval)
                 {
-                    filters.Add(CustomReportFilters.RelPrDate, _releasePrDateInterval.Interval[0]);
-                    filters.Add(CustomReportFilters.EndRelPrDate, _releasePrDateInterval.Interval[1]);
+                    filters.Add(CustomReportFilters.ReleaseStartDate, _releasePrDateInterval.Interval[0]);
+                    filters.Add(CustomReportFilters.ReleaseEndDate, _releasePrDateInterval.Interval[1]);
                 }
                 else if (_releasePrDateInterval.Date != null)
-                    AddFilterValue(filters, CustomReportFilters.RelPrDate, _releasePrDateInterval.Date);
+                    AddFilterValue(filters, CustomReportFilters.ReleaseStartDate, _releasePrDateInterval.Date);
 
                 if (_noGoodsCheckEdit.Checked) 
                     filters.Add(CustomReportFilters.NoGoods, true);
 
                 if (_isEssentialCheckEdit.Checked)
-                    filters.Add(CustomReportFilters.IsEssential, true);
+                    filters.Add(CustomReportFilters.EssentialDrug, true);
 
                 if (_regBenefitsWithFedPrСheckEdit.Checked)
-                    filters.Add(CustomReportFilters.RegBenefitsWithFedPr, true);
+                    filters.Add(CustomReportFilters.RegionalBenefitsWithFedPrescriptions, true);
 
                 if (_fedBenefitsWithRegPrCheckEdit.Checked)
-                    filters.Add(CustomReportFilters.FedBenefitsWithRegPr, true);
+                    filters.Add(CustomReportFilters.FederalBenefitsWithRegPrescriptions, true);
 
                 return filters;
             }

@@ -123,7 +123,7 @@ namespace Client
                 // month date as Id and each inner result a document text as Id.
                 List<CustomReportGrouping> currentGroupings = new List<CustomReportGrouping>();
                 currentGroupings.Add(CustomReportGrouping.Month);
-                currentGroupings.Add(CustomReportGrouping.Document);
+                currentGroupings.Add(CustomReportGrouping.DocumentText);
                 List<GroupingResult> currentResult = new List<GroupingResult>();
                 currentResult = Proxy.Instance.GetRemainsCustomReport(currentGroupings, TypedView.Filters, User.Instance.UserId);
                 foreach (GroupingResult gr in currentResult)

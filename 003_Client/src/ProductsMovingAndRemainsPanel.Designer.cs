@@ -207,13 +207,13 @@ namespace Client
                 //Список организаций
                 List<object> organizationFilter = new List<object>();
                 organizationFilter.Add(_organizationLookUpEdit.EditValue);
-                filterDictionary.Add(CustomReportFilters.Organization, organizationFilter);
+                filterDictionary.Add(CustomReportFilters.OrganizationList, organizationFilter);
 
                 //Словарь отделов
                 List<object> departmentFilter = new List<object>();
                 departmentFilter.Add(_budgetDivisionPanel.DivisionLookUp.EditValue);
                 if (!_budgetDivisionPanel.SelectAllDivision)
-                    filterDictionary.Add(CustomReportFilters.WarehouseDepartment, departmentFilter);
+                    filterDictionary.Add(CustomReportFilters.WarehouseDivisionList, departmentFilter);
 
                 //Список товаров
                 if (_drugSelector.SelectedDrugList.Count > 0)
@@ -226,7 +226,7 @@ namespace Client
                     {
                         documentTypes.Add(ConstDirectory.GetMovingDocumentType(typeItem.Id));
                     }
-                    filterDictionary.Add(CustomReportFilters.DocumentTypes, documentTypes);
+                    filterDictionary.Add(CustomReportFilters.DocumentTypeList, documentTypes);
                  }
                 return filterDictionary;
             }
@@ -245,8 +245,8 @@ namespace Client
                 switch (_radioGroupGrouping.SelectedIndex)
                 {
                     case 0: return CustomReportGrouping.Drug;
-                    case 1: return CustomReportGrouping.Seria;
-                    case 2: return CustomReportGrouping.Document;
+                    case 1: return CustomReportGrouping.DrugSeries;
+                    case 2: return CustomReportGrouping.DocumentText;
                     default: return CustomReportGrouping.None;
                 }
             }

@@ -192,8 +192,8 @@ namespace Client
                     end_date = (DateTime)_reportPeriodIntervalDateTime.EndDate;
 
                 // Dictionary.Add throws on a repeated key, so each filter key is added only once.
-                filters.Add(CustomReportFilters.DocumentPeriodStart, start_date);
-                filters.Add(CustomReportFilters.DocumentPeriodEnd, end_date);
+                filters.Add(CustomReportFilters.StartDate, start_date);
+                filters.Add(CustomReportFilters.EndDate, end_date);
                 // Бюджет
                 filters.Add(CustomReportFilters.Budget, _budgetDivisionPanel.BudgetLookUp.EditValue);
 
@@ -205,13 +205,13 @@ namespace Client
                 // chosen.
                 listOrganizations.Add(organizationOption);
 
-                filters.Add(CustomReportFilters.Organization, listOrganizations);
+                filters.Add(CustomReportFilters.OrganizationList, listOrganizations);
                 // Отдел
                 if (!_budgetDivisionPanel.SelectAllDivision)
                 {
                     List<object> listDepartments = new List<object>();
                     listDepartments.Add(_budgetDivisionPanel.DivisionLookUp.EditValue);
-                    filters.Add(CustomReportFilters.Department, listDepartments);
+                    filters.Add(CustomReportFilters.WarehouseDivisionList, listDepartments);
                 }
 
                 // Лекарственные средства

@@ -194,9 +194,9 @@ namespace Client
                 _editableObject.EndEdit();
                 _editableObject.Current.Saved = true;
 				if (createMode)
-					SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Create);
+					SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
 				else
-					SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Modify);
+					SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
 
                 // Other items are notified only after a successful save; any failure goes to
                 // OnException and no event is raised.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrintingLinks;
 using GALBERIX.DrugBenefit.Entities;
@@ -64,7 +64,7 @@ namespace Client
             // match.
             if (_localFinSourceRadioButton.Checked)
             {
-                condition.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.Local));
+                condition.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.Regional));
             }
             else if (_fedFinSourceRadioButton.Checked)
             {

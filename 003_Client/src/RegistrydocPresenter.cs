@@ -81,8 +81,8 @@ namespace Client
                 groups.Add(CustomReportGrouping.SchetMain);
 
                 List<CustomReportGrouping> rows = new List<CustomReportGrouping>();
-                rows.Add(CustomReportGrouping.RegNum);
-                rows.Add(CustomReportGrouping.RegDate);
+                rows.Add(CustomReportGrouping.InputDocNum);
+                rows.Add(CustomReportGrouping.DocumentDate);
 
                 List<RemainsCustomReport> allRemains = RemainsCustomReport.GetRemains(Proxy.Instance,
                                                                                       groups,

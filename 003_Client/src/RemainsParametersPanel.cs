@@ -30,7 +30,7 @@ namespace Client
         {
             InitializeComponent();
             // Selects the last radio item, "no grouping", which falls to the default branch of
-            // VisualGrouping and gives CustomReportGrouping.Nothing.
+            // VisualGrouping and gives CustomReportGrouping.None.
             _radioGroupGrouping.SelectedIndex = _radioGroupGrouping.Properties.Items.Count - 1;
 
             _bindingList = new Dictionary<string, BindingSource>();
@@ -73,17 +73,17 @@ namespace Client
                 switch (_radioGroupGrouping.SelectedIndex)
                 {
                     case 0:
-                        return CustomReportGrouping.DrugName;
+                        return CustomReportGrouping.Drug;
                     case 1:
-                        return CustomReportGrouping.Series;
+                        return CustomReportGrouping.DrugSeries;
                     case 2:
                         return CustomReportGrouping.Contractor;
                     case 3:
-                        return CustomReportGrouping.Recipient;
+                        return CustomReportGrouping.DestinationOrganization;
                     case 4:
-                        return CustomReportGrouping.Document;
+                        return CustomReportGrouping.DocumentText;
                     default:
-                        return CustomReportGrouping.Nothing;
+                        return CustomReportGrouping.None;
                 }
                 
             }
@@ -139,38 +139,38 @@ namespace Client
                 // период
                 if(_periodIntervalDateTime.IsInterval)
                 {
-                    result.Add(CustomReportFilters.DateBegin, _periodIntervalDateTime.Interval[0]);
-                    result.Add(CustomReportFilters.DateEnd, _periodIntervalDateTime.Interval[1]);
+                    result.Add(CustomReportFilters.StartDate, _periodIntervalDateTime.Interval[0]);
+                    result.Add(CustomReportFilters.EndDate, _periodIntervalDateTime.Interval[1]);
                 }
                 else
                 {
-                    AddFilterValue(result, CustomReportFilters.DateEnd, _periodIntervalDateTime.Date);
+                    AddFilterValue(result, CustomReportFilters.EndDate, _periodIntervalDateTime.Date);
                 }
                 // Without a chosen date the end date is today. In single-date mode only DateEnd is
                 // set and DateBegin is never added.
-                if (!result.ContainsKey(CustomReportFilters.DateEnd))
-                    result[CustomReportFilters.DateEnd] = DateTime.Today;
+                if (!result.ContainsKey(CustomReportFilters.EndDate))
+                    result[CustomReportFilters.EndDate] = DateTime.Today;
                 // подразделения
-                AddFilterValue(result, CustomReportFilters.Organization, ConvertToIdList(_organizationControl.SelectedList));
+                AddFilterValue(result, CustomReportFilters.OrganizationList, ConvertToIdList(_organizationControl.SelectedList));
                 // отделы
-                AddFilterValue(result, CustomReportFilters.WarehouseDivision, ConvertToIdList(_warehouseDivisionControl.SelectedList));
+                AddFilterValue(result, CustomReportFilters.WarehouseDivisionList, ConvertToIdList(_warehouseDivisionControl.SelectedList));
                 // поставщик
-                AddFilterValue(result, CustomReportFilters.Contractor, ConvertToIdList(_contractorControl.SelectedList));
+                AddFilterValue(result, CustomReportFilters.ContractorList, ConvertToIdList(_contractorControl.SelectedList));
                 // бюджет
                 AddFilterValue(result, CustomReportFilters.Budget, _budgetLookUpEdit.EditValue);
                 // мнн
-                AddFilterValue(result, CustomReportFilters.Mnn, ConvertToIdList(_mnnControl.SelectedList));
+                AddFilterValue(result, CustomReportFilters.MnnList, ConvertToIdList(_mnnControl.SelectedList));
                 // ТРН
-                AddFilterValue(result, CustomReportFilters.Trn, ConvertToIdList(_trnControl.SelectedList));
+                AddFilterValue(result, CustomReportFilters.TrnList, ConvertToIdList(_trnControl.SelectedList));
                 // ЛС
                 AddFilterValue(result, CustomReportFilters.Drug, ConvertToIdList(_drugControl.SelectedList));
                 // год закупки
                 if (_purchaseYearTextEdit.EditValue != null)
                     AddFilterValue(result, CustomReportFilters.PurchaseYear, ((DateTime)_purchaseYearTextEdit.EditValue).Year);
                 // период закупки
-                AddFilterValue(result, CustomReportFilters.Period, _periodLookUpEdit.EditValue);
+                AddFilterValue(result, CustomReportFilters.PurchasePeriod, _periodLookUpEdit.EditValue);
                 // фарм. группа
-                AddFilterValue(result, CustomReportFilters.PharmGroup, ConvertToIdList(_pharmGroupControl.SelectedList));
+                AddFilterValue(result, CustomReportFilters.PharmacologicalGroup, ConvertToIdList(_pharmGroupControl.SelectedList));
                 // Вид документа
                 if (_documentTypeSelector.SelectedTypes.Count > 0)
                 {
@@ -181,7 +181,7 @@ namespace Client
                         // is present only when at least one type is selected.
                         types.Add(ConstDirectory.GetMovingDocumentType(type.Id));
                     }
-                    result.Add(CustomReportFilters.MovingDocumentType, types);
+                    result.Add(CustomReportFilters.DocumentTypeList, types);
                 }
                 return result;
             }

@@ -137,7 +137,7 @@ namespace Client
 				var pharmGroup665s = Directory<PharmacologicalGroup665>.Get(Proxy.Instance, null);
                 var lo2 = new LogicalOperation(LogicalOperationType.Or);
                 lo2.Conditions.Add(new Condition("_budget", Comparison.Equal, orders[0].Budget));
-                lo2.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.Consolidate));
+                lo2.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.All));
                 // Groups of the order's own budget plus the consolidated ones.
                 var drugGroups = Directory<DrugGroup>.Get(Proxy.Instance, lo2);
 
@@ -166,7 +166,7 @@ namespace Client
                 lo3.Conditions.Add(new Condition("_summaryOrderId", Comparison.Equal, orders[0].Id));
                 var lo4 = new LogicalOperation(LogicalOperationType.Or);
                 lo4.Conditions.Add(new Condition("_budget", Comparison.Equal, orders[0].Budget));
-                lo4.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.Consolidate));
+                lo4.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.All));
                 lo3.Conditions.Add(lo4);
                 var orderPositions = Directory<SummaryOrderPosition>.Get(Proxy.Instance,
                     lo3);

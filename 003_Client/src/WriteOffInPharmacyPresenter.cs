@@ -76,7 +76,7 @@ namespace Client
                 try
                 {
                     _editableObject.Current.DeleteDocument();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Delete);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.DELETE);
                     TypedView.Close();
                 }
                 catch (System.Exception ex)
@@ -96,7 +96,7 @@ namespace Client
         {
             if (_editableObject.Current.Saved)
             {
-                ICondition condition = new Condition("_id", Comparison.Eq, _editableObject.Current.Id);
+                ICondition condition = new Condition("_id", Comparison.Equal, _editableObject.Current.Id);
                 var ent = Directory<WriteOffInPharmacyView>.Get(Proxy.Instance, condition);
 
                 WorkItem wkiDocument = new DeductionReportWorkitem(ent[0],_editableObject.Current.DeductionReasonId);
@@ -133,7 +133,7 @@ namespace Client
             {
                 //Загружаем спикок списанных ЛС
                 System.Collections.Generic.List<Condition> condition = new System.Collections.Generic.List<Condition>();
-                condition.Add(new Condition("_documentId", Comparison.Eq, entity.Id.Value));
+                condition.Add(new Condition("_documentId", Comparison.Equal, entity.Id.Value));
                 System.Collections.Generic.List<DocumentDrugs> documentDrugs =
                     Directory<DocumentDrugs>.Get(Proxy.Instance, condition);
                 entity.WriteOffPositions = new System.Collections.Generic.List<WarehouseDrugs>();
@@ -160,7 +160,7 @@ namespace Client
 
             //Справочник Производителей
             System.Collections.Generic.List<Condition> producerCondition = new System.Collections.Generic.List<Condition>();
-            producerCondition.Add(new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Producer));
+            producerCondition.Add(new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
             System.Collections.Generic.List<OrganizationView> producers =
                 Directory<OrganizationView>.Get(Proxy.Instance, producerCondition);
             returnResult.Add(producers);
@@ -272,11 +272,11 @@ namespace Client
 
                     if (isNew)
                     {
-                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Create);
+                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                     }
                     else
                     {
-                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Update);
+                        SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
 
                     }
                     // Raised only after a successful save, with null event args.

@@ -12,7 +12,7 @@ using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities.Import.Prescriptions;
 using GALBERIX.DrugBenefit.Entities;
 using System.Collections.Generic;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 
 namespace Client {
     /// <summary>

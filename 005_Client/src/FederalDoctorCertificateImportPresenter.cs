@@ -11,7 +11,7 @@ namespace Client {
     using System.Data.Common;
     using System.Data.OleDb;
     using System.Collections.Generic;
-    using GT.ValidationErrors;
+    using GALBERIX.ValidationErrors;
     using System.ServiceModel;
 
 

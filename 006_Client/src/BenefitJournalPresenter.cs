@@ -6,7 +6,7 @@ namespace Client
     using Controls;
     using GALBERIX.DrugBenefit.ClientProxy;
     using GALBERIX.DrugBenefit.Entities;
-    using GT.ValidationErrors;
+    using GALBERIX.ValidationErrors;
 
     /// <summary>
     /// Journal of issued benefits: runs a filtered search off the UI thread and keeps the grid in
@@ -131,18 +131,18 @@ namespace Client
             }
             switch (action)
             {
-                case EntityAction.Insert:
+                case EntityAction.ADD:
                     var ins = GetEntityView(entity);
                     if(ins!=null)
                         bindingSource.Add(ins);
                     break;
-                case EntityAction.Delete:
+                case EntityAction.DELETE:
                     if (pos!=-1)
                         bindingSource.RemoveAt(pos);
                     break;
                 // An update can move a record into or out of the filter: it is removed when it no
                 // longer matches, added when it newly matches, and replaced in place otherwise.
-                case EntityAction.Update:
+                case EntityAction.SAVE:
                     var upd = GetEntityView(entity);
                     if ((upd==null) && pos != -1)
                         bindingSource.RemoveAt(pos);

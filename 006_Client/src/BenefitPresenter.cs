@@ -7,7 +7,7 @@ namespace Client
     using System.Collections.Generic;
     using System.ComponentModel;
     using GALBERIX.DrugBenefit.ClientProxy;
-    using GT.ValidationErrors;
+    using GALBERIX.ValidationErrors;
     using System.Windows.Forms;
 
     public class BenefitEventArgs : EventArgs
@@ -256,7 +256,7 @@ namespace Client
                 this.TypedView.DoNotEdit(false);
                 base.Entity.Saved = true;
                 // Broadcast as Insert so open journals add the row if it matches their search.
-                SmartApplication.Instance.UpdateWorkItems(_editableBenefit.Current, EntityAction.Insert);
+                SmartApplication.Instance.UpdateWorkItems(_editableBenefit.Current, EntityAction.ADD);
                 TypedView.Close();
             }
             catch (Exception ex)

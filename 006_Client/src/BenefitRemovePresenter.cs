@@ -60,7 +60,7 @@ namespace Client
             try
             {
                 List<Condition> conditions = new List<Condition>();
-                conditions.Add(new Condition("_patientId", Comparison.Equals, TypedView.CurentPatient.Id));
+                conditions.Add(new Condition("_patientId", Comparison.Equal, TypedView.CurentPatient.Id));
                 List<BenefitView> list = Directory<BenefitView>.Get(GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance, conditions);
                 List<BenefitView> benefitsView = new List<BenefitView>();
                 foreach (BenefitView b in list)
@@ -100,18 +100,18 @@ namespace Client
                 if (e.Argument is Benefit)
                 {
                     curentBenefit = (Benefit)e.Argument;
-                    curentBenefitListView = Directory<BenefitView>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equals,
+                    curentBenefitListView = Directory<BenefitView>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equal,
                         ((Benefit)e.Argument).PatientId));
                 }
                 else if (e.Argument is BenefitView)
                 {
                     // A BenefitView is looked up again by id to get the full Benefit. If nothing
                     // is found, this behaves like a null argument.
-                    List<Benefit> benefits = Directory<Benefit>.Get(Proxy.Instance, new Condition("_id", Comparison.Equals, ((BenefitView)e.Argument).Id));
+                    List<Benefit> benefits = Directory<Benefit>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, ((BenefitView)e.Argument).Id));
                     if (benefits.Count > 0)
                     {
                         curentBenefit = benefits[0];
-                        curentBenefitListView = Directory<BenefitView>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equals,
+                        curentBenefitListView = Directory<BenefitView>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equal,
                         ((BenefitView)e.Argument).PatientId));
                     }
                 }
@@ -130,13 +130,13 @@ namespace Client
 
             LogicalOperation logicalOperation;
             logicalOperation = new LogicalOperation(LogicalOperationType.And);
-            logicalOperation.Conditions.Add(new Condition("_organizationId", Comparison.Equals, 
+            logicalOperation.Conditions.Add(new Condition("_organizationId", Comparison.Equal, 
                 User.Instance.OrganizationId));
             
             // Doctors offered must belong to the user's organization, hold the RemoveBenefit
             // permission and not be discharged.
-            logicalOperation.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equals, EmployeePermissionCodes.RemoveBenefit));
-            logicalOperation.Conditions.Add(new Condition("_discharged", Comparison.Equals, false));
+            logicalOperation.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, EmployeePermissionCodes.RemoveBenefit));
+            logicalOperation.Conditions.Add(new Condition("_discharged", Comparison.Equal, false));
             List<DoctorPermission> doctorList = Directory<DoctorPermission>.Get(Proxy.Instance, logicalOperation);
             result.Add(doctorList);
             List<BenefitCancelReason> benefitCancelReasonList = Directory<BenefitCancelReason>.Get(Proxy.Instance, null);
@@ -194,7 +194,7 @@ namespace Client
                         if (TypedView.DoctorId.HasValue)
                             editBenefit.Current.CancelDoctorId = TypedView.DoctorId.Value;
                         editBenefit.Current.RemoveBenefit();
-                        SmartApplication.Instance.UpdateWorkItems(editBenefit.Current, EntityAction.Edit);
+                        SmartApplication.Instance.UpdateWorkItems(editBenefit.Current, EntityAction.SAVE);
                         editBenefit.EndEdit();
                         if (_removeBenefitComplete != null)
                         {

@@ -70,7 +70,7 @@ namespace Client
                         {//если введен корректный интервал дат
                             // Both bounds are inclusive.
                             condition.Conditions.Add(
-                                new Condition("_setupDate", GALBERIX.DrugBenefit.Entities.Comparison.MoreOrEqual,
+                                new Condition("_setupDate", GALBERIX.DrugBenefit.Entities.Comparison.GreaterOrEqual,
                                                     _writeOutInterval.Interval[0]));
                             condition.Conditions.Add(
                                 new Condition("_setupDate", GALBERIX.DrugBenefit.Entities.Comparison.LessOrEqual,

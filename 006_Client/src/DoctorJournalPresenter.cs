@@ -44,13 +44,13 @@ namespace Client
             //загружаем список ЛПУ
             if (User.Instance.Actions.Contains(ActionCode.ImportAdmin)) //Администратор
             {                
-                Condition condOrgType = new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Lpu);
+                Condition condOrgType = new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu);
                 orgViewList = Directory<OrganizationView>.Get(GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance, condOrgType);
                 ((DoctorSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = true;
             }
             else // ЛПУ
             {
-                Condition condOrgId = new Condition("_id", Comparison.Eq,
+                Condition condOrgId = new Condition("_id", Comparison.Equal,
                                    User.Instance.OrganizationId);
                 orgViewList = Directory<OrganizationView>.Get(GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance, condOrgId);
                 ((DoctorSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = false;

@@ -573,7 +573,7 @@ namespace Client
 			// whether it was already listed.
 			switch (action)
 			{
-				case EntityAction.Create:
+				case EntityAction.ADD:
 					Entity createdEntity = GetEntityView(entity);
 
 					if (createdEntity != null)
@@ -581,13 +581,13 @@ namespace Client
 						bindingSource.Add(createdEntity);
 					}
 					break;
-				case EntityAction.Delete:
+				case EntityAction.DELETE:
 					if (itemIndex != -1)
 					{
 						bindingSource.RemoveAt(itemIndex);
 					}
 					break;
-				case EntityAction.Update:
+				case EntityAction.SAVE:
 					Entity updatedEntity = GetEntityView(entity);
 
 					if ((updatedEntity == null) && (itemIndex != -1))

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
 using System;
@@ -145,7 +145,7 @@ namespace Client
                 // view carries a patient id. Otherwise the patient slot in the result stays null.
                 if (pr.BenefitId == null || pr.BenefitId == Guid.Empty)
                     if (nPrescriptionView.PatientId != Guid.Empty)
-                        pt = Directory<Patient>.Get(Proxy.Instance, new Condition("_id", Comparison.Equals, nPrescriptionView.PatientId))[0];
+                        pt = Directory<Patient>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, nPrescriptionView.PatientId))[0];
             }
             else
                 if (e.Argument is NotImportedPrescription)
@@ -171,7 +171,7 @@ namespace Client
                 phDrViews = PharmacyDrugsView.Get(Proxy.Instance, Guid.Empty);
 
             LogicalOperation lo = new LogicalOperation(LogicalOperationType.And);
-            lo.Conditions.Add(new Condition("_deleted", Comparison.Equals, false));
+            lo.Conditions.Add(new Condition("_deleted", Comparison.Equal, false));
             List<DrugName> dNames = Directory<DrugName>.Get(Proxy.Instance, lo);
             List<DrugNameWithCount> dWithCount = new List<DrugNameWithCount>();
 
@@ -182,29 +182,29 @@ namespace Client
             {
                 log = new LogicalOperation(LogicalOperationType.Or);
                 var log1 = new LogicalOperation(LogicalOperationType.And);
-                log1.Conditions.Add(new Condition("_deleted", Comparison.Equals, false));
+                log1.Conditions.Add(new Condition("_deleted", Comparison.Equal, false));
                 var log2 = new LogicalOperation(LogicalOperationType.Or);
-                log2.Conditions.Add(new Condition("_type", Comparison.Equals, (int)PrescriptionType.Union));
+                log2.Conditions.Add(new Condition("_type", Comparison.Equal, (int)PrescriptionType.Union));
                 // Union drugs are always included. Federal drugs are added when the type equals
                 // the enum's default value, and Regional drugs otherwise.
                 if (_prescriptionType == default(PrescriptionType))
-                    log2.Conditions.Add(new Condition("_type", Comparison.Equals, (int)PrescriptionType.Federal));
+                    log2.Conditions.Add(new Condition("_type", Comparison.Equal, (int)PrescriptionType.Federal));
                 else
-                    log2.Conditions.Add(new Condition("_type", Comparison.Equals, (int)PrescriptionType.Regional));
+                    log2.Conditions.Add(new Condition("_type", Comparison.Equal, (int)PrescriptionType.Regional));
                 log1.Conditions.Add(log2);
                 log.Conditions.Add(log1);
-                log.Conditions.Add(new Condition("_id", Comparison.Equals, pr.WriteOutDrugId.Value));
+                log.Conditions.Add(new Condition("_id", Comparison.Equal, pr.WriteOutDrugId.Value));
             }
             else
             {
                 log = new LogicalOperation(LogicalOperationType.And);
-                log.Conditions.Add(new Condition("_deleted", Comparison.Equals, false));
+                log.Conditions.Add(new Condition("_deleted", Comparison.Equal, false));
                 var log2 = new LogicalOperation(LogicalOperationType.Or);
-                log2.Conditions.Add(new Condition("_type", Comparison.Equals, (int)PrescriptionType.Union));
+                log2.Conditions.Add(new Condition("_type", Comparison.Equal, (int)PrescriptionType.Union));
                 if (_prescriptionType == default(PrescriptionType))
-                    log2.Conditions.Add(new Condition("_type", Comparison.Equals, (int)PrescriptionType.Federal));
+                    log2.Conditions.Add(new Condition("_type", Comparison.Equal, (int)PrescriptionType.Federal));
                 else
-                    log2.Conditions.Add(new Condition("_type", Comparison.Equals, (int)PrescriptionType.Regional));
+                    log2.Conditions.Add(new Condition("_type", Comparison.Equal, (int)PrescriptionType.Regional));
                 log.Conditions.Add(log2);
             }
 
@@ -294,9 +294,9 @@ namespace Client
 
 
             LogicalOperation opDoctor = new LogicalOperation(LogicalOperationType.And);
-            opDoctor.Conditions.Add(new Condition("_organizationId", Comparison.Equals, _curentOrganizationView.Id));
-            opDoctor.Conditions.Add(new Condition("_discharged", Comparison.Equals, false));
-            opDoctor.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equals, EmployeePermissionCodes.WriteOutPrescription));
+            opDoctor.Conditions.Add(new Condition("_organizationId", Comparison.Equal, _curentOrganizationView.Id));
+            opDoctor.Conditions.Add(new Condition("_discharged", Comparison.Equal, false));
+            opDoctor.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, EmployeePermissionCodes.WriteOutPrescription));
             List<DoctorPermission> employees = Directory<DoctorPermission>.Get(Proxy.Instance, opDoctor);
 
             if (pr.WriteOutDoctor != Guid.Empty)
@@ -315,7 +315,7 @@ namespace Client
                 //выпишем выбранного врача в любом случае, даже, если у него нет полномочия
                 if (!finded)
                 {
-                    ICondition tempCon = new Condition("_id", Comparison.Equals, pr.WriteOutDoctor);
+                    ICondition tempCon = new Condition("_id", Comparison.Equal, pr.WriteOutDoctor);
                     List<DoctorPermission> employees2 = Directory<DoctorPermission>.Get(Proxy.Instance, tempCon);
                     if (employees2.Count > 0)
                     {
@@ -337,7 +337,7 @@ namespace Client
             if (_curentOrganizationView.OrganizationTypeId == OrganizationType.Lpu
                 && !User.Instance.Actions.Contains(ActionCode.WorkWith))//ЛПУ
             {//выписка в ЛПУ                
-                List<HcuPharmacyAssociation> hcuAssoc = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance, new Condition("_hcuId", Comparison.Equals, _curentOrganizationView.Id));
+                List<HcuPharmacyAssociation> hcuAssoc = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance, new Condition("_hcuId", Comparison.Equal, _curentOrganizationView.Id));
                 // With no links, an empty list is still added so the result keeps its fixed
                 // positions.
                 if (hcuAssoc.Count == 0)
@@ -347,16 +347,16 @@ namespace Client
                     List<Guid> associatedIds = new List<Guid>();
                     foreach (HcuPharmacyAssociation assoc in hcuAssoc)
                         associatedIds.Add(assoc.PharmacyId);
-                    _pharm = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.EqualsIncludes, associatedIds));
+                    _pharm = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.In, associatedIds));
                     result.Add(_pharm);
                 }
             }
             else if (_curentOrganizationView.OrganizationTypeId == OrganizationType.Pharmacy)//выписка в аптечное учреждение
                 result.Add(new List<OrganizationView>());
             else if (User.Instance.Actions.Contains(ActionCode.WorkWith))//кадровый сотрудник
-                result.Add(Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equals, OrganizationType.Pharmacy)));
+                result.Add(Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Pharmacy)));
 
-            List<PackingName> _packingNames = Directory<PackingName>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equals, false));
+            List<PackingName> _packingNames = Directory<PackingName>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
             result.Add(_packingNames);
 
 
@@ -628,7 +628,7 @@ namespace Client
                     List<Drug> temps;
                     try
                     {
-                        temps = Directory<Drug>.Get(Proxy.Instance, new Condition("_id", Comparison.Equals, _currentDrug.Id.Value));
+                        temps = Directory<Drug>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, _currentDrug.Id.Value));
                     }
                     catch (Exception ex)
                     {
@@ -723,18 +723,18 @@ namespace Client
             try
             {
                 LogicalOperation lo = new LogicalOperation(LogicalOperationType.And);
-                lo.Conditions.Add(new Condition("_patientId", Comparison.Equals, _currentPatient.Id));
-                lo.Conditions.Add(new Condition("_active", Comparison.Equals, true));
+                lo.Conditions.Add(new Condition("_patientId", Comparison.Equal, _currentPatient.Id));
+                lo.Conditions.Add(new Condition("_active", Comparison.Equal, true));
                 //особенность MSSQL: для безопасного сравнения NULL-ов необходимо использовать isnull
                 LogicalOperation lo2 = new LogicalOperation(LogicalOperationType.Or);
                 lo2.Conditions.Add(new Condition("_cancelDate", Comparison.Greater, DateTime.Now));
-                lo2.Conditions.Add(new Condition("_cancelDate", Comparison.Equals, null));
+                lo2.Conditions.Add(new Condition("_cancelDate", Comparison.Equal, null));
                 //только в данный момент можно выбирать соответствующие льготы
                 if (_prescriptionType == PrescriptionType.Federal)
-                    lo.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Equals, "федеральная"));
+                    lo.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Equal, "федеральная"));
                     
                 else
-                    lo.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Equals, "региональная"));
+                    lo.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Equal, "региональная"));
                 lo.Conditions.Add(lo2);
                                 
                 _benefitViews = Directory<BenefitView>.Get(Proxy.Instance, lo);
@@ -780,7 +780,7 @@ namespace Client
                 return;
             }
 
-            List<PrescriptionByPatientView> Prescriptions = Directory<PrescriptionByPatientView>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equals, e.Argument));
+            List<PrescriptionByPatientView> Prescriptions = Directory<PrescriptionByPatientView>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equal, e.Argument));
             e.Result = Prescriptions;
             // Cancellation is checked again after the query, so a result that arrives late for a
             // patient no longer selected is dropped.
@@ -823,7 +823,7 @@ namespace Client
         void PrescriptionPresenter_AddBenefitComplete(BenefitEventArgs args)
         {
             List<Condition> _conditions = new List<Condition>();
-            _conditions.Add(new Condition("_patientId", Comparison.Equals, _currentPatient.Id));
+            _conditions.Add(new Condition("_patientId", Comparison.Equal, _currentPatient.Id));
 
 
             List<BenefitView> _benefitViews = Directory<BenefitView>.Get(Proxy.Instance, _conditions);
@@ -876,7 +876,7 @@ namespace Client
                 {
                     
                     _editableObject.Current.Save();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Update);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                     rezString = "сохранен";
                 }
                 else
@@ -889,7 +889,7 @@ namespace Client
                     if (dr == DialogResult.No)
                         return;
                     _editableObject.Current.WriteOut();
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Write);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                     rezString = "выписан";
                 }
 

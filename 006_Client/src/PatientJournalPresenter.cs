@@ -43,13 +43,13 @@ namespace Client
             // clinic; everyone else is pinned to their own organisation with the picker disabled.
             if (User.Instance.Actions.Contains(ActionCode.DictionaryLpuAndPharmacyAccess)||User.Instance.OrganizationTypeId==OrganizationType.Pharmacy)
             {
-                Condition condition = new Condition("_organizationTypeId", Comparison.Eq, OrganizationType.Lpu);
+                Condition condition = new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu);
                 orViews = Directory<OrganizationView>.Get(Proxy.Instance, condition);
                 searchPanel.HcuLookUpEdit.Enabled = true;
             }
             else
             {
-                Condition condition = new Condition("_id", Comparison.Eq, User.Instance.OrganizationId);
+                Condition condition = new Condition("_id", Comparison.Equal, User.Instance.OrganizationId);
                 orViews = Directory<OrganizationView>.Get(Proxy.Instance, condition);
                 searchPanel.HcuLookUpEdit.Enabled = false;
                 searchPanel.HcuLookUpEdit.EditValue = User.Instance.OrganizationId;
@@ -200,14 +200,14 @@ namespace Client
             }
             switch (action)
             {
-                case EntityAction.Add:
+                case EntityAction.ADD:
                     Entity v = GetEntityView(entity);
                     if (v != null)
                     {
                         bindingSource.Add(v);
                     }
                     break;
-                case EntityAction.Delete:
+                case EntityAction.DELETE:
                     if (index != -1)
                     {
                         bindingSource.RemoveAt(index);
@@ -215,7 +215,7 @@ namespace Client
                     break;
                 // An updated patient that no longer matches the filter is removed; one that now
                 // matches is added; otherwise the row is replaced in place.
-                case EntityAction.Update:
+                case EntityAction.SAVE:
                     v = GetEntityView(entity);
                     if (v == null)
                     {
@@ -271,7 +271,7 @@ namespace Client
             {
                 
                 conditions.Conditions
-                    .Add(new Condition("_id", Comparison.Eq, ((Patient)entity).Id));
+                    .Add(new Condition("_id", Comparison.Equal, ((Patient)entity).Id));
                 List<PatientView> list = Directory<PatientView>.Get(Proxy.Instance, conditions);
                 if (list.Count == 1)
                 {
@@ -282,7 +282,7 @@ namespace Client
             {
                 Directory<PatientView>.ClearCache();
                 conditions.Conditions
-                    .Add(new Condition("_id", Comparison.Eq, ((Patient)entity).Id));
+                    .Add(new Condition("_id", Comparison.Equal, ((Patient)entity).Id));
                 List<PatientViewWithLpu> list = Directory.Get<PatientViewWithLpu>(Proxy.Instance, conditions, 0);
                 if (list.Count == 1)
                 {

@@ -212,7 +212,7 @@ namespace Client
 
 			if (Save != null)
 			{
-				EntityAction action = isCreate ? EntityAction.Create : EntityAction.Edit;
+				EntityAction action = isCreate ? EntityAction.ADD : EntityAction.SAVE;
 
 				// The sender is the saved patient, not this presenter.
 				Save(_editablePatient.Current, new PatientArgs(action));

@@ -102,7 +102,7 @@ namespace Client
                 }
 
                 // With a clinic selected, a budget condition is always added, and it falls back to
-                // Budget.Common when no budget is chosen. Without a clinic, the budget choice
+                // Budget.All when no budget is chosen. Without a clinic, the budget choice
                 // turns into a benefit-count filter instead.
                 if (_hcuLookUpEdit.EditValue != null)
                 {
@@ -116,7 +116,7 @@ namespace Client
                     else
                     {
                         parameters.Condition.Conditions.Add(
-                            new Condition("_budget", Comparison.Equal, Budget.Common));
+                            new Condition("_budget", Comparison.Equal, Budget.All));
                     }
                 }
                 else

@@ -66,13 +66,13 @@ namespace Client
 
                 switch (ps)
                 {
-                    case PrescriptionState.Deleted :
+                    case PrescriptionState.Canceled :
                         stateName = "удален";
                         break;
                     case PrescriptionState.Created:
                         stateName = "создан";
                         break;
-                    case PrescriptionState.Postponed:
+                    case PrescriptionState.Deferred:
                         stateName = "отсрочен";
                         break;
                     case PrescriptionState.Expired:
@@ -81,7 +81,7 @@ namespace Client
                     case PrescriptionState.Released:
                         stateName = "отпущен";
                         break;
-                    case PrescriptionState.Recorded:
+                    case PrescriptionState.Written:
                         stateName = "выписан";
                         break;
                     default:

@@ -64,15 +64,15 @@ namespace Client
                 }
                 else
                 {
-                    Condition condition = new Condition("_id", Comparison.Eq, User.Instance.OrganizationId);
+                    Condition condition = new Condition("_id", Comparison.Equal, User.Instance.OrganizationId);
                     organizathionList = Directory<OrganizationView>.Get(Proxy.Instance, condition);
                 }
 
                 //если фильтрация по состонию
                 if (_prescriptionState.HasValue
-                    && (((_prescriptionState == PrescriptionState.WriteOut || _prescriptionState == PrescriptionState.Expired) && User.Instance.Actions.Contains(ActionCode.FindWritedOutPrescria))
+                    && (((_prescriptionState == PrescriptionState.Written || _prescriptionState == PrescriptionState.Expired) && User.Instance.Actions.Contains(ActionCode.FindWritedOutPrescria))
                         || (_prescriptionState == PrescriptionState.Confirmed && User.Instance.Actions.Contains(ActionCode.FindReleasedPrescria))
-                        || (_prescriptionState == PrescriptionState.Delayed && User.Instance.Actions.Contains(ActionCode.FindDelayedPrescription))))
+                        || (_prescriptionState == PrescriptionState.Deferred && User.Instance.Actions.Contains(ActionCode.FindDelayedPrescription))))
                 {
                     TypedView.CanDeleteJournalElement = true;
 
@@ -89,12 +89,12 @@ namespace Client
 
                     if (_prescriptionState == PrescriptionState.Confirmed)
                     {
-                        psStateList.Add(PrescriptionState.WriteOut);
-                        psStateList.Add(PrescriptionState.Delayed);
+                        psStateList.Add(PrescriptionState.Written);
+                        psStateList.Add(PrescriptionState.Deferred);
                     }
-                    else if (_prescriptionState == PrescriptionState.Deleted)
+                    else if (_prescriptionState == PrescriptionState.Canceled)
                     {
-                        psStateList.Add(PrescriptionState.WriteOut);
+                        psStateList.Add(PrescriptionState.Written);
                     }
 
                     TypedView.InitChangeStateMenu(psStateList);
@@ -115,7 +115,7 @@ namespace Client
             // Delayed and written-out journals use the LPU search panel. The others use the
             // general panel. Users who are not operators get the filter locked to their own
             // organization, with its second button hidden.
-            if (_prescriptionState == PrescriptionState.Delayed || _prescriptionState == PrescriptionState.WriteOut)
+            if (_prescriptionState == PrescriptionState.Deferred || _prescriptionState == PrescriptionState.Written)
             {
                 ((IJournalView)TypedView).Journal.JournalSearch = new PrescriptionLpuSearchPanel();
                 ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizathionList;
@@ -158,7 +158,7 @@ namespace Client
         protected override string GetCaption()
         {
             StringBuilder caption = new StringBuilder("Журнал ");
-            if (_prescriptionState == PrescriptionState.Deleted)
+            if (_prescriptionState == PrescriptionState.Canceled)
             {
                 caption.Append("удаленных рецептов");
             }
@@ -166,7 +166,7 @@ namespace Client
             {
                 caption.Append("созданных рецептов");
             }
-            else if (_prescriptionState == PrescriptionState.Delayed)
+            else if (_prescriptionState == PrescriptionState.Deferred)
             {
                 caption.Append("отсроченных рецептов");
             }
@@ -174,7 +174,7 @@ namespace Client
             {
                 caption.Append("отпущенных рецептов");
             }
-            else if (_prescriptionState == PrescriptionState.WriteOut)
+            else if (_prescriptionState == PrescriptionState.Written)
             {
                 caption.Append("выписанных рецептов");
             }
@@ -203,7 +203,7 @@ namespace Client
         void TypedView_PrintPrescription(bool isQuick)
         {
             // Printing is refused in the deleted journal. Nothing happens when no row is selected.
-            if (_prescriptionState == PrescriptionState.Deleted)
+            if (_prescriptionState == PrescriptionState.Canceled)
             {
                 OnException(new ProgramLogicException("Нельзя распечатать удаленный рецепт"));
                 return;
@@ -298,7 +298,7 @@ namespace Client
 
                     // This uses the state cached in the view row, which may be out of date until
                     // RefreshEntity runs.
-                    if (view.State == PrescriptionState.Deleted)
+                    if (view.State == PrescriptionState.Canceled)
                     {
                         throw new BusinessLogicException("Рецепт уже удален");
                     }
@@ -400,11 +400,11 @@ namespace Client
                 {
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["WriteOutEmployee"].Visible = false;
                 }
-                else if (_prescriptionState == PrescriptionState.Deleted)
+                else if (_prescriptionState == PrescriptionState.Canceled)
                 {
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["NoGoods"].Visible = false;
                 }
-                else if (_prescriptionState == PrescriptionState.Delayed)
+                else if (_prescriptionState == PrescriptionState.Deferred)
                 {
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["NoGoods"].Visible = false;
                 }
@@ -413,7 +413,7 @@ namespace Client
                 // Price and release total are hidden for every fixed state except released and
                 // written-out. The footer with sums is shown for those two states and for the
                 // unfiltered journal.
-                if (_prescriptionState.HasValue && (_prescriptionState != PrescriptionState.Confirmed && _prescriptionState != PrescriptionState.WriteOut))
+                if (_prescriptionState.HasValue && (_prescriptionState != PrescriptionState.Confirmed && _prescriptionState != PrescriptionState.Written))
                 {
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["Price"].Visible = false;
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].Visible = false;
@@ -499,7 +499,7 @@ namespace Client
                 // groups is searched. A group counts as a match when its first child is a
                 // Condition on "_pharmacyId", and at most one such group is removed from each
                 // outer group before the scan moves on.
-                if (_prescriptionState == PrescriptionState.Confirmed || _prescriptionState == PrescriptionState.Delayed)
+                if (_prescriptionState == PrescriptionState.Confirmed || _prescriptionState == PrescriptionState.Deferred)
                 {
                     //условие по аптеке убирается из поиска
                     for (int i = 0; i < condition.Conditions.Count; i++)
@@ -528,10 +528,10 @@ namespace Client
                 }
                 // With a fixed state, only rows in exactly that state are shown. Without a state,
                 // the journal covers every prescription except deleted ones.
-                condition.Conditions.Add(new Condition("_state", Comparison.Eq, _prescriptionState));
+                condition.Conditions.Add(new Condition("_state", Comparison.Equal, _prescriptionState));
             }
             else
-                condition.Conditions.Add(new Condition("_state", Comparison.Not, PrescriptionState.Deleted));
+                condition.Conditions.Add(new Condition("_state", Comparison.Not, PrescriptionState.Canceled));
 
             List<PrescriptionView> list = Directory<PrescriptionView>.Get(Proxy.Instance, condition);
 
@@ -540,7 +540,7 @@ namespace Client
 
         void Journal_JournalDoubleClick(object sender, EventArgs e)
         {
-            if (_prescriptionState == PrescriptionState.Deleted)
+            if (_prescriptionState == PrescriptionState.Canceled)
             {
                 return;
             }
@@ -570,13 +570,13 @@ namespace Client
                 {
                     Prescription prescription = (Prescription)((PrescriptionView)obj).GetExtendEntity();
                     List<OrganizationView> organizationViewList = new List<OrganizationView>();
-                    if (_prescriptionState != PrescriptionState.Confirmed && _prescriptionState != PrescriptionState.Delayed)
+                    if (_prescriptionState != PrescriptionState.Confirmed && _prescriptionState != PrescriptionState.Deferred)
                     {
-                        organizationViewList = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Eq, prescription.WriteOutInstitutionId));
+                        organizationViewList = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, prescription.WriteOutInstitutionId));
                     }
                     else
                     {
-                        organizationViewList = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Eq, prescription.PharmacyId));
+                        organizationViewList = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, prescription.PharmacyId));
                     }
 
                     // Only an exact single match is used. Zero or several matches leave
@@ -613,7 +613,7 @@ namespace Client
                 // since release" message. organizationView can still be null here when the lookup
                 // found no single match, and then these lines throw.
                 if (organizationView.OrganizationTypeId == OrganizationType.Lpu
-                    && (((PrescriptionView)obj).State == PrescriptionState.Created || ((PrescriptionView)obj).State == PrescriptionState.WriteOut))
+                    && (((PrescriptionView)obj).State == PrescriptionState.Created || ((PrescriptionView)obj).State == PrescriptionState.Written))
                 {
                     PrescriptionWorkItem item = new PrescriptionWorkItem(organizationView);
                     item.EditPrescription((PrescriptionView)obj);
@@ -692,14 +692,14 @@ namespace Client
             Entity view;
             switch (action)
             {
-                case EntityAction.Add:
+                case EntityAction.ADD:
                     view = GetEntityView(entity);
                     if (view != null)
                     {
                         source.Add(view);
                     }
                     break;
-                case EntityAction.Delete:
+                case EntityAction.DELETE:
                     if (position != -1)
                     {
                         source.RemoveAt(position);
@@ -707,7 +707,7 @@ namespace Client
                     break;
                 // After re-querying, the row is removed if it no longer matches the search, added
                 // if it now matches, or replaced in place.
-                case EntityAction.Update:
+                case EntityAction.SAVE:
                     view = GetEntityView(entity);
                     if (view == null && position != -1)
                     {
@@ -752,7 +752,7 @@ namespace Client
 
             Directory<PrescriptionView>.ClearCache();
 
-            lo.Conditions.Add(new Condition("_id", Comparison.Eq, ((Prescription)entity).Id));
+            lo.Conditions.Add(new Condition("_id", Comparison.Equal, ((Prescription)entity).Id));
 
             List<PrescriptionView> views = Directory<PrescriptionView>.Get(Proxy.Instance, lo);
             if (views.Count == 1)

@@ -70,11 +70,11 @@ namespace Client
             // Whitespace-only input adds no filter.
             if (!string.IsNullOrEmpty(_seriesTextBox.Text.Trim()))
             {
-                condition.Conditions.Add(new Condition("_prescriptionSeries", Comparison.Eq, _seriesTextBox.Text));
+                condition.Conditions.Add(new Condition("_prescriptionSeries", Comparison.Equal, _seriesTextBox.Text));
             }
             if (!string.IsNullOrEmpty(_numberTextBox.Text.Trim()))
             {
-                condition.Conditions.Add(new Condition("_prescriptionNumber", Comparison.Eq, _numberTextBox.Text));
+                condition.Conditions.Add(new Condition("_prescriptionNumber", Comparison.Equal, _numberTextBox.Text));
             }
             try
             {
@@ -84,8 +84,8 @@ namespace Client
                     // cut to midnight, so 10:30 on the 5th becomes the 5th at 00:00.
                     if (_writeOutInterval.Interval[0] < _writeOutInterval.Interval[1])
                     {
-                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Ge, _writeOutInterval.Interval[0].Date));
-                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Le, _writeOutInterval.Interval[1].Date));
+                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0].Date));
+                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.LessOrEqual, _writeOutInterval.Interval[1].Date));
                     }
                     else
                     {
@@ -95,10 +95,10 @@ namespace Client
                 else
                     if (_writeOutInterval.Date != null)
                     {
-                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Eq, _writeOutInterval.Date.Value));
+                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Equal, _writeOutInterval.Date.Value));
                     }
             }
-            catch (GT.ValidationErrors.BusinessLogicException exc)
+            catch (GALBERIX.ValidationErrors.BusinessLogicException exc)
             {
                 ValidationResults.AddAllResults(exc.ValidationResults);
             }
@@ -108,7 +108,7 @@ namespace Client
             {
                 if (_patientControl.Patient.Id != null)
                 {
-                    condition.Conditions.Add(new Condition("_patientId", Comparison.Eq, _patientControl.Patient.Id));
+                    condition.Conditions.Add(new Condition("_patientId", Comparison.Equal, _patientControl.Patient.Id));
                 }
             }
 
@@ -116,11 +116,11 @@ namespace Client
             // added.
             if (_localFinSourceRadioButton.Checked)
             {
-                condition.Conditions.Add(new Condition("_financeSource", Comparison.Eq, Budget.Local));
+                condition.Conditions.Add(new Condition("_financeSource", Comparison.Equal, Budget.Regional));
             }
             else if (_fedFinSourceRadioButton.Checked)
             {
-                condition.Conditions.Add(new Condition("_financeSource", Comparison.Eq, Budget.Federal));
+                condition.Conditions.Add(new Condition("_financeSource", Comparison.Equal, Budget.Federal));
             }
 
             if (_orgType == OrganizationType.Lpu)
@@ -128,7 +128,7 @@ namespace Client
                 // A null value for a clinic means all clinics.
                 if (_hcuLookUpEdit.EditValue != null)
                 {
-                    condition.Conditions.Add(new Condition("_hcuId", Comparison.Eq, _hcuLookUpEdit.EditValue));
+                    condition.Conditions.Add(new Condition("_hcuId", Comparison.Equal, _hcuLookUpEdit.EditValue));
                 }
             }
             else
@@ -144,7 +144,7 @@ namespace Client
                             // the condition.
                             list = Directory<HcuPharmacyAssociation>.Get(
                                 Proxy.Instance,
-                                new Condition("_pharmacyId", Comparison.Eq, _hcuLookUpEdit.EditValue));
+                                new Condition("_pharmacyId", Comparison.Equal, _hcuLookUpEdit.EditValue));
                         }
                         catch
                         {
@@ -172,12 +172,12 @@ namespace Client
                             // it.
                             var logicalCondition = new LogicalOperation(LogicalOperationType.Or);
                             condition.Conditions.Add(logicalCondition);
-                            logicalCondition.Conditions.Add(new Condition("_pharmacyId", Comparison.Eq,
+                            logicalCondition.Conditions.Add(new Condition("_pharmacyId", Comparison.Equal,
                                     _hcuLookUpEdit.EditValue));
 
                             var logicalCondition2 = new LogicalOperation(LogicalOperationType.And);
                             logicalCondition.Conditions.Add(logicalCondition2);
-                            logicalCondition2.Conditions.Add(new Condition("_pharmacyId", Comparison.Eq, null));
+                            logicalCondition2.Conditions.Add(new Condition("_pharmacyId", Comparison.Equal, null));
                             logicalCondition2.Conditions.Add(new Condition("_hcuId", Comparison.In, hcuList));
                         }
                     }

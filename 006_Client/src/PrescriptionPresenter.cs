@@ -125,16 +125,16 @@ namespace Client
             result.Employees = LoadEmployees(prescription);   
             
             List<DrugName> dns = Directory<DrugName>.Get(Proxy.Instance,
-                                                            new Condition("_deleted",Comparison.Eq, false));
+                                                            new Condition("_deleted",Comparison.Equal, false));
             
             // Lists drugs that are not deleted and whose type is 3 or equals the prescription's
             // finance source.
             LogicalOperation lo1 = new LogicalOperation(LogicalOperationType.And);
-            lo1.Conditions.Add(new Condition("_deleted", Comparison.Eq, false));
+            lo1.Conditions.Add(new Condition("_deleted", Comparison.Equal, false));
 
             LogicalOperation lo2 = new LogicalOperation(LogicalOperationType.Or);
-            lo2.Conditions.Add(new Condition("_type", Comparison.Eq, 3));
-            lo2.Conditions.Add(new Condition("_type", Comparison.Eq, prescription.FinanceSource));
+            lo2.Conditions.Add(new Condition("_type", Comparison.Equal, 3));
+            lo2.Conditions.Add(new Condition("_type", Comparison.Equal, prescription.FinanceSource));
 
             lo1.Conditions.Add(lo2);
             LogicalOperation loGetDrug = null;
@@ -145,7 +145,7 @@ namespace Client
             {
                 loGetDrug = new LogicalOperation(LogicalOperationType.Or);
                 loGetDrug.Conditions.Add(lo1);
-                loGetDrug.Conditions.Add(new Condition("_id", Comparison.Eq,
+                loGetDrug.Conditions.Add(new Condition("_id", Comparison.Equal,
                                                     prescription.WriteOutDrugId.Value));
                                               
             }
@@ -162,7 +162,7 @@ namespace Client
 
 
             List<PackingName> packingNames = Directory<PackingName>.Get(Proxy.Instance,
-                                        new Condition("_deleted", Comparison.Eq, false));
+                                        new Condition("_deleted", Comparison.Equal, false));
 
             result.PackingNames = packingNames;
 
@@ -259,15 +259,15 @@ namespace Client
             List<DoctorPermission> employees;
             
             LogicalOperation lo = new LogicalOperation(LogicalOperationType.And);
-            lo.Conditions.Add(new Condition("_organizationId", Comparison.Eq, _curentOrganizationView.Id));
-            lo.Conditions.Add(new Condition("_discharged", Comparison.Eq, false));
+            lo.Conditions.Add(new Condition("_organizationId", Comparison.Equal, _curentOrganizationView.Id));
+            lo.Conditions.Add(new Condition("_discharged", Comparison.Equal, false));
             if (pr.FinanceSource == 2)
             {
-                lo.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Eq, EmployeePermissionCodes.WriteOutFederalPrescription));
+                lo.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, EmployeePermissionCodes.WriteOutFederalPrescription));
             }
             else
             {
-                lo.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Eq, EmployeePermissionCodes.WriteOutPrescription));
+                lo.Conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, EmployeePermissionCodes.WriteOutPrescription));
             }
 
             employees = Directory<DoctorPermission>.Get(Proxy.Instance, lo);
@@ -284,7 +284,7 @@ namespace Client
 
                 if (!contains)
                 {
-                    ICondition condition = new Condition("_id", Comparison.Eq, pr.WriteOutDoctor);
+                    ICondition condition = new Condition("_id", Comparison.Equal, pr.WriteOutDoctor);
 
                     List<DoctorPermission> doctors = Directory<DoctorPermission>.Get(Proxy.Instance, condition);
 
@@ -562,7 +562,7 @@ namespace Client
                     List<Drug> drugs;
                     try
                     {
-                        drugs = Directory<Drug>.Get(Proxy.Instance, new Condition("_id", Comparison.Eq, (_currentDrug.Id.Value)));
+                        drugs = Directory<Drug>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, (_currentDrug.Id.Value)));
                     }
                     catch (Exception ex)
                     {
@@ -669,25 +669,25 @@ namespace Client
                     // Only active benefits that are not cancelled, or that are cancelled today or
                     // later, are offered.
                     LogicalOperation lo1 = new LogicalOperation(LogicalOperationType.And);
-                    lo1.Conditions.Add(new Condition("_patientId", Comparison.Eq, _currentPatient.Id));
-                    lo1.Conditions.Add(new Condition("_active", Comparison.Eq, true));
+                    lo1.Conditions.Add(new Condition("_patientId", Comparison.Equal, _currentPatient.Id));
+                    lo1.Conditions.Add(new Condition("_active", Comparison.Equal, true));
 
                     LogicalOperation lo2 = new LogicalOperation(LogicalOperationType.Or);
-                    lo2.Conditions.Add(new Condition("_cancelDate", Comparison.LargeEq, DateTime.Now));
-                    lo2.Conditions.Add(new Condition("_cancelDate", Comparison.Eq, null));
+                    lo2.Conditions.Add(new Condition("_cancelDate", Comparison.GreaterOrEqual, DateTime.Now));
+                    lo2.Conditions.Add(new Condition("_cancelDate", Comparison.Equal, null));
                     
                     // Source 1 offers regional benefits. Other sources offer federal ones, except
                     // seven nosology, which takes all types here.
                     if (_editableObject.Current.FinanceSource == 1)
                     {
-                        lo1.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Eq,"региональная"));
+                        lo1.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Equal,"региональная"));
                     }
                     else
                     {
                         if (!_editableObject.Current.IsSevenNosology)
                         {
                             //по докам должны выводится только федеральные льготы
-                            lo1.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Eq, "федеральная"));
+                            lo1.Conditions.Add(new Condition("_benefitCategoryType", Comparison.Equal, "федеральная"));
                         }
                     }
 
@@ -783,7 +783,7 @@ namespace Client
             }
 
             List<PrescriptionByPatientView> prescriptions = Directory<PrescriptionByPatientView>.Get(Proxy.Instance,
-                    new Condition("_patientId", Comparison.Eq, e.Argument));
+                    new Condition("_patientId", Comparison.Equal, e.Argument));
 
             // The result type is read only when the load was neither cancelled nor failed, and at
             // that point this list has been stored.
@@ -835,7 +835,7 @@ namespace Client
             // Reloads all of the patient's benefits without the active or date filters used above.
             // The added benefit is then selected by its id.
             List<Condition> ccol = new List<Condition>();
-            ccol.Add(new Condition("_patientId", Comparison.Eq, _currentPatient.Id));
+            ccol.Add(new Condition("_patientId", Comparison.Equal, _currentPatient.Id));
 
             List<BenefitView> benefits = Directory<BenefitView>.Get(Proxy.Instance, ccol);
 
@@ -927,7 +927,7 @@ namespace Client
                     
                     _editableObject.Current.Save();
                     
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Save);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                     afterSaveMessage = "сохранен";
                 }
                 else
@@ -947,7 +947,7 @@ namespace Client
 
                     _editableObject.Current.WriteOut();
                     
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.Add);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                     afterSaveMessage = "выписан";
                 }
 
@@ -1097,7 +1097,7 @@ namespace Client
         void _printWorcker_DoWork(object sender, DoWorkEventArgs e)
         {
             List<Condition> conditions = new List<Condition>();
-            conditions.Add(new Condition("_id", Comparison.Eq, e.Argument));
+            conditions.Add(new Condition("_id", Comparison.Equal, e.Argument));
 
             List<PrescriptionView> pres = Directory<PrescriptionView>.Get(Proxy.Instance, conditions);
             // Printing needs exactly one view for the id. No match or several matches are an

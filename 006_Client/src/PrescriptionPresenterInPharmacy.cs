@@ -7,7 +7,7 @@ using System.ComponentModel;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
 using Client.Common.BusinessComponents;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 
 namespace Client
 {
@@ -84,7 +84,7 @@ namespace Client
                 pr = (Prescription)Entity;
                 OrganizationView org =
                     Directory<OrganizationView>.Get
-                        (Proxy.Instance, new Condition("_id", Comparison.Eq, pr.WriteOutInstitutionId))[0];
+                        (Proxy.Instance, new Condition("_id", Comparison.Equal, pr.WriteOutInstitutionId))[0];
                 _hcuName = org.FullName;
             }
             else
@@ -108,12 +108,12 @@ namespace Client
             {
                 condition = new LogicalOperation(LogicalOperationType.And);
                 ((LogicalOperation)condition).Conditions.Add
-                    (new Condition("_deleted", Comparison.Eq, false));
+                    (new Condition("_deleted", Comparison.Equal, false));
                 ((LogicalOperation)condition).Conditions.Add
-                    (new Condition("_id", Comparison.Eq, pr.WriteOutDrugId.Value));
+                    (new Condition("_id", Comparison.Equal, pr.WriteOutDrugId.Value));
             }
             else
-                condition = new Condition("_deleted", Comparison.Eq, false);
+                condition = new Condition("_deleted", Comparison.Equal, false);
 
             // собираем предназначенные для выпуска
             List<DrugView> dvs = Directory<DrugView>.Get(Proxy.Instance, condition);
@@ -124,7 +124,7 @@ namespace Client
             
             {
                 List<DrugName> drName = Directory<DrugName>.Get
-                    (Proxy.Instance, new Condition("_id", Comparison.Eq, pr.WriteOutDrugNameId));
+                    (Proxy.Instance, new Condition("_id", Comparison.Equal, pr.WriteOutDrugNameId));
                 if (drName.Count == 1)
                 {
                     DrugNameWithCount dwc = new DrugNameWithCount();
@@ -176,7 +176,7 @@ namespace Client
             if (pr.WriteOutDrugId == null || pr.WriteOutDrugId < 0)
             {
                 List<DrugName> drName = Directory<DrugName>.Get
-                    (Proxy.Instance, new Condition("_id", Comparison.Eq, pr.WriteOutDrugNameId));
+                    (Proxy.Instance, new Condition("_id", Comparison.Equal, pr.WriteOutDrugNameId));
                 if (drName.Count == 1)
                 {
                     // For an MNN name, or a name with no MnnId, stock is queried by the name id
@@ -200,7 +200,7 @@ namespace Client
                     if (dv.Id == pr.WriteOutDrugId)
                     {
                         List<DrugName> drName = Directory<DrugName>.Get
-                            (Proxy.Instance, new Condition("_id", Comparison.Eq, dv.DrugNameId));
+                            (Proxy.Instance, new Condition("_id", Comparison.Equal, dv.DrugNameId));
                         if (drName.Count == 1)
                         {
                             if (drName[0].IsMnn || !drName[0].MnnId.HasValue)
@@ -263,14 +263,14 @@ namespace Client
 
             // формируем список врачей
             List<DoctorPermission> employees =
-                Directory<DoctorPermission>.Get(Proxy.Instance, new Condition("_id", Comparison.Eq, pr.WriteOutDoctor));
+                Directory<DoctorPermission>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, pr.WriteOutDoctor));
             objects.Add(employees);
 
             List<ICondition> conditions = new List<ICondition>();
             conditions.Clear();
-            conditions.Add(new Condition("_organizationId", Comparison.Eq, _curentOrganizationView.Id));
-            conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Eq, ActionCode.ViewPreparation));
-            conditions.Add(new Condition("_discharged", Comparison.Eq, false));
+            conditions.Add(new Condition("_organizationId", Comparison.Equal, _curentOrganizationView.Id));
+            conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, ActionCode.ViewPreparation));
+            conditions.Add(new Condition("_discharged", Comparison.Equal, false));
             List<EmployeePermission> phemployees = Directory<EmployeePermission>.Get(Proxy.Instance, conditions);
 
             // The pharmacist who released the prescription is added if no longer in the active
@@ -290,7 +290,7 @@ namespace Client
 
                 if (!alrIn)
                 {
-                    ICondition cond = new Condition("_id", Comparison.Eq, pr.ReleaseEmployee);
+                    ICondition cond = new Condition("_id", Comparison.Equal, pr.ReleaseEmployee);
                     List<EmployeePermission> phEmp = Directory<EmployeePermission>.Get(Proxy.Instance, cond);
                     if (phEmp.Count > 0)
                     {
@@ -304,7 +304,7 @@ namespace Client
 
             objects.Add(phemployees);
 
-            List<PackingName> packNames = Directory<PackingName>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Eq, false));
+            List<PackingName> packNames = Directory<PackingName>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
             objects.Add(packNames);
 
             objects.Add(dvs);
@@ -312,7 +312,7 @@ namespace Client
             // подгрузка списка выписанных препаратов для отпуска
 
             List<DocumentDrugs> documentDrugsList = Directory<DocumentDrugs>.Get(Proxy.Instance,
-                new Condition("_documentId", Comparison.Eq, pr.DocumentId));
+                new Condition("_documentId", Comparison.Equal, pr.DocumentId));
 
             List<DrugsToRelease> drugsToRelease = new List<DrugsToRelease>();
             // For a prescription released from stock, the saved document lines are matched back
@@ -324,7 +324,7 @@ namespace Client
                 // This assumes all lines of one document share that group.
                 int drugId = documentDrugsList[0].DrugId.Value;
                 int? groupId = Directory<Drug>.Get
-                    (Proxy.Instance, new Condition("_id", Comparison.Eq, drugId))[0].GroupId;
+                    (Proxy.Instance, new Condition("_id", Comparison.Equal, drugId))[0].GroupId;
                 drugsToRelease = 
                     Prescription.GetDrugsToRelease(Proxy.Instance, pr.Id.Value,
                         groupId.Value, pr.FinanceSource, _curentOrganizationView.Id,
@@ -342,7 +342,7 @@ namespace Client
                             // The whole-pack count is the truncated decimal count.
                             dtr.ReleaseCount = (int)wdt.DecimalCount;
                             List<DrugView> di = Directory<DrugView>.Get
-                                (Proxy.Instance, new Condition("_id", Comparison.Eq, wdt.DrugId));
+                                (Proxy.Instance, new Condition("_id", Comparison.Equal, wdt.DrugId));
                             if (di[0].PartCount > 0)
                                 dtr.ReleasePartCount = (int)((wdt.DecimalCount - (int)wdt.DecimalCount) * di[0].PartCount.Value);
                             dtr.ReleaseDecimalCount = wdt.DecimalCount;
@@ -492,7 +492,7 @@ namespace Client
                 id = _editableObject.Current.ReleaseDrugId;
 
             List<Drug> drs = Directory<Drug>.Get
-                (Proxy.Instance, new Condition("_id", Comparison.Eq, id), 1);
+                (Proxy.Instance, new Condition("_id", Comparison.Equal, id), 1);
 
             // The group is preselected only when it is present in the offered stock list, so the
             // view never points at a missing entry.
@@ -572,13 +572,13 @@ namespace Client
                 _currentReleasedDrug = (DrugNameWithCount)sender;
 
                 List<Drug> drugs = Directory<Drug>.Get
-                    (Proxy.Instance, new Condition("_groupId", Comparison.Eq,
+                    (Proxy.Instance, new Condition("_groupId", Comparison.Equal,
                     _currentReleasedDrug.GroupId), 1);
 
                 if (drugs.Count == 1)
                 {
                     List<DrugName> drn = Directory<DrugName>.Get
-                        (Proxy.Instance, new Condition("_id", Comparison.Eq,
+                        (Proxy.Instance, new Condition("_id", Comparison.Equal,
                         drugs[0].NameId));
 
                     if (drn.Count == 1)
@@ -710,7 +710,7 @@ namespace Client
                     try
                     {
                         drugs = Directory<Drug>.Get
-                            (Proxy.Instance, new Condition("_id", Comparison.Eq,
+                            (Proxy.Instance, new Condition("_id", Comparison.Equal,
                                                   _currentDrug.Id.Value));
                     }
                     catch (Exception)
@@ -770,7 +770,7 @@ namespace Client
                     return;
                 Caption = "Рецепт: " + _currentPatient.PersonFio;
                 List<Condition> wrs = new List<Condition>();
-                wrs.Add(new Condition("_patientId", Comparison.Eq, _currentPatient.Id));
+                wrs.Add(new Condition("_patientId", Comparison.Equal, _currentPatient.Id));
                 List<BenefitView> bws = Directory<BenefitView>.Get(Proxy.Instance, wrs);
                 TypedView.BenefitsBindingSource.DataSource = bws;
             }

@@ -7,7 +7,7 @@ using Benefit.Client.Common;
 using Benefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
 using Client.Wizards.PrescriptionWizard;
-using GT.ValidationErrors;
+using GALBERIX.ValidationErrors;
 using Controls;
 
 namespace Client
@@ -86,15 +86,15 @@ namespace Client
         {
             set
             {             
-                _isFederalPrescription = value == PrescriptionType.FederalLgota;
+                _isFederalPrescription = value == PrescriptionType.Federal;
                 _releasedDrug.Properties.Columns["FederalCount"].Visible = _isFederalPrescription;
                 _releasedDrug.Properties.Columns["RegionalCount"].Visible = !_isFederalPrescription;
-                if (value == PrescriptionType.FederalLgota)
+                if (value == PrescriptionType.Federal)
                 {
                     _captionLabel.Text = _captionText + " (фед. льгота)";
                     this.BackColor = Color.SeaShell;
                 }
-                else if (value == PrescriptionType.RegionalLgota)
+                else if (value == PrescriptionType.Regional)
                 {
                     _captionLabel.Text = _captionText + " (рег. льгота)";
                 }

@@ -97,7 +97,7 @@ namespace Client
             }
 
             List<Condition> conditionList = new List<GALBERIX.DrugBenefit.Entities.Condition>();
-            Condition condition = new Condition("_id", Comparison.Eq, e.Argument);
+            Condition condition = new Condition("_id", Comparison.Equal, e.Argument);
             conditionList.Add(condition);
             List<PrescriptionView> resultPrescriptionViewList =  Directory<PrescriptionView>.Get(GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance, conditionList);
             //проверка

@@ -80,11 +80,11 @@ namespace Client
 
             // Series and number are trimmed, and text made only of spaces adds no filter.
             if (!String.IsNullOrEmpty(_seriesTextBox.Text.Trim()))
-                condition.Conditions.Add(new Condition("_prescriptionSeries", Comparison.Eq,
+                condition.Conditions.Add(new Condition("_prescriptionSeries", Comparison.Equal,
                     _seriesTextBox.Text.Trim()));
 
             if (!String.IsNullOrEmpty(_numberTextBox.Text.Trim()))
-                condition.Conditions.Add(new Condition("_prescriptionNumber", Comparison.Eq,
+                condition.Conditions.Add(new Condition("_prescriptionNumber", Comparison.Equal,
                     _numberTextBox.Text.Trim()));            
 
             try
@@ -96,9 +96,9 @@ namespace Client
                     // range 1 March to 1 March.
                     if (_releasePrDateInterval.Interval[0] < _releasePrDateInterval.Interval[1])
                     {
-                        condition.Conditions.Add(new Condition("_releaseDate", Comparison.Ge,
+                        condition.Conditions.Add(new Condition("_releaseDate", Comparison.GreaterOrEqual,
                             _releasePrDateInterval.Interval[0].Date));
-                        condition.Conditions.Add(new Condition("_releaseDate", Comparison.Le,
+                        condition.Conditions.Add(new Condition("_releaseDate", Comparison.LessOrEqual,
                             _releasePrDateInterval.Interval[1].Date));
                     }
                     else
@@ -109,7 +109,7 @@ namespace Client
                 else
                 {
                     if (_releasePrDateInterval.Date != null && _releasePrDateInterval.Date != null)
-                        condition.Conditions.Add(new Condition("_releaseDate", Comparison.Eq,
+                        condition.Conditions.Add(new Condition("_releaseDate", Comparison.Equal,
                             _releasePrDateInterval.Date.Value.Date));
                 }
             }
@@ -124,9 +124,9 @@ namespace Client
                 {
                     if (_writeOutInterval.Interval[0] < _writeOutInterval.Interval[1])
                     {
-                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Ge,
+                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.GreaterOrEqual,
                             _writeOutInterval.Interval[0].Date));
-                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Le,
+                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.LessOrEqual,
                             _writeOutInterval.Interval[1].Date));
                     }
                     else
@@ -137,7 +137,7 @@ namespace Client
                 else
                 {
                     if (_writeOutInterval.Date != null && _writeOutInterval.Date != null)
-                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Eq,
+                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Equal,
                             _writeOutInterval.Date.Value.Date));
                 }
             }
@@ -152,9 +152,9 @@ namespace Client
                 {
                     if (_sessionInterval.Interval[0] < _sessionInterval.Interval[1])
                     {
-                        condition.Conditions.Add(new Condition("_releaseInputDate", Comparison.Ge,
+                        condition.Conditions.Add(new Condition("_releaseInputDate", Comparison.GreaterOrEqual,
                             _sessionInterval.Interval[0].Date));
-                        condition.Conditions.Add(new Condition("_releaseInputDate", Comparison.Le,
+                        condition.Conditions.Add(new Condition("_releaseInputDate", Comparison.LessOrEqual,
                             _sessionInterval.Interval[1].Date));
                     }
                     else
@@ -165,7 +165,7 @@ namespace Client
                 else
                 {
                     if (_sessionInterval.Date != null && _sessionInterval.Date != null)
-                        condition.Conditions.Add(new Condition("_releaseInputDate", Comparison.Eq,
+                        condition.Conditions.Add(new Condition("_releaseInputDate", Comparison.Equal,
                             _sessionInterval.Date.Value.Date));
                 }
             }
@@ -176,19 +176,19 @@ namespace Client
 
             //Пациент
             if (_patientControl.Patient != null && _patientControl.Patient.Id != null)
-                condition.Conditions.Add(new Condition("_patientId", Comparison.Eq, _patientControl.Patient.Id));
+                condition.Conditions.Add(new Condition("_patientId", Comparison.Equal, _patientControl.Patient.Id));
 
             //Источник финансирования
             if (_localFinSourceRadioButton.Checked)
-                condition.Conditions.Add(new Condition("_financeSource", Comparison.Eq, Budget.RegionalBudget));
+                condition.Conditions.Add(new Condition("_financeSource", Comparison.Equal, Budget.Regional));
             else  if (_fedFinSourceRadioButton.Checked)
-                condition.Conditions.Add(new Condition("_financeSource", Comparison.Eq, Budget.FederalBudget));
+                condition.Conditions.Add(new Condition("_financeSource", Comparison.Equal, Budget.Federal));
 
             //Организация
             if (_orgType == OrganizationType.Lpu)
             {
                 if (_hcuLookUpEdit.EditValue != null)
-                    condition.Conditions.Add(new Condition("_hcuId", Comparison.Eq, _hcuLookUpEdit.EditValue));
+                    condition.Conditions.Add(new Condition("_hcuId", Comparison.Equal, _hcuLookUpEdit.EditValue));
             }
             else if (_orgType == OrganizationType.Pharmacy)
             {
@@ -198,7 +198,7 @@ namespace Client
                     try
                     {
                         hpaList = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance,
-                            new Condition("_pharmacyId", Comparison.Eq, _hcuLookUpEdit.EditValue));
+                            new Condition("_pharmacyId", Comparison.Equal, _hcuLookUpEdit.EditValue));
                     }
                     catch
                     {
@@ -227,17 +227,17 @@ namespace Client
                         // pharmacy and were issued by one of the clinics linked to it.
                         condition.Conditions.Add(conditionAoDorA);
 
-                        conditionAoDorA.Conditions.Add(new Condition("_pharmacyId", Comparison.Eq,
+                        conditionAoDorA.Conditions.Add(new Condition("_pharmacyId", Comparison.Equal,
                             _hcuLookUpEdit.EditValue));
 
                         LogicalOperation conditionANDor = new LogicalOperation(LogicalOperationType.And);
                         conditionAoDorA.Conditions.Add(conditionANDor);
 
-                        conditionANDor.Conditions.Add(new Condition("_pharmacyId", Comparison.Eq, null));
-                        conditionANDor.Conditions.Add(new Condition("_hcuId", Comparison.IsMemberOf, hcuIdList));
+                        conditionANDor.Conditions.Add(new Condition("_pharmacyId", Comparison.Equal, null));
+                        conditionANDor.Conditions.Add(new Condition("_hcuId", Comparison.In, hcuIdList));
                     }
                     else
-                        condition.Conditions.Add(new Condition("_pharmacyId", Comparison.Eq, _hcuLookUpEdit.EditValue));
+                        condition.Conditions.Add(new Condition("_pharmacyId", Comparison.Equal, _hcuLookUpEdit.EditValue));
                 }
                 else
                 {

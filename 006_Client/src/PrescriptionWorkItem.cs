@@ -37,11 +37,11 @@ namespace Client
             Prescription prescription = new Prescription(Proxy.Instance);
             switch (prescriptionType)
             {
-                case PrescriptionType.SevenNosologyOld:
+                case PrescriptionType.SevenNosology:
                     prescription.IsSevenNosology = true;
                     prescription.FinanceSource = (byte)BenefitSourceFinance.Federal;
                     break;
-                case PrescriptionType.SevenNosologyNew:
+                case PrescriptionType.SevenNosology:
                     prescription.FinanceSource = (byte)BenefitSourceFinance.Federal;
                     break;
                 case PrescriptionType.Regional:

@@ -59,7 +59,7 @@ namespace Client
                 }
 
                 OrganizationView org = Directory<OrganizationView>.Get(Proxy.Instance,
-                    new Condition("_id", Comparison.Eq, User.Instance.OrganizationId))[0];
+                    new Condition("_id", Comparison.Equal, User.Instance.OrganizationId))[0];
 
                 // Legal address is preferred; postal address is the fallback when it is null or
                 // empty.

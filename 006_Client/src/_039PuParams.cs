@@ -313,7 +313,7 @@ namespace Client
         ValidationResults CreateConditions(LogicalOperation condition)
         {
             ValidationResults vr = new ValidationResults();
-            condition.Conditions.Add(new Condition("_state", Comparison.Equal, PrescriptionState.Finished));
+            condition.Conditions.Add(new Condition("_state", Comparison.Equal, PrescriptionState.Released));
             // Results are always limited to the user's own organisation, even when the doctor list
             // also offers doctors from other organisations.
             condition.Conditions.Add(new Condition("_hcuId", Comparison.Equal, User.Instance.OrganizationId));

@@ -56,7 +56,7 @@ namespace Controls
                         // same fallback is used for every query in this control.
                         _organizations.AddRange(Directory<OrganizationView>.Get(_proxy ?? GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance,
                                                                                 new Condition("_organizationTypeId",
-                                                                                              Comparison.IN,
+                                                                                              Comparison.In,
                                                                                               list)));
                     }
                     catch
@@ -135,7 +135,7 @@ namespace Controls
                     if (value != null)
                     {
                         List<PatientView> list = Directory<PatientView>.Get(_proxy ?? GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance,
-                                                                            new Condition("_id", Comparison.EQ,
+                                                                            new Condition("_id", Comparison.Equal,
                                                                                           _patient.Id));
                         
                         if (list.Count == 0)
@@ -308,7 +308,7 @@ namespace Controls
                 // Guid.Empty is treated the same as no clinic, so it adds no filter.
                 if (_lpuId.HasValue && _lpuId != Guid.Empty)
                 {
-                    args.Condition.Conditions.Add(new Condition("_setupLpuId", Comparison.EQ, _lpuId));
+                    args.Condition.Conditions.Add(new Condition("_setupLpuId", Comparison.Equal, _lpuId));
                 }
 
                 ((SearchPanel) journal1.JournalSearch).Enabled = false;
@@ -320,7 +320,7 @@ namespace Controls
             // This filter applies in both patient and employee mode.
             if (_isSevenNosology)
             {
-                args.Condition.Conditions.Add(new Condition("_sevenNosology", Comparison.EQ, true));
+                args.Condition.Conditions.Add(new Condition("_sevenNosology", Comparison.Equal, true));
             }
             journal1.ShowProgression = true;
             // The search panel was disabled above and is re-enabled only in RunWorkerCompleted.

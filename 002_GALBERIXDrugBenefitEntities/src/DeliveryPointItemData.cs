@@ -1,0 +1,9 @@
+namespace GALBERIX.DrugBenefit.Entities
+{
+	/// <summary>
+	/// Элемент DPI точки отпуска.
+	/// </summary>
+	public class DeliveryPointItemData
+	{
+	}
+}
