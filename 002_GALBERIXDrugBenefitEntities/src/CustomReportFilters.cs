@@ -39,6 +39,7 @@ namespace GALBERIX.DrugBenefit.Entities
         EssentialDrug,
         //для списка удаленных пациентов
         FederalBenefitsWithRegPrescriptions,
-        RegionalBenefitsWithFedPrescriptions
+        RegionalBenefitsWithFedPrescriptions,
+        DrugList
     }
 }

@@ -50,6 +50,12 @@ namespace GALBERIX.DrugBenefit.Entities
         ReleaseDate                 = 36,
         State                       = 37,
         EmployeeNo                  = 38,
-        Prescription                = 39
+        Prescription                = 39,
+        FinanceSource               = 40,
+        DrugForm                    = 41,
+        Month                       = 42,
+        Remains                     = 43,
+        SchetMain                   = 44,
+        Sort                        = 45
     }
 }

@@ -16,6 +16,9 @@ namespace GALBERIX.DrugBenefit.Entities
         OutputCount                 = 5,
         OutputSumPrice              = 6,
         FinishCount                 = 7,
-        FinishSumPrice              = 8
+        FinishSumPrice              = 8,
+        DrugCount                   = 9,
+        DrugSumPrice                = 10,
+        PrescriptionsCount          = 11
     }
 }

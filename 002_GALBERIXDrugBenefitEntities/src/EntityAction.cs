@@ -10,6 +10,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// </summary>
         DELETE = 0,
         ADD    = 1,
-        SAVE   = 2
+        SAVE   = 2,
+        Refresh = 3
     }
 }

@@ -10,6 +10,13 @@ namespace GALBERIX.DrugBenefit.Entities
 		Released = 2,
 		Deferred = 3,
 		Canceled = 4,
-		Expired = 5
+		Expired = 5,
+		NotImported = 6,
+		NoGoods = 7,
+		Imported = 8,
+		Declined = 9,
+		Verified = 10,
+		Transient = 11,
+		Returned = 12
 	}
 }

@@ -7,6 +7,7 @@ namespace GALBERIX.DrugBenefit.Entities
 	{
 		Regional = 0,
 		Federal = 1,
-		SevenNosology = 2
+		SevenNosology = 2,
+		Union = 3
 	}
 }

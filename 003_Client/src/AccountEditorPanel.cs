@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Client.Common;
 using Controls;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
-using Client.Common;
-using GALBERIX.MvpFramework;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 
@@ -87,7 +85,7 @@ namespace Client
                 idsList.Add(User.Instance.OrganizationId);
 
                 List<object> docTypeList = new List<object>();
-                docTypeList.Add(DocumentType.InputPharmacy);
+                docTypeList.Add(DocumentType.InvoiceWP);
 
                 Dictionary<CustomReportFilters, object> filters = new Dictionary<CustomReportFilters, object>();
                 filters.Add(CustomReportFilters.WarehouseDivisionList, idsList);

@@ -188,7 +188,7 @@ namespace Client
 
 				if (drugIds.Count > 0)
 				{
-					filters.Add(CustomReportFilters.Drug, drugIds);
+					filters.Add(CustomReportFilters.DrugList, drugIds);
 				}
 
 				if (reportParameters.Filters.PurchaseYear != null)

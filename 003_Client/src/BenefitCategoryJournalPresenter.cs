@@ -5,9 +5,6 @@ using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
 using System.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using GALBERIX.DrugBenefit.Entities.Validation;
-using GALBERIX.ValidationHelpers;
-using GALBERIX.DrugBenefit.Entities.Exceptions;
 
 namespace Client
 {

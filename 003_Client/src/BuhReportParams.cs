@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using H = GALBERIX.DrugBenefit.Entities.Helpers;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Controls;
 using GALBERIX.DrugBenefit.Entities;

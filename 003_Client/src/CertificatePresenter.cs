@@ -162,7 +162,7 @@ namespace Client
         {
             // Only users with the Admin action can add a declarant; for others the request does
             // nothing.
-            if (User.Instance.Actions.Contains(ActionCode.Admin))
+            if (User.Instance.Actions.Contains(ActionCode.EditUser))
             {
                 WorkItem wi = new OrganizationWorkItem(OrganizationType.Declarator);
                 SmartApplication.Instance.WindowWorkspace.ShowWorkItem(wi);
@@ -191,7 +191,7 @@ namespace Client
         void TypedView_AddNewCertOrgan(object sender, EventArgs e)
         {
             // Only admins may add a registering body; other users get no response.
-            if (User.Instance.Actions.Contains(ActionCode.Admin))
+            if (User.Instance.Actions.Contains(ActionCode.EditUser))
             {
                 WorkItem wi = new OrganizationWorkItem(OrganizationType.RegisterOrganization);
                 SmartApplication.Instance.WindowWorkspace.ShowWorkItem(wi);

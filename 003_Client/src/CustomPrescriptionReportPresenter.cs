@@ -172,7 +172,7 @@ namespace Client
                                     addToReport = true;
                                 }
                                 break;
-                            case CustomReportTotals.DrugSum:
+                            case CustomReportTotals.DrugSumPrice:
                                 if (item.DrugSumPrice != 0 || item.DrugSumPrice == null)
                                 {
                                     addToReport = true;

@@ -1,5 +1,4 @@
 using GALBERIX.DrugBenefit.Entities;
-using Client.Prescription;
 
 namespace Client
 {

@@ -268,7 +268,7 @@ namespace Client
                         colDrugSumPrice.VisibleIndex = masterVisibleIndex++;
                         colDrugSumPrice1.VisibleIndex = detailVisibleIndex++;
                         break;
-                    case CustomReportTotals.PrescritionsCount:
+                    case CustomReportTotals.PrescriptionsCount:
                         colPrescritionsCount.VisibleIndex = masterVisibleIndex++;
                         colPrescritionsCount1.VisibleIndex = detailVisibleIndex++;
                         break;
@@ -367,7 +367,7 @@ namespace Client
                     case CustomReportTotals.DrugSumPrice:
                         colDrugSumPrice.VisibleIndex = masterVisibleIndex++;
                         break;
-                    case CustomReportTotals.PrescritionsCount:
+                    case CustomReportTotals.PrescriptionsCount:
                         colPrescritionsCount.VisibleIndex = masterVisibleIndex++;
                         break;
                 }

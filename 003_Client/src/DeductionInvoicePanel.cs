@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GALBERIX.DrugBenefit.Entities;
 using DevExpress.XtraEditors;
-using Client.Common;
 using DevExpress.XtraReports;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
@@ -33,7 +32,7 @@ namespace Client
 
             // Users holding the DeductionInvoice action may edit the date, reason, comment and
             // counts and may save; everyone else keeps the read-only state set by the designer.
-            if (User.Instance.Actions.Contains(ActionCode.DeductionInvoice))
+            if (User.Instance.Actions.Contains(ActionCode.EditDeduction))
             {
                 _docDate.Properties.ReadOnly = false;
                 _writeOffReasonLookUpEdit.Properties.ReadOnly = false;

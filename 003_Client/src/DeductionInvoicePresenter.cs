@@ -247,7 +247,7 @@ namespace Client
             List<WarehouseDivision> wdList = Directory<WarehouseDivision>.Get(ClientProxy.Proxy.Instance, conditions1);
             // Users with no warehouse division in their subdivision and without WarehouseSuperUser
             // get no message. The view is simply re-enabled.
-            if (wdList.Count > 0 || User.Instance.Actions.Contains(ActionCode.WarehouseSuperUser))// is warehouse
+            if (wdList.Count > 0 || User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))// is warehouse
             {
                 _drugWarehouseDivisionId = _editableObject.Current.WarehouseDivisionId.HasValue ? 
                     _editableObject.Current.WarehouseDivisionId.Value : -1;
@@ -256,7 +256,7 @@ namespace Client
                 // either super-user rights or a division of the user's own that matches the
                 // document.
                 if(User.Instance.OrganizationId == ConstDirectory.Inst.WarehouseId//can save if doc in warehouse
-                    && (User.Instance.Actions.Contains(ActionCode.WarehouseSuperUser)||wdList.Find(WDMatch) != null))
+                    && (User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions)||wdList.Find(WDMatch) != null))
                 {
                     try
                     {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Client.Common;
-using GALBERIX.MvpFramework;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
 

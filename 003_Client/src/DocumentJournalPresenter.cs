@@ -256,7 +256,7 @@ namespace Client
                 case DocumentType.InvoicePP:
                     workItem = new InvoicePPWorkItem((InvoiceDocumentPPView)selObject);
                     break;
-                case DocumentType.InvoiceCW://Расходная склад заявок-склад заявок
+                case DocumentType.WriteOff://Расходная склад заявок-склад заявок
                     workItem = new DeductionInvoiceWorkItem((DeductionInvoiceView)selObject);
                     break;
                 case DocumentType.InvoiceWC:
@@ -265,7 +265,7 @@ namespace Client
                 case DocumentType.InvoicePW://Расходная накладная аптека - склад заявок
                     workItem = new InvoicePWWorkItem((InvoiceDocumentPWView)selObject);
                     break;
-                case DocumentType.InRW:
+                case DocumentType.Inventory:
                     workItem = new InventoryWorkItem((InventoryView)selObject);
                     break;
                 case DocumentType.InvoiceSurplus:
@@ -451,7 +451,7 @@ namespace Client
 
                     resultValue.Add(invoicePPViewList);
                     break;
-                case (byte)DocumentType.InvoiceCW://Расходная склад заявок-склад заявок
+                case (byte)DocumentType.WriteOff://Расходная склад заявок-склад заявок
                     _entityType = typeof(DeductionInvoiceView);
                     _extendEntityType = typeof(DeductionInvoice);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -490,7 +490,7 @@ namespace Client
                     List<InvoiceDocumentPWView> invoicePWViewList = Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, resLogOr);
                     resultValue.Add(invoicePWViewList);
                     break;
-                case (byte)DocumentType.InRW:
+                case (byte)DocumentType.Inventory:
                     _entityType = typeof(InventoryView);
                     _extendEntityType = typeof(InventoryDocument);
                     resLogOr.Conditions.AddRange(arg.Conditions);
@@ -656,7 +656,7 @@ namespace Client
                         TypedView.Journal.SetData<InvoiceDocumentPPView>(((List<object>)e.Result)[1] as List<InvoiceDocumentPPView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InvoiceCW://Расходная склад заявок-склад заявок
+                    case (byte)DocumentType.WriteOff://Расходная склад заявок-склад заявок
                         TypedView.Journal.SetData<DeductionInvoiceView>(((List<object>)e.Result)[1] as List<DeductionInvoiceView>);
                         TypedView.CanDeleteElement = true;
                         break;
@@ -668,7 +668,7 @@ namespace Client
                         TypedView.Journal.SetData<InvoiceDocumentPWView>(((List<object>)e.Result)[1] as List<InvoiceDocumentPWView>);
                         TypedView.CanDeleteElement = true;
                         break;
-                    case (byte)DocumentType.InRW:
+                    case (byte)DocumentType.Inventory:
                         TypedView.Journal.SetData<InventoryView>(((List<object>)e.Result)[1] as List<InventoryView>);
                         TypedView.CanDeleteElement = true;
                         break;

@@ -116,7 +116,7 @@ namespace Client
             // This gate lets the confirm right through even when the user's subdivision has no
             // warehouse divisions. In that case wdDivision is empty and the own-division branch
             // below finds nothing.
-            if (wdDivision.Count > 0 || User.Instance.Actions.Contains(ActionCode.Form57ReturnAndReplaceConfirm))
+            if (wdDivision.Count > 0 || User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
             {
                 List<WarehouseDrugs> wddList = (List<WarehouseDrugs>)TypedView.WarehouseDrugsBindingSource.List;
                 List<WarehouseDrugs> drugsToReplace = new List<WarehouseDrugs>();
@@ -156,7 +156,7 @@ namespace Client
                 if (drugsToReplace.Count > 0)
                 {
 
-                    if (!User.Instance.Actions.Contains(ActionCode.Form57ReturnAndReplaceConfirm))
+                    if (!User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
                     {
                         // The division is taken from the first picked row only.
                         _drugWarehouseDivisionId = drugsToReplace[0].WarehouseDivision_ID;
@@ -365,7 +365,7 @@ namespace Client
             List<Condition> conditions = new List<Condition>();
             conditions.Add(new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
             List<WarehouseDivision> wdDivision = Directory<WarehouseDivision>.Get(Proxy.Instance, conditions);
-            if (wdDivision.Count > 0 || User.Instance.Actions.Contains(ActionCode.Form57ReturnAndReplaceConfirm))
+            if (wdDivision.Count > 0 || User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
             {
                 List<WarehouseDrugs> wddList = (List<WarehouseDrugs>)TypedView.WarehouseDrugsBindingSource.List;
                 List<WarehouseDrugs> drugsToReplace = new List<WarehouseDrugs>();
@@ -400,7 +400,7 @@ namespace Client
                 if (drugsToReplace.Count > 0)
                 {
 
-                    if (!User.Instance.Actions.Contains(ActionCode.Form57ReturnAndReplaceConfirm))
+                    if (!User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
                     {
                         _drugWarehouseDivisionId = drugsToReplace[0].WarehouseDivision_ID;
                         DeductionInvoiceWorkItem w;
@@ -539,7 +539,7 @@ namespace Client
             List<Condition> conditions = new List<Condition>();
             conditions.Add(new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
             List<WarehouseDivision> wdDivision = Directory<WarehouseDivision>.Get(Proxy.Instance, conditions);
-            if (wdDivision.Count > 0 || User.Instance.Actions.Contains(ActionCode.Form57ReturnAndReplaceConfirm))
+            if (wdDivision.Count > 0 || User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
             {
                 List<WarehouseDrugs> wddList = (List<WarehouseDrugs>)TypedView.WarehouseDrugsBindingSource.List;
                 List<WarehouseDrugs> drugsToReplace = new List<WarehouseDrugs>();
@@ -562,7 +562,7 @@ namespace Client
                 }
                 if (drugsToReplace.Count > 0)
                 {
-                    if (!User.Instance.Actions.Contains(ActionCode.Form57ReturnAndReplaceConfirm))
+                    if (!User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
                     {
                         _drugWarehouseDivisionId = drugsToReplace[0].WarehouseDivision_ID;
                         if (wdDivision.Find(WDMatch) != null)

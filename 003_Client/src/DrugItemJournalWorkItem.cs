@@ -1,5 +1,3 @@
-using Client.Common;
-using Client.Prescription.DrugItemJournal;
 
 namespace Client
 {

@@ -34,7 +34,7 @@ namespace Client
             TypedView.Journal.DeleteVisible = true;
             TypedView.Journal.DeleteElement += new EventHandler(Journal_JournalDeleteElement);
 			//Может Человек добавить ЛС
-            if (User.Instance.Actions.Contains(ActionCode.AddDrug))
+            if (User.Instance.Actions.Contains(ActionCode.EditDrugsDictionary))
             {
                 TypedView.Journal.CanAddJournalElement = true;
             }

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using GALBERIX.DrugBenefit.Entities;
 using DevExpress.XtraPrintingLinks;
-using Client.Controls.PrintingLinks;
+using Controls.PrintingLinks;
 
 namespace Client
 {
@@ -67,7 +67,7 @@ namespace Client
             // With no subscriber, the click does nothing.
             if (SearchBegin != null)
             {
-                Controls.SearchEventArgs conditions = new Client.Controls.SearchEventArgs();
+                Controls.SearchEventArgs conditions = new Controls.SearchEventArgs();
 
                 CreateConditions(conditions.Condition);
 

@@ -41,7 +41,7 @@ namespace Client
             this.roleBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this._roleRepositoryComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this._applyButton = new DevExpress.XtraEditors.SimpleButton();
-            this._employeeControl = new Client.Controls.PatientControl();
+            this._employeeControl = new Controls.PatientControl();
             System.Windows.Forms.Label personFioLabel;
             System.Windows.Forms.Label organizationNameLabel;
             System.Windows.Forms.Label jobNameLabel;
@@ -276,7 +276,7 @@ namespace Client
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit _userRolesItemLookUpEdit;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox _roleRepositoryComboBox;
         private DevExpress.XtraEditors.SimpleButton _applyButton;
-        private Client.Controls.PatientControl _employeeControl;
+        private Controls.PatientControl _employeeControl;
         private System.Windows.Forms.BindingSource rolesBindingSource;
         private System.Windows.Forms.BindingSource roleBindingSource;
     }

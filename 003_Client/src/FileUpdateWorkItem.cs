@@ -1,4 +1,3 @@
-using GALBERIX.DrugBenefit.Client.Reports;
 namespace Client
 {
     [AllowMultiItems(false)]

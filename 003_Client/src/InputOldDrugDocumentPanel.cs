@@ -84,7 +84,7 @@ namespace Client
             _drugLookUpEdit.BestFit();
 
             //редактирование заголовка и таблицы
-            if (User.Instance.Actions.Contains(ActionCode.EditInvoice))
+            if (User.Instance.Actions.Contains(ActionCode.InputOldDrugs))
             {
                 foreach (BandedGridColumn col in _documentGridView.Columns)
                 {
@@ -114,7 +114,7 @@ namespace Client
             }
 
             //кнопки управления справочником сертифифкатов
-            if (!User.Instance.Actions.Contains(ActionCode.EditCertificates))
+            if (!User.Instance.Actions.Contains(ActionCode.EditInvoiceCertificates))
             {
                 _certificateJournal.CanAddJournalElement = false;
             }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.ValidationErrors;
-using GALBERIX.DrugBenefit.Entities.Attributes;
 
 namespace Client
 {

@@ -1,5 +1,4 @@
 using Client;
-using Client.Common;
 using System.Windows.Forms;
 
 

@@ -83,7 +83,7 @@ namespace Client
 			PositionsState.Add( (byte)InvoicePositionState.Certified );
 			disposition.Conditions.Add( new Condition( "_invoicePositionState", Comparison.In, PositionsState ) );
 			List<int> DrugItemState = new List<int>();
-			DrugItemState.Add( (int)DrugFundsState.OK );
+			DrugItemState.Add( (int)GALBERIX.DrugBenefit.Entities.DrugItemState.Created );
 			disposition.Conditions.Add( new Condition( "_drugItemState", Comparison.In, DrugItemState ) );
 
 			List<WarehouseDrugs> result = Directory<WarehouseDrugs>.Get( Proxy.Instance, disposition );

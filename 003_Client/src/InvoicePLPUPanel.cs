@@ -68,7 +68,7 @@ namespace Client
         {
             set
             {
-                if (User.Instance.Actions.Contains(ActionCode.EditReadyDocument))
+                if (User.Instance.Actions.Contains(ActionCode.EditInvoicePLPU))
                 {
                     _docDateEdit.Properties.ReadOnly = value;
                     _destHCULookUpEdit.Properties.ReadOnly = value;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.ValidationErrors;
-using Client.Prescription.Invoice;
 
 namespace Client {
 	/// <summary>

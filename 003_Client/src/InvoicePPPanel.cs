@@ -84,7 +84,7 @@ namespace Client
                 // This has an effect only for users allowed to modify invoices; everyone else
                 // keeps the designer's read-only state. In either mode the accept date stays
                 // read-only and accepting is off.
-                if (User.Instance.Actions.Contains(ActionCode.ModifyInvoice))
+                if (User.Instance.Actions.Contains(ActionCode.EditInvoicePP))
                 {
                     _docDateEdit.Properties.ReadOnly = value;
                     _acceptedDateEdit.Properties.ReadOnly = true;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.Entities.Validation.Messages;
 using GALBERIX.DrugBenefit.ClientProxy;
-using Client.Common;
 
 namespace Client
 {

@@ -13,16 +13,9 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraReports;
 using DevExpress.XtraTreeList.Nodes;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.ValidationErrors.ErrInvoice;
-using GALBERIX.DrugBenefit.ValidationErrors.ErrWriteOff;
-using GALBERIX.DrugBenefit.ValidationErrors.ErrApplicationOfRequisition;
-using GALBERIX.DrugBenefit.CommonClasses;
 using DevExpress.XtraPivotGrid;
 using DevExpress.Utils;
-using GALBERIX.DrugBenefit.ClientCommonClasses.Events;
-using GALBERIX.DrugBenefit.ValidationErrors.ErrImport;
 using Controls;
-using Client.Common;
 using DevExpress.Data.Filtering;
 
 namespace Client
@@ -41,7 +34,7 @@ namespace Client
             _progresPanel.Dock = DockStyle.Fill;
 			
 			//проверка прав пользователя для создания НАКЛАДНЫХ
-			if (User.Instance.Actions.Contains(ActionCode.InvoiceCreate))
+			if (User.Instance.Actions.Contains(ActionCode.EditInvoiceCW))
 			{
 				foreach (GridColumn col in _documentGridView.Columns)
 				{
@@ -67,7 +60,7 @@ namespace Client
 			}
 		
 			//проверка прав пользователя для создания ПРИХОДНЫХ НАКЛАДНЫХ
-			else if (User.Instance.Actions.Contains(ActionCode.CreateInvoiceIncome))
+			else if (User.Instance.Actions.Contains(ActionCode.EditInvoiceCW))
 			{
                 foreach (GridColumn col in _documentGridView.Columns)
                 {
@@ -124,7 +117,7 @@ namespace Client
 
 			// Certificate rights are checked after the invoice rights and can enable saving even
 			// for an otherwise read-only user.
-			if (User.Instance.Actions.Contains(ActionCode.CreateCertificateRegistration))
+			if (User.Instance.Actions.Contains(ActionCode.EditCertificate))
 			{
 				_certificateTabPage.PageEnabled = true;
 
@@ -132,7 +125,7 @@ namespace Client
 				_invoicePositionWithCertificateGridControl.Enabled = true;
 			}
 
-        	if (User.Instance.Actions.Contains(ActionCode.CertificateRegistrationRead))
+        	if (User.Instance.Actions.Contains(ActionCode.ShowCertificateJournal))
             {
                 _certificateJournal.ShowBindingNavigator = true;
                 // Widens the popup so the binding navigator shown for read rights fits.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using Client.Controls;
+using Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
@@ -137,7 +137,7 @@ namespace Client
             {
                 // This setter can only enable the button, and only for users with the Deduction
                 // action. Passing false leaves the button as it is.
-                if (User.Instance.Actions.Contains(ActionCode.Deduction))
+                if (User.Instance.Actions.Contains(ActionCode.EditDeduction))
                 {
                     if(value)
                     dropDownButton1.Enabled = value;
@@ -245,7 +245,7 @@ namespace Client
                 e.Column != _effectiveDateColumn)
             {
                 if (_documentGridView.GetFocusedRow() != null &&
-                    ((InvoiceCWDrugItem)_documentGridView.GetFocusedRow()).InvoicePositionState == InvoicePositionState.CancelDocumentMove)
+                    ((InvoiceCWDrugItem)_documentGridView.GetFocusedRow()).InvoicePositionState == (byte)InvoicePositionState.Active)
                 {
                     _documentGridView.CancelUpdateCurrentRow();
                 }
@@ -277,7 +277,7 @@ namespace Client
             {
                 InvoiceCWDrugItem selectedCWItem = (InvoiceCWDrugItem)selectedObj;
                 // A position that already has goods movement cannot be split.
-                if (selectedCWItem.InvoicePositionState == InvoicePositionState.CancelDocumentMove)
+                if (selectedCWItem.InvoicePositionState == (byte)InvoicePositionState.Active)
                 {
                     MessageBox.Show("Нельзя изменять данные позиции, т.к. по ней уже произведно движение товара.",
                                     "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -548,7 +548,7 @@ namespace Client
                 return;
             }
             InvoiceCWDrugItem item = (InvoiceCWDrugItem)_documentGridView.GetRow(e.RowHandle);
-            if (e.RowHandle == _documentGridView.FocusedRowHandle && item.InvoicePositionState == InvoicePositionState.CancelDocumentMove)
+            if (e.RowHandle == _documentGridView.FocusedRowHandle && item.InvoicePositionState == (byte)InvoicePositionState.Active)
             {
                 // For positions with goods movement, only date, series, producer, price and sum
                 // stay editable. Drug name and code also stay editable for positions listed in

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Client;
-using Client.Invoice.Properties;
-using Client.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -15,12 +13,9 @@ using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraReports.UI;
-using InvoiceReport=Client.Invoice.InvoiceReport;
 
 using DevExpress.XtraGrid.Views.Grid;
 using GALBERIX.ValidationErrors;
-using Client.Common;
-using Client.Report;
 
 namespace Client
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GALBERIX.ClientAction.Entities;
-using GALBERIX.DrugBenefit.Client.Purchase;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.ValidationErrors;
@@ -483,14 +481,14 @@ namespace Client
                 {
                     if (this.TypedView.Budget == 2)
                     {
-                        if (drug.Type == (int)DrugType.Both || drug.Type == (int)DrugType.FZ)
+                        if (drug.Type == (int)Domain.ByteDrugType.AllDrugList || drug.Type == (int)Domain.ByteDrugType.FederalDrugList)
                         {
                             filteredDrugViews.Add(drug);
                         }
                     }
                     else if (this.TypedView.Budget == 1)
                     {
-                        if (drug.Type == (int)DrugType.Both || drug.Type == (int)DrugType.PostSocServ)
+                        if (drug.Type == (int)Domain.ByteDrugType.AllDrugList || drug.Type == (int)Domain.ByteDrugType.RegionalDrugList)
                         {
                             filteredDrugViews.Add(drug);
                         }
@@ -649,7 +647,7 @@ namespace Client
                     // A repeated receipt locks the header fields. Its cost stays editable only if
                     // every warehouse row for that drug belongs to the programme's own warehouse.
                     // A single row with no organization or with another organization blocks it.
-                    if (cwDrugItem.InvoicePositionState == (byte)DrugState.Repeated) // повторный приход
+                    if (cwDrugItem.InvoicePositionState == (byte)InvoicePositionState.Active) // повторный приход
                     {
                         this.TypedView.CanEditShapka(false);//Если есть повторный приход то запрещаем закрепить поля шапки
                         LogicalOperation op = new LogicalOperation(LogicalOperationType.And);

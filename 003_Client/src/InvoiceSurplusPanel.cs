@@ -14,8 +14,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 using GALBERIX.DrugBenefit.Entities;
-using Client.Common;
-using Client.DocumentJournalsView;
 using Controls;
 using Controls.DocsParamenerPanel;
 

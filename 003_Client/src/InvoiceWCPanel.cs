@@ -17,7 +17,6 @@ namespace Client
     using System.Drawing.Drawing2D;
     using DevExpress.XtraGrid.Views.Base;
     using System.Drawing.Printing;
-    using Client.Common;
     using Controls;
     using Controls.DocsParamenerPanel;
 
@@ -48,7 +47,7 @@ namespace Client
 
             // Only users with EditDocument may change the date, supplier and quantities and use
             // the save button. All of these start read-only or disabled in InitializeComponent.
-            if (User.Instance.Actions.Contains(ActionCode.EditDocument))
+            if (User.Instance.Actions.Contains(ActionCode.EditInvoiceWC))
             {
                 _docDate.Properties.ReadOnly = false;
                 lookUpEdit2.Properties.ReadOnly = false;

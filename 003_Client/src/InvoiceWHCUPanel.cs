@@ -47,7 +47,7 @@ namespace Client
             // Only users with this action may edit the date, the facility and the counts, and only
             // they can save. Everyone else keeps the read-only defaults set in
             // InitializeComponent.
-            if (User.Instance.Actions.Contains(ActionCode.HCU_InvoiceWHCU))
+            if (User.Instance.Actions.Contains(ActionCode.EditInvoiceWHCU))
             {
                 _docDate.Properties.ReadOnly = false;
                 lookUpEdit2.Properties.ReadOnly = false;

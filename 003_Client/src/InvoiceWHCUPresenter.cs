@@ -218,14 +218,14 @@ namespace Client
             // The user's subdivision must own at least one warehouse division, unless the user has
             // the test action. Otherwise nothing is saved and no message is shown. The view is
             // still re-enabled below.
-            if (subdivisionWD.Count > 0 || User.Instance.Actions.Contains(ActionCode.TestActionCode))
+            if (subdivisionWD.Count > 0 || User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
             {
                 // A document without a division maps to -1, so WDMatch can match only a real
                 // division id.
                 _drugWarehouseDivisionId = (_editableObject.Current.WarehouseDivisionId == null ? -1 : _editableObject.Current.WarehouseDivisionId.Value);
                 // The user must belong to the warehouse organization. The document's division must
                 // also be one of the subdivision's divisions, unless the user has the test action.
-                if ((User.Instance.OrganizationId == ConstDirectory.Inst.WarehouseId && (User.Instance.Actions.Contains(ActionCode.TestActionCode) || subdivisionWD.Find(WDMatch) != null)))
+                if ((User.Instance.OrganizationId == ConstDirectory.Inst.WarehouseId && (User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions) || subdivisionWD.Find(WDMatch) != null)))
                 {
                     try
                     {

@@ -18,7 +18,7 @@ namespace Client
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this._docDate = new Client.Controls.MaskDateEdit();
+            this._docDate = new Controls.MaskDateEdit();
             this._invoiceDocumentWPBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
             this.label5 = new System.Windows.Forms.Label();
@@ -73,11 +73,11 @@ namespace Client
             this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this._budgetBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.simpleButton5 = new DevExpress.XtraEditors.SimpleButton();
-            this._acceptedDateEdit = new Client.Controls.MaskDateEdit();
+            this._acceptedDateEdit = new Controls.MaskDateEdit();
             this.label2 = new System.Windows.Forms.Label();
             this._commentMemoEdit = new DevExpress.XtraEditors.MemoEdit();
             this.label3 = new System.Windows.Forms.Label();
-            this.budgetDivisionPanel1 = new Client.Controls.DocsParamenerPanel.BudgetDivisionPanel();
+            this.budgetDivisionPanel1 = new Controls.DocsParamenerPanel.BudgetDivisionPanel();
             ((System.ComponentModel.ISupportInitialize)(this._docDate.Properties.VistaTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._docDate.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._invoiceDocumentWPBindingSource)).BeginInit();
@@ -991,7 +991,7 @@ namespace Client
 
         #endregion
 
-        private Client.Controls.MaskDateEdit _docDate;
+        private Controls.MaskDateEdit _docDate;
         private DevExpress.XtraEditors.TextEdit textEdit1;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label6;
@@ -1036,11 +1036,11 @@ namespace Client
         private DevExpress.XtraEditors.SimpleButton simpleButton5;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceItemTextEdit1;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit totalSumItemTextEdit1;
-        private Client.Controls.MaskDateEdit _acceptedDateEdit;
+        private Controls.MaskDateEdit _acceptedDateEdit;
         private System.Windows.Forms.Label label2;
         private DevExpress.XtraEditors.MemoEdit _commentMemoEdit;
         private System.Windows.Forms.Label label3;
-        private Client.Controls.DocsParamenerPanel.BudgetDivisionPanel budgetDivisionPanel1;
+        private Controls.DocsParamenerPanel.BudgetDivisionPanel budgetDivisionPanel1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colToLpuId;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand5;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand2;

@@ -15,9 +15,8 @@ using GALBERIX.DrugBenefit.Entities;
 using DevExpress.Utils;
 using DevExpress.Data;
 using System.Drawing.Drawing2D;
-using Client.Prescription;
-using Client.Controls;
-using Client.Controls.DocsParamenerPanel;
+using Controls;
+using Controls.DocsParamenerPanel;
 
 namespace Client
 {
@@ -45,7 +44,7 @@ namespace Client
             {  
                 // Does nothing unless the user has EditOrganization. Even then, accept is always
                 // disabled and the accept date always read-only, whatever the value.
-                if (User.Instance.Actions.Contains(ActionCode.EditOrganization))
+                if (User.Instance.Actions.Contains(ActionCode.EditOrganizationDictionary))
                 {
                     _docDate.Properties.ReadOnly = value;
                     _pharmaceLookUpEdit.Properties.ReadOnly = value;

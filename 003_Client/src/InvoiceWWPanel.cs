@@ -12,15 +12,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using GALBERIX.BaseControlLibrary.BindingType;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.ReferenceEntities;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Layout;
-using BaseDictionary = GALBERIX.DrugBenefit.ReferenceEntities.BaseDictionary;
 using Controls;
-using Controls.WWControl;
-using GALBERIX.DrugBenefit.Entities.Extensions;
 
 namespace Client
 {
@@ -30,7 +25,7 @@ namespace Client
 
         /// <summary>
         /// Designer defaults leave the date, recipient, count column, releasing employee and save
-        /// button locked; only users holding ActionCode.DocumentContent get them unlocked here.
+        /// button locked; only users holding ActionCode.EditInvoiceWW get them unlocked here.
         /// </summary>
         public InvoiceWWPanel()
         {
@@ -44,7 +39,7 @@ namespace Client
                                                                true);
             budgetDivisionPanel1.DivisionLookUp.DataBindings.Add("EditValue", _invoiceDocumentWWBindingSource,
                                                                  "WarehouseDivisionToId", true);
-            if (User.Instance.Actions.Contains(ActionCode.DocumentContent))
+            if (User.Instance.Actions.Contains(ActionCode.EditInvoiceWW))
             {
                 _docDate.Properties.ReadOnly = false;
                 budgetDivisionPanel1.DivisionLookUp.Properties.ReadOnly = false;

@@ -156,7 +156,7 @@ namespace Client {
         #region Обработчики событий создания рецепта
         private void navBarItem2_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            CreatePrescription(PrescriptionType.Benefit);
+            CreatePrescription(PrescriptionType.Regional);
         }
         private void СreateFedPrescriptionItem_LinkClicked(object sender, NavBarLinkEventArgs e)
         {

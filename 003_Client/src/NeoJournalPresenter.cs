@@ -5,11 +5,7 @@ using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
 using System.ComponentModel;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
-using GALBERIX.DrugBenefit.Entities.Validation;
-using GALBERIX.ValidationHelpers;
-using GALBERIX.DrugBenefit.Entities.Exceptions;
 using Controls;
-using GALBERIX.DrugBenefit.Entities.Extension;
 
 namespace Client
 {
@@ -137,7 +133,7 @@ namespace Client
                         {
                             // A single uncertified selected row cancels the whole move; nothing is
                             // opened for the other rows.
-                            if (wd.InvoicePositionState != (byte)DrugStateToInvoiceCW.Certified)
+                            if (wd.InvoicePositionState != (byte)InvoicePositionState.Certified)
                             {
                                 MessageBox.Show("Среди выбранных позиций есть непрошедшие сертификацию. Перемещать можно только сертифицированные ЛС.", "Перемещение не возможно.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
@@ -187,7 +183,7 @@ namespace Client
                     {
                         if (wd.CountToReplace.HasValue && wd.CountToReplace > 0)
                         {
-                            if (wd.InvoicePositionState != (byte)DrugStateToInvoiceCW.Certified && wd.InvoicePositionState != (byte)DrugStateToInvoiceCW.Resided)
+                            if (wd.InvoicePositionState != (byte)InvoicePositionState.Certified && wd.InvoicePositionState != (byte)InvoicePositionState.Active)
                             {
                                 MessageBox.Show("Среди выбранных позиций есть непрошедшие сертификацию. Перемещать можно только сертифицированные ЛС.", "Перемещение не возможно.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
@@ -341,7 +337,7 @@ namespace Client
             TypedView.ReadOnly(true);
             // Adds to the caller's condition object itself, so the Certified exclusion travels in
             // args and is kept in searchCondition.
-            args.Condition.Conditions.Add(new Condition("_invoicePositionState", Comparison.NotEqual, (byte)DrugStateToInvoiceCW.Certified));
+            args.Condition.Conditions.Add(new Condition("_invoicePositionState", Comparison.NotEqual, (byte)InvoicePositionState.Certified));
             searchCondition = args.Condition;
             RunAsyncLoad(args.Condition);
         }

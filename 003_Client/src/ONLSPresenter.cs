@@ -4,7 +4,6 @@ using GALBERIX.DrugBenefit.ClientProxy;
 using System.Linq.Expressions;
 using Controls;
 using System.ComponentModel;
-using CommonServicesLib;
 using Microsoft.Reporting;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms;

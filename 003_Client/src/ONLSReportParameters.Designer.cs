@@ -33,7 +33,7 @@ namespace Client
             this.label1 = new System.Windows.Forms.Label();
             this._organizationViewBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this._budgetBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this._writeOutInterval = new Client.Controls.IntervalDateTime();
+            this._writeOutInterval = new Controls.IntervalDateTime();
             ((System.ComponentModel.ISupportInitialize)(this._organizationViewBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._budgetBindingSource)).BeginInit();
             this.SuspendLayout();
@@ -99,7 +99,7 @@ namespace Client
 
         private DevExpress.XtraEditors.SimpleButton _searchButton;
         private System.Windows.Forms.Label label1;
-        private Client.Controls.IntervalDateTime _writeOutInterval;
+        private Controls.IntervalDateTime _writeOutInterval;
         private System.Windows.Forms.BindingSource _organizationViewBindingSource;
         private System.Windows.Forms.BindingSource _budgetBindingSource;
     }

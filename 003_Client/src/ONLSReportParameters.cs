@@ -5,9 +5,7 @@ using Microsoft.Practices.EnterpriseLibrary.Validation;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 
-using Client.Common;
-using Client.Common.Reports;
-using Client.Controls;
+using Controls;
 
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.ValidationErrors;
@@ -100,7 +98,7 @@ namespace Client
 
             LogicalOperation lo1 = new LogicalOperation(LogicalOperationType.Or);
             lo1.Conditions.Add(new Condition("_cancelDate", Comparison.GreaterOrEqual, _writeOutInterval.Interval[0].Date));
-            lo1.Conditions.Add(new Condition("_cancelDate", Comparison.IsNull, null));
+            lo1.Conditions.Add(new Condition("_cancelDate", Comparison.Equal, null));
 
             condition.Conditions.Add(lo1);
         }

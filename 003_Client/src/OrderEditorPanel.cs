@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Client.Common;
 using DevExpress.XtraEditors;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
@@ -16,7 +15,7 @@ namespace Client
 
             // Users without AccessAllLpuOrders cannot change the healthcare unit; the lookup keeps
             // whatever value the binding supplies.
-            if (!User.Instance.Actions.Contains(ActionCode.AccessAllLpuOrders))
+            if (!User.Instance.Actions.Contains(ActionCode.ShowAllOrders))
             {
                 _hcuLookUpEdit.Properties.ReadOnly = true;
             }

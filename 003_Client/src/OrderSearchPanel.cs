@@ -5,25 +5,12 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using GALBERIX.DrugBenefit;
-using GALBERIX.DrugBenefit.Forms;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.ClientProxy.LpuProject;
-using GALBERIX.DrugBenefit.ClientProxy.StateRegister;
-using GALBERIX.DrugBenefit.ClientProxy.HcuProject;
-using GALBERIX.DrugBenefit.ClientProxy.FactorRegister;
-using GALBERIX.DrugBenefit.ClientProxy.Query;
-using GALBERIX.DrugBenefit.Client.Common;
-using GALBERIX.DrugBenefit.LpuProject.Controls.QuarterPanel;
-using GALBERIX.DrugBenefit.Client.Common.Collections;
-using GALBERIX.DrugBenefit.ClientProxy.OrderJournal;
 using Controls.PrintingLinks;
-using GALBERIX.DrugBenefit.Client;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
 
 using Controls;
-using Client.Prescription.Laboratory;
-using GALBERIX.DrugBenefit.ClientProxy.PrescriptionJournal;
 
 namespace Client
 {
@@ -52,7 +39,7 @@ namespace Client
 
             // Only users with ManageGlobalLpu may change the institution; the others keep the one
             // set through CurrentOrganization.
-            if (!User.Instance.Actions.Contains(ActionCode.ManageGlobalLpu))
+            if (!User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
             {
                 _hcuLookUpEdit.Properties.ReadOnly = true;
                 // Buttons[1] is the "Все" glyph, which clears the institution and so widens the

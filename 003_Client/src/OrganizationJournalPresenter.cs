@@ -40,7 +40,7 @@ namespace Client
 
             // Without the OrganizationEdit action the add button is turned off; delete stays
             // visible either way.
-            if (!User.Instance.Actions.Contains(ActionCode.OrganizationEdit))
+            if (!User.Instance.Actions.Contains(ActionCode.EditOrganizationDictionary))
             {
                 TypedView.Journal.CanAddJournalElement = false;
             }

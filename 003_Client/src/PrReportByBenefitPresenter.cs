@@ -93,7 +93,7 @@ namespace Client
 
                 // Users with MzSpOverallControl get every clinic; others get only their own
                 // organisation.
-                if (User.Instance.Actions.Contains(ActionCode.MzSpOverallControl))
+                if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
                 {
                     ICondition lpuCondition = new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu);
                     lpus = Directory<OrganizationView>.Get(Proxy.Instance, lpuCondition);

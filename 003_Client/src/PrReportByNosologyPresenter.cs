@@ -61,7 +61,7 @@ namespace Client
             List<OrganizationView> orgs = null;
             // Users with ViewAllOrganizations get every organization of type Lpu. Everyone else
             // gets only their own organization.
-            if (User.Instance.Actions.Contains(ActionCode.ViewAllOrganizations))
+            if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
                 orgs = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
             else
                 orgs = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, User.Instance.OrganizationId));

@@ -381,15 +381,15 @@ namespace Client
             // 
             myListBoxItem1.CheckState = System.Windows.Forms.CheckState.Unchecked;
             myListBoxItem1.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.None;
-            myListBoxItem1.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.PrescriptionCount;
+            myListBoxItem1.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.PrescriptionsCount;
             myListBoxItem1.Value = "Кол-во рецептов";
             myListBoxItem2.CheckState = System.Windows.Forms.CheckState.Unchecked;
             myListBoxItem2.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.None;
-            myListBoxItem2.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.GoodsCount;
+            myListBoxItem2.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.DrugCount;
             myListBoxItem2.Value = "Кол-во товара";
             myListBoxItem3.CheckState = System.Windows.Forms.CheckState.Unchecked;
             myListBoxItem3.CustomReportGrouping = GALBERIX.DrugBenefit.Entities.CustomReportGrouping.None;
-            myListBoxItem3.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.Sum;
+            myListBoxItem3.ReportTotal = GALBERIX.DrugBenefit.Entities.CustomReportTotals.DrugSumPrice;
             myListBoxItem3.Value = "Сумма";
             this._totalsListBox.Items.Add(myListBoxItem1);
             this._totalsListBox.Items.Add(myListBoxItem2);

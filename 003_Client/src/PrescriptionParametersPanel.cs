@@ -100,7 +100,7 @@ namespace Client
                 AddFilterValue(filters, CustomReportFilters.Budget, _budgetLookUpEdit.EditValue);
                 AddFilterValue(filters, CustomReportFilters.MnnList, ConvertToIdList(_mnnControl.SelectedList));
                 AddFilterValue(filters, CustomReportFilters.TrnList, ConvertToIdList(_trnControl.SelectedList));
-                AddFilterValue(filters, CustomReportFilters.Drugs, ConvertToIdList(_drugControl.SelectedList));
+                AddFilterValue(filters, CustomReportFilters.DrugList, ConvertToIdList(_drugControl.SelectedList));
                 AddFilterValue(filters, CustomReportFilters.State, _stateLookUpEdit.EditValue);
                 AddFilterValue(filters, CustomReportFilters.BenefitCategoryList, ConvertToIdList(_benefitCategoryControl.SelectedList));
                 AddFilterValue(filters, CustomReportFilters.DoctorList, ConvertToIdList(_doctorControl.SelectedList));

@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraEditors;
-using Client.Common;
 using System.ComponentModel;
 using Controls;
 using Controls.PrintingLinks;

@@ -90,11 +90,11 @@ namespace Client
                 {
                     case (CustomReportGrouping.Organization):
                         groups.Add(CustomReportGrouping.WarehouseDivision);
-                        groups.Add(CustomReportGrouping.FinSource);
+                        groups.Add(CustomReportGrouping.FinanceSource);
                         break;
                     case (CustomReportGrouping.Drug):
                         groups.Add(CustomReportGrouping.WarehouseDivision);
-                        groups.Add(CustomReportGrouping.FinSource);
+                        groups.Add(CustomReportGrouping.FinanceSource);
                         break;
                 }
 

@@ -34,7 +34,7 @@ namespace Client
             // Only users with AddOrganization can pick another organization. HideTextEditor lets
             // them choose only from the drop-down list, never by typing. Everyone else sees the
             // organization as read-only text.
-            if (User.Instance.Actions.Contains(ActionCode.AddOrganization))
+            if (User.Instance.Actions.Contains(ActionCode.EditOrganizationDictionary))
             {
                 _organizationLookUpEdit.Properties.ReadOnly = false;
                 _organizationLookUpEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;

@@ -128,19 +128,19 @@ namespace Client
             string zeroVersion = GetVersion().ToString();
             List<string> files = new List<string>();
             files.Add(string.Format("v{0}.all.htm", zeroVersion));
-            if (User.Instance.Actions.Contains(ActionCode.Admin))
+            if (User.Instance.Actions.Contains(ActionCode.EditUser))
             {
                 files.Add(string.Format("v{0}.admin.htm", zeroVersion));
             }
-            if (User.Instance.Actions.Contains(ActionCode.ReadHcu))
+            if (User.Instance.Actions.Contains(ActionCode.WriteOutPrescription))
             {
                 files.Add(string.Format("v{0}.hcu.htm", zeroVersion));
             }
-            if (User.Instance.Actions.Contains(ActionCode.ReadPharmacy))
+            if (User.Instance.Actions.Contains(ActionCode.ReleasePrescription))
             {
                 files.Add(string.Format("v{0}.pharmacy.htm", zeroVersion));
             }
-            if (User.Instance.Actions.Contains(ActionCode.ReferenceEdit))
+            if (User.Instance.Actions.Contains(ActionCode.EditInvoiceCW))
             {
                 files.Add(string.Format("v{0}.warehouse.htm", zeroVersion));
             }

@@ -57,7 +57,7 @@ namespace Client
                 List<OrganizationView> organizationViewList = null;
                 
                 // Если пользователь является аптекой то отображаем аптеку и все подведомственные ей склады
-                if (User.Instance.Actions.Contains(ActionCode.AllowSalesInPharmacy))
+                if (User.Instance.Actions.Contains(ActionCode.ReleasePrescription))
                 {
                     LogicalOperation conditions = new LogicalOperation(LogicalOperationType.Or);
                     conditions.Conditions.Add(new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Pharmacy));

@@ -163,7 +163,7 @@ namespace Client
                 // ТРН
                 AddFilterValue(result, CustomReportFilters.TrnList, ConvertToIdList(_trnControl.SelectedList));
                 // ЛС
-                AddFilterValue(result, CustomReportFilters.Drug, ConvertToIdList(_drugControl.SelectedList));
+                AddFilterValue(result, CustomReportFilters.DrugList, ConvertToIdList(_drugControl.SelectedList));
                 // год закупки
                 if (_purchaseYearTextEdit.EditValue != null)
                     AddFilterValue(result, CustomReportFilters.PurchaseYear, ((DateTime)_purchaseYearTextEdit.EditValue).Year);

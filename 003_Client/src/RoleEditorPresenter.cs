@@ -1,7 +1,6 @@
 using System;
 using Controls;
 using GALBERIX.ValidationErrors;
-using Client.Common;
 using GALBERIX.DrugBenefit.Entities;
 
 namespace Client

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Client.Presenter;
 using DevExpress.Data.PivotGrid;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;

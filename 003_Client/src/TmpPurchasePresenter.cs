@@ -1,6 +1,5 @@
 using System;
 using GALBERIX.DrugBenefit.Entities;
-using Client.Common;
 using GALBERIX.DrugBenefit.ClientProxy;
 
 namespace Client

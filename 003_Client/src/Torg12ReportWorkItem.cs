@@ -1,5 +1,3 @@
-using Client.Common;
-using Client.Common.Reports;
 
 using GALBERIX.DrugBenefit.Entities;
 

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GALBERIX.DrugBenefit.Entities.Search;
 using GALBERIX.DrugBenefit.Entities;
 namespace Client
 {

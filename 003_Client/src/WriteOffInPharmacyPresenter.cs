@@ -257,7 +257,7 @@ namespace Client
             bool isNew;
             // Only a user of the pharmacy that owns the document, holding ConductWriteOff, may
             // save.
-            if (_editableObject.Current.PharmacyId == User.Instance.OrganizationId && User.Instance.Actions.Contains(ActionCode.ConductWriteOff))
+            if (_editableObject.Current.PharmacyId == User.Instance.OrganizationId && User.Instance.Actions.Contains(ActionCode.EditDeduction))
             {
                 try
                 {

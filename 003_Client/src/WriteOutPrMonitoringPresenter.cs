@@ -6,7 +6,6 @@ using GALBERIX.DrugBenefit.ClientProxy;
 using System.Linq.Expressions;
 using Controls;
 using System.ComponentModel;
-using CommonServicesLib;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using System.IO;
@@ -72,7 +71,7 @@ namespace Client
 
                 // Administrators may pick any LPU; other users see only their own organisation.
                 List<OrganizationView> lpulist = null;
-                if (((User)User.Instance).Actions.Contains(ActionCode.Admin))
+                if (((User)User.Instance).Actions.Contains(ActionCode.EditUser))
                     lpulist = GALBERIX.DrugBenefit.Entities.Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
                 else
                     lpulist = GALBERIX.DrugBenefit.Entities.Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, ((User)User.Instance).OrganizationId));

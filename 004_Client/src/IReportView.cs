@@ -5,8 +5,8 @@ namespace Client
     /// </summary>
     public interface IReportView : IView
     {
-        Client.Controls.EntityReportViewer EntityReportViewer { get; }
-        Client.Controls.IEntitySearch JournalSearch { get; set; }
+        Controls.EntityReportViewer EntityReportViewer { get; }
+        Controls.IEntitySearch JournalSearch { get; set; }
         bool GenerateReportEnabled { set; }
     }
 }

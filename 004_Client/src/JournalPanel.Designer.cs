@@ -15,7 +15,7 @@ namespace Client
 
         private void InitializeComponent()
         {
-            this._journal = new Client.Controls.Journal();
+            this._journal = new Controls.Journal();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this._journalFormCaptionLabel = new System.Windows.Forms.Label();
             this._closeButton = new DevExpress.XtraEditors.SimpleButton();
@@ -102,7 +102,7 @@ namespace Client
             this.PerformLayout();
         }
 
-        private Client.Controls.Journal _journal;
+        private Controls.Journal _journal;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label _journalFormCaptionLabel;
         private DevExpress.XtraEditors.SimpleButton _closeButton;

@@ -26,7 +26,7 @@ namespace Client
             remove { _closing -= value; }
         }
 
-        public Client.Controls.Journal Journal
+        public Controls.Journal Journal
         {
             get { return _journal; }
         }

@@ -1,4 +1,4 @@
-using Client.Controls;
+using Controls;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 namespace Client

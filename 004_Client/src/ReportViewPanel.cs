@@ -4,7 +4,7 @@ using Entities=GALBERIX.DrugBenefit.Entities;
 using System.Collections.Generic;
 using Entity=GALBERIX.DrugBenefit.Entities.Entity;
 using GALBERIX.DrugBenefit.Entities;
-using Client.Controls;
+using Controls;
 using DevExpress.XtraEditors;
 
 namespace Client

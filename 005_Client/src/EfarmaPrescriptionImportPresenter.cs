@@ -70,10 +70,10 @@ namespace Client {
                 // All listed lookup failures are summed into _other; AlreadyInserted and other
                 // results only add to the total.
                 switch (r) {
-                    case ImportResult.HCUNotFound:
+                    case ImportResult.OrganizationNotFound:
                         _other++;
                         break;
-                    case ImportResult.MKB10NotFound:
+                    case ImportResult.DiseaseNotFound:
                         _other++;
                         break;
                     case ImportResult.BenefitNotFound:
@@ -88,7 +88,7 @@ namespace Client {
                     case ImportResult.DrugNotFound:
                         _other++;
                         break;
-                    case ImportResult.PatientNotFound:
+                    case ImportResult.PersonNotFound:
                         _other++;
                         break;
                     default:
@@ -150,7 +150,7 @@ namespace Client {
                                 for (int i = 0; i < results.Count; i++) {
                                     // Already-inserted prescriptions are not problems, so
                                     // re-importing the same file lists no errors for them.
-                                    if (results[i] != ImportResult.SuccessfullyInserted && results[i] != ImportResult.AlreadyInserted) {
+                                    if (results[i] != ImportResult.Add && results[i] != ImportResult.Update) {
                                         list[i].ImportResult = results[i];
                                         problemList.Add(list[i]);
                                     }
@@ -165,7 +165,7 @@ namespace Client {
                             List<ImportResult> results = Proxy.Instance.AddEfarmaPrescriptions(list, GALBERIX.DrugBenefit.Entities.User.Instance.UserId);
                             List<Prescription> problemList = new List<Prescription>();
                             for (int i = 0; i < results.Count; i++) {
-                                if (results[i] != ImportResult.SuccessfullyInserted && results[i] != ImportResult.AlreadyInserted) {
+                                if (results[i] != ImportResult.Add && results[i] != ImportResult.Update) {
                                     list[i].ImportResult = results[i];
                                     problemList.Add(list[i]);
                                 }

@@ -89,7 +89,7 @@ namespace Client {
                 // with no case below.
                 _count++;
                 switch (r) {
-                    case ImportResult.HCUNotFound:
+                    case ImportResult.HcuNotFound:
                         _hcuNotFound++;
                         break;
                     case ImportResult.EmployeeNotFound:
@@ -209,7 +209,7 @@ FROM `{0}`", Path.GetFileNameWithoutExtension(path).Replace("`", ""));
                                 // Results are matched to rows by position, so the service must
                                 // return one result per record in the same order.
                                 for (int i = 0; i < results.Count; i++) {
-                                    if (results[i] != ImportResult.SuccessfullyInserted
+                                    if (results[i] != ImportResult.OK
                                             //обрабатываем ошибку IdenticalCertificateExists 
                                             //потому что таких случаев в нашей базе немало и нужно вывести статистику, чтобы проверить все ли в порядке.
                                             && results[i] != ImportResult.IdenticalCertificateExists) {
@@ -231,7 +231,7 @@ FROM `{0}`", Path.GetFileNameWithoutExtension(path).Replace("`", ""));
                             List<ImportResult> results = Proxy.Instance.AddFederalDoctorCertificates(list, GALBERIX.DrugBenefit.Entities.User.Instance.UserId);
                             List<Record> problemList = new List<Record>();
                             for (int i = 0; i < results.Count; i++) {
-                                if (results[i] != ImportResult.SuccessfullyInserted
+                                if (results[i] != ImportResult.OK
                                         && results[i] != ImportResult.IdenticalCertificateExists) {
                                     list[i].ImportResult = results[i];
                                     problemList.Add(list[i]);

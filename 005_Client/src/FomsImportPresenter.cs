@@ -9,8 +9,6 @@ using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.ValidationErrors;
 using GALBERIX.DrugBenefit.Entities.Import.Foms;
 using GALBERIX.DrugBenefit.ClientProxy;
-using GALBERIX.DrugBenefit.ClientProxy.DbValidationError;
-using GALBERIX.DrugBenefit.Entities.Directories.DocTypes;
 using System.ServiceModel;
 using GALBERIX.DrugBenefit.Entities.Directories.Framework.Compress;
 using GALBERIX.DrugBenefit.Entities.Directories.Framework;
@@ -101,16 +99,16 @@ namespace Client
             {
                 switch (res)
                 {
-                    case ImportResult.DoublePatient:
+                    case ImportResult.DoublePatients:
                         _doublePatients++;
                         break;
-                    case ImportResult.DoublePerson:
+                    case ImportResult.DoublePersons:
                         _doublePersons++;
                         break;
                     case ImportResult.PersonNotFound:
                         _personNotFound++;
                         break;
-                    case ImportResult.Undefined:
+                    case ImportResult.Other:
                         _other++;
                         break;
                     default:

@@ -111,7 +111,7 @@ namespace Client
                     case ImportResult.PersonNotFound:
                         _other++;
                         break;
-                    case ImportResult.DoublePerson:
+                    case ImportResult.DoublePersons:
                         _doublePersons++;
                         break;
                     default:

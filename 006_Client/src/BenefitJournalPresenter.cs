@@ -33,7 +33,7 @@ namespace Client
             List<OrganizationView> organizations;
             // Users with the SelectLpu action may pick any clinic; everyone else sees only their
             // own organization, fixed in a disabled lookup.
-            if(User.Instance.Actions.Contains(ActionCode.SelectLpu))
+            if(User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
             {
                 var conditionOrg = new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu);
                 organizations = Directory<OrganizationView>.Get(Proxy.Instance, conditionOrg);

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Controls;
 using GALBERIX.ValidationErrors;
-using CommonClient;
 using Microsoft.Reporting.WinForms;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;

@@ -222,7 +222,7 @@ namespace Client
             }
             // Without EditBenefit or UseFullVersion the form is read-only whatever the benefit's
             // state.
-            if (!User.Instance.Actions.Contains(ActionCode.EditBenefit)
+            if (!User.Instance.Actions.Contains(ActionCode.AddBenefit)
                 && !User.Instance.Actions.Contains(ActionCode.UseFullVersion))
             {
                 TypedView.DoNotEdit(false);

@@ -42,7 +42,7 @@ namespace Client
             List<OrganizationView> orgViewList;
 
             //загружаем список ЛПУ
-            if (User.Instance.Actions.Contains(ActionCode.ImportAdmin)) //Администратор
+            if (User.Instance.Actions.Contains(ActionCode.EditUser)) //Администратор
             {                
                 Condition condOrgType = new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu);
                 orgViewList = Directory<OrganizationView>.Get(GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance, condOrgType);

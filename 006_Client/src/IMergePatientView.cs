@@ -1,6 +1,5 @@
 namespace Client
 {
-    using Client.Common;
     using System;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace Client
 {
-    using Client.Common;
     using GALBERIX.DrugBenefit.Entities;
     using System;
     using System.Collections.Generic;

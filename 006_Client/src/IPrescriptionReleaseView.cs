@@ -1,6 +1,5 @@
 namespace Client
 {
-    using Client.Common;
     using Controls;
     using GALBERIX.DrugBenefit.Entities;
     using System;

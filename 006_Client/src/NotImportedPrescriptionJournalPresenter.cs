@@ -46,8 +46,8 @@ namespace Client
 					// Users holding GetPrescriptions see all medical and pharmacy organisations.
 					// So do users holding the one-organisation imported right, when the journal
 					// shows Imported. Everyone else gets only their own organisation.
-					if (User.Instance.Actions.Contains(UserActionCode.GetPrescriptions)
-					    || ((_prescriptionState == PrescriptionState.Imported) && User.Instance.Actions.Contains(UserActionCode.GetImportedPrescriptionsOfOneOrganization)))
+					if (User.Instance.Actions.Contains(ActionCode.GetPrescriptions)
+					    || ((_prescriptionState == PrescriptionState.Imported) && User.Instance.Actions.Contains(ActionCode.GetImportedPrescriptionsOfOneOrganization)))
 					{
 						var organizationTypes = new List<Guid>();
 						organizationTypes.Add(GALBERIX.DrugBenefit.Entities.OrganizationType.Lpu);
@@ -64,9 +64,9 @@ namespace Client
 					// Delete is wired when no state is set, or when the user holds the delete
 					// right matching the journal's state.
 					if ((_prescriptionState == null) ||
-					    ((_prescriptionState == PrescriptionState.NotImported || _prescriptionState == PrescriptionState.Returned) && User.Instance.Actions.Contains(UserActionCode.DeleteNotImportedPrescriptionOfOneOrganization)) ||
-					    (_prescriptionState == PrescriptionState.Imported && User.Instance.Actions.Contains(UserActionCode.DeleteImportedPrescriptionOfOneOrganization)) ||
-					    (_prescriptionState == PrescriptionState.NoGoods && User.Instance.Actions.Contains(UserActionCode.DeleteNoGoodsPrescriptionOfOneOrganization)))
+					    ((_prescriptionState == PrescriptionState.NotImported || _prescriptionState == PrescriptionState.Returned) && User.Instance.Actions.Contains(ActionCode.DeleteNotImportedPrescriptionOfOneOrganization)) ||
+					    (_prescriptionState == PrescriptionState.Imported && User.Instance.Actions.Contains(ActionCode.DeleteImportedPrescriptionOfOneOrganization)) ||
+					    (_prescriptionState == PrescriptionState.NoGoods && User.Instance.Actions.Contains(ActionCode.DeleteNoGoodsPrescriptionOfOneOrganization)))
 					{
 						TypedView.CanDeleteJournalElement = false;
 						TypedView.DeleteSelected += TypedView_DeleteSelected;
@@ -74,7 +74,7 @@ namespace Client
 					// Offered target states depend on the journal state. From Imported the choices
 					// are NotImported and NoGoods, and from Canceled only NotImported. Any other
 					// state gets an empty menu.
-					if (User.Instance.Actions.Contains(UserActionCode.GetPrescriptions))
+					if (User.Instance.Actions.Contains(ActionCode.GetPrescriptions))
 					{
 						var states = new List<PrescriptionState>();
 						if (_prescriptionState == PrescriptionState.Imported)
@@ -111,7 +111,7 @@ namespace Client
 					((PrescriptionLpuSearchPanel) TypedView.Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizations;
 					// Without GetPrescriptions, the organisation picker is locked to the user's
 					// own organisation and its second button is hidden.
-					if (User.Instance.Actions.Contains(UserActionCode.GetPrescriptions))
+					if (User.Instance.Actions.Contains(ActionCode.GetPrescriptions))
 					{
 						((PrescriptionLpuSearchPanel) TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = true;
 					}
@@ -129,8 +129,8 @@ namespace Client
 					TypedView.Journal.JournalSearch = new PrescriptionSearchPanel();
 
 					((PrescriptionSearchPanel) TypedView.Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizations;
-					if (User.Instance.Actions.Contains(UserActionCode.GetPrescriptions) 
-                        || ((_prescriptionState == PrescriptionState.Imported) && User.Instance.Actions.Contains(UserActionCode.GetImportedPrescriptionsOfOneOrganization)))
+					if (User.Instance.Actions.Contains(ActionCode.GetPrescriptions) 
+                        || ((_prescriptionState == PrescriptionState.Imported) && User.Instance.Actions.Contains(ActionCode.GetImportedPrescriptionsOfOneOrganization)))
 					{
 						((PrescriptionSearchPanel) TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = true;
 					}

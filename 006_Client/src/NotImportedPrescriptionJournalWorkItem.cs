@@ -1,6 +1,5 @@
 namespace Client
 {
-    using Client.Common;
 
     /// <summary>
     /// Pairs the prescription journal panel with the presenter for prescriptions not yet imported.

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.CompositeUI;
-using Common;
 using GALBERIX.DrugBenefit.Entities;
 
 namespace Client

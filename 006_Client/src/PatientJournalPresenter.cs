@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.Entities.Details;
 using DevExpress.XtraGrid.Views.Base;
 using System.Drawing;
 using Controls;
@@ -54,7 +53,7 @@ namespace Client
                 searchPanel.HcuLookUpEdit.Enabled = false;
                 searchPanel.HcuLookUpEdit.EditValue = User.Instance.OrganizationId;
             }
-            if (User.Instance.Actions.Contains(ActionCode.Patient))
+            if (User.Instance.Actions.Contains(ActionCode.EditPatients))
             {
                 TypedView.Journal.CanAddJournalElement = true;
                 TypedView.Journal.AddNewJournalElement += Journal_JournalAdd;

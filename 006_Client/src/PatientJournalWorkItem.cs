@@ -1,6 +1,5 @@
 namespace Client
 {
-    using Client.Common;
 
     public class PatientJournalWorkItem : WorkItem
     {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.Entities.Drawing;
 using DevExpress.XtraEditors.Controls;
 using GALBERIX.DrugBenefit.ClientProxy;
 

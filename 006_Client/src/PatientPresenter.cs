@@ -137,7 +137,7 @@ namespace Client
 			TypedView.BenifitsJournal.SetData<BenefitView>((List<BenefitView>)((List<object>)e.Result)[1]);
 			TypedView.OrganizationBindingSource.DataSource = ((List<object>)e.Result)[2];
 
-            if (User.Instance.Actions.Contains(ActionCode.EditPatientDataPatientPresenter))
+            if (User.Instance.Actions.Contains(ActionCode.EditPatients))
             {
                 TypedView.CanEditPatient = true;
             }

@@ -30,8 +30,8 @@ namespace Client
             // The print buttons become visible for editors in a healthcare facility (Lpu)
             // organization, and for import administrators. For everyone else they stay hidden, as
             // the designer leaves them.
-            if ((User.Instance.Actions.Contains(ActionCode.Edit) && User.Instance.OrganizationTypeId == OrganizationType.Lpu)
-                || (User.Instance.Actions.Contains(ActionCode.ImportAdmin)))
+            if ((User.Instance.Actions.Contains(ActionCode.WriteOutPrescription) && User.Instance.OrganizationTypeId == OrganizationType.Lpu)
+                || (User.Instance.Actions.Contains(ActionCode.EditUser)))
             {
                 simpleButton1.Visible = true;
                 simpleButton2.Visible = true;

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Client.Common;
 using GALBERIX.DrugBenefit.Entities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using GALBERIX.DrugBenefit.ClientProxy;
-using Client.Common.Forms;
 using GALBERIX.ValidationErrors;
 using System.Reflection;
 using System.ComponentModel;
@@ -17,7 +15,6 @@ using System.IO;
 
 using Controls;
 
-using Controls.Printing;
 using Microsoft.Reporting.WinForms;
 
 namespace Client
@@ -53,8 +50,8 @@ namespace Client
                 // Region operators, and users with FindAllReleasedPrescriptions in the released
                 // journal, see all LPUs and pharmacies. Everyone else sees only their own
                 // organization.
-                if (User.Instance.Actions.Contains(ActionCode.WorkAsRegionOperator)
-                    || (_prescriptionState == PrescriptionState.Confirmed && User.Instance.Actions.Contains(ActionCode.FindAllReleasedPrescriptions)))
+                if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations)
+                    || (_prescriptionState == PrescriptionState.Released && User.Instance.Actions.Contains(ActionCode.ShowAllOrgsReleasePrescriptionJournal)))
                 {
                     List<Guid> organizationTypeList = new List<Guid>();
                     organizationTypeList.Add(OrganizationType.Lpu);
@@ -70,9 +67,9 @@ namespace Client
 
                 //если фильтрация по состонию
                 if (_prescriptionState.HasValue
-                    && (((_prescriptionState == PrescriptionState.Written || _prescriptionState == PrescriptionState.Expired) && User.Instance.Actions.Contains(ActionCode.FindWritedOutPrescria))
-                        || (_prescriptionState == PrescriptionState.Confirmed && User.Instance.Actions.Contains(ActionCode.FindReleasedPrescria))
-                        || (_prescriptionState == PrescriptionState.Deferred && User.Instance.Actions.Contains(ActionCode.FindDelayedPrescription))))
+                    && (((_prescriptionState == PrescriptionState.Written || _prescriptionState == PrescriptionState.Expired) && User.Instance.Actions.Contains(ActionCode.ShowWriteOutPrescriptionJournal))
+                        || (_prescriptionState == PrescriptionState.Released && User.Instance.Actions.Contains(ActionCode.ShowReleasePrescriptionJournal))
+                        || (_prescriptionState == PrescriptionState.Deferred && User.Instance.Actions.Contains(ActionCode.ShowDeferPrescriptionJournal))))
                 {
                     TypedView.CanDeleteJournalElement = true;
 
@@ -83,11 +80,11 @@ namespace Client
                 // Only region operators get the state menu. Released prescriptions can go back to
                 // written-out or delayed, and deleted ones back to written-out. For other states
                 // the list is empty.
-                if (User.Instance.Actions.Contains(ActionCode.WorkAsRegionOperator))
+                if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
                 {
                     List<PrescriptionState> psStateList = new List<PrescriptionState>();
 
-                    if (_prescriptionState == PrescriptionState.Confirmed)
+                    if (_prescriptionState == PrescriptionState.Released)
                     {
                         psStateList.Add(PrescriptionState.Written);
                         psStateList.Add(PrescriptionState.Deferred);
@@ -120,7 +117,7 @@ namespace Client
                 ((IJournalView)TypedView).Journal.JournalSearch = new PrescriptionLpuSearchPanel();
                 ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizathionList;
 
-                if (User.Instance.Actions.Contains(ActionCode.WorkAsRegionOperator))
+                if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
                 { ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Enabled = true; }
                 else
                 {
@@ -134,8 +131,8 @@ namespace Client
                 ((IJournalView)TypedView).Journal.JournalSearch = new PrescriptionSearchPanel();
                 ((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizathionList;
 
-                if (User.Instance.Actions.Contains(ActionCode.WorkAsRegionOperator)
-                    || (_prescriptionState == PrescriptionState.Confirmed && User.Instance.Actions.Contains(ActionCode.FindAllReleasedPrescriptions)))
+                if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations)
+                    || (_prescriptionState == PrescriptionState.Released && User.Instance.Actions.Contains(ActionCode.ShowAllOrgsReleasePrescriptionJournal)))
                 { ((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Enabled = true; }
                 else
                 {
@@ -170,7 +167,7 @@ namespace Client
             {
                 caption.Append("отсроченных рецептов");
             }
-            else if (_prescriptionState == PrescriptionState.Confirmed)
+            else if (_prescriptionState == PrescriptionState.Released)
             {
                 caption.Append("отпущенных рецептов");
             }
@@ -396,7 +393,7 @@ namespace Client
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["NoGoods"].Visible = false;                    
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["IsEssential"].Visible = false;                                        
                 }
-                else if (_prescriptionState == PrescriptionState.Confirmed)//отображаемые рецепты - только отпущенные 
+                else if (_prescriptionState == PrescriptionState.Released)//отображаемые рецепты - только отпущенные 
                 {
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["WriteOutEmployee"].Visible = false;
                 }
@@ -413,7 +410,7 @@ namespace Client
                 // Price and release total are hidden for every fixed state except released and
                 // written-out. The footer with sums is shown for those two states and for the
                 // unfiltered journal.
-                if (_prescriptionState.HasValue && (_prescriptionState != PrescriptionState.Confirmed && _prescriptionState != PrescriptionState.Written))
+                if (_prescriptionState.HasValue && (_prescriptionState != PrescriptionState.Released && _prescriptionState != PrescriptionState.Written))
                 {
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["Price"].Visible = false;
                     ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].Visible = false;
@@ -499,7 +496,7 @@ namespace Client
                 // groups is searched. A group counts as a match when its first child is a
                 // Condition on "_pharmacyId", and at most one such group is removed from each
                 // outer group before the scan moves on.
-                if (_prescriptionState == PrescriptionState.Confirmed || _prescriptionState == PrescriptionState.Deferred)
+                if (_prescriptionState == PrescriptionState.Released || _prescriptionState == PrescriptionState.Deferred)
                 {
                     //условие по аптеке убирается из поиска
                     for (int i = 0; i < condition.Conditions.Count; i++)
@@ -531,7 +528,7 @@ namespace Client
                 condition.Conditions.Add(new Condition("_state", Comparison.Equal, _prescriptionState));
             }
             else
-                condition.Conditions.Add(new Condition("_state", Comparison.Not, PrescriptionState.Canceled));
+                condition.Conditions.Add(new Condition("_state", Comparison.NotEqual, PrescriptionState.Canceled));
 
             List<PrescriptionView> list = Directory<PrescriptionView>.Get(Proxy.Instance, condition);
 
@@ -570,7 +567,7 @@ namespace Client
                 {
                     Prescription prescription = (Prescription)((PrescriptionView)obj).GetExtendEntity();
                     List<OrganizationView> organizationViewList = new List<OrganizationView>();
-                    if (_prescriptionState != PrescriptionState.Confirmed && _prescriptionState != PrescriptionState.Deferred)
+                    if (_prescriptionState != PrescriptionState.Released && _prescriptionState != PrescriptionState.Deferred)
                     {
                         organizationViewList = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, prescription.WriteOutInstitutionId));
                     }
@@ -627,12 +624,12 @@ namespace Client
                     // is expected to have a value. Example: released on the 10th with
                     // ReleasedEditDays = 1 gives the 11th. That date is after today only while
                     // today is the 10th, so editing is allowed on the release day only.
-                    if (((PrescriptionView)obj).State != PrescriptionState.Confirmed//рецепт не отпущен
+                    if (((PrescriptionView)obj).State != PrescriptionState.Released//рецепт не отпущен
                         || ((PrescriptionView)obj).ReleaseInputDate.Value.Date
                             .AddDays(Prescription.ReleasedEditDays)
                             .CompareTo(DateTime.Today) > 0
                         //если сегодняшняя дата меньше, чем дата редактирования (т.е. можно еще редактировать)
-                        || User.Instance.Actions.Contains(ActionCode.WorkAsRegionOperator)//имеет право редактировать старые рецепты
+                        || User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations)//имеет право редактировать старые рецепты
                         )
                     {
                         PrescriptionWorkItem item = new PrescriptionWorkItem(organizationView);

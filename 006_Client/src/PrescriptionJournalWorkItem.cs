@@ -1,5 +1,4 @@
 using Microsoft.Practices.CompositeUI.WinForms;
-using Common;
 using Microsoft.Practices.CompositeUI;
 using GALBERIX.DrugBenefit.Entities;
 

@@ -219,7 +219,7 @@ namespace Client
         {
             // Adds two header blocks to the composite link. They print in the order they are
             // added.
-            var header1Link = new PrintingLinks.WrappedStringListHeaderLink(new System.Drawing.Font("Arial", 14F))
+            var header1Link = new Controls.PrintingLinks.WrappedStringListHeaderLink(new System.Drawing.Font("Arial", 14F))
             {
                 List = new string[] 
                 {
@@ -231,7 +231,7 @@ namespace Client
             header1Link.CreateDocument(CompositeLink.PrintingSystem);
             CompositeLink.Links.Add(header1Link);
 
-            var header2Link = new PrintingLinks.WrappedStringListHeaderLink(new System.Drawing.Font("Arial", 10F))
+            var header2Link = new Controls.PrintingLinks.WrappedStringListHeaderLink(new System.Drawing.Font("Arial", 10F))
             {
                 List = new string[] 
                 { 

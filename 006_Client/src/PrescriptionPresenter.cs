@@ -7,7 +7,6 @@ using GALBERIX.ValidationErrors;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.Reporting.WinForms;
-using Controls.Printing;
 using System.Configuration;
 using System.Threading;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;
-using Client.Common.BusinessComponents;
 using GALBERIX.ValidationErrors;
 
 namespace Client
@@ -269,7 +268,7 @@ namespace Client
             List<ICondition> conditions = new List<ICondition>();
             conditions.Clear();
             conditions.Add(new Condition("_organizationId", Comparison.Equal, _curentOrganizationView.Id));
-            conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, ActionCode.ViewPreparation));
+            conditions.Add(new Condition("_employeePermissionCodeId", Comparison.Equal, ActionCode.ShowDrugsDictionary));
             conditions.Add(new Condition("_discharged", Comparison.Equal, false));
             List<EmployeePermission> phemployees = Directory<EmployeePermission>.Get(Proxy.Instance, conditions);
 
@@ -464,7 +463,7 @@ namespace Client
             _editableObject = new EditableObject<Prescription>(pr);
             Entity = _editableObject.Current;
 
-            if (User.Instance.Actions.Contains(ActionCode.ViewPreparation))
+            if (User.Instance.Actions.Contains(ActionCode.ShowDrugsDictionary))
             {
                 TypedView.CanRelease();
                 // The release date defaults to today only for users with release rights, and only

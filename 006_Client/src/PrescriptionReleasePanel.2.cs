@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Client.Common;
-using Benefit.Client.Common;
-using Benefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
-using Client.Wizards.PrescriptionWizard;
 using GALBERIX.ValidationErrors;
 using Controls;
 

@@ -129,7 +129,7 @@ namespace Client
             // save. A pharmacy user with pharmacy rights sees tabs 2 and 4 and cannot save. Anyone
             // else sees tabs 1, 2 and 3 with saving disabled. Organisation type and user actions
             // must both match for the first two branches.
-            if (User.Instance.Actions.Contains(ActionCode.EditPrescription) && _curentOrganizationView.OrganizationTypeId == OrganizationType.Lpu)
+            if (User.Instance.Actions.Contains(ActionCode.WriteOutPrescription) && _curentOrganizationView.OrganizationTypeId == OrganizationType.Lpu)
             {
                 _releaseButton.Visible = false;
                 _deferCheckEdit.Visible = false;
@@ -138,7 +138,7 @@ namespace Client
                 xtraTabPage1.PageVisible = true;
                 xtraTabPage3.PageVisible = true;
             }
-            else if (User.Instance.Actions.Contains(ActionCode.ViewEditPrescriptionPharmacy) && _curentOrganizationView.OrganizationTypeId == OrganizationType.Pharmacy)
+            else if (User.Instance.Actions.Contains(ActionCode.ReleasePrescription) && _curentOrganizationView.OrganizationTypeId == OrganizationType.Pharmacy)
             {
                 // In this branch only the save button is disabled; the release button and defer
                 // check stay visible.

@@ -1,5 +1,4 @@
 using System;
-using Benefit.Client.Common;
 using GALBERIX.DrugBenefit.Entities;
 namespace Client
 {

@@ -1,6 +1,5 @@
 using System;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.Entities.Details;
 using GALBERIX.DrugBenefit.ClientProxy;
 
 namespace Client
@@ -39,13 +38,13 @@ namespace Client
             {
                 case PrescriptionType.SevenNosology:
                     prescription.IsSevenNosology = true;
-                    prescription.FinanceSource = (byte)BenefitSourceFinance.Federal;
+                    prescription.FinanceSource = (byte)Budget.Federal;
                     break;
                 case PrescriptionType.SevenNosology:
-                    prescription.FinanceSource = (byte)BenefitSourceFinance.Federal;
+                    prescription.FinanceSource = (byte)Budget.Federal;
                     break;
                 case PrescriptionType.Regional:
-                    prescription.FinanceSource = (byte)BenefitSourceFinance.Region;
+                    prescription.FinanceSource = (byte)Budget.Regional;
                     break;
             }
             // The entity is set before the view, so the presenter already holds the prescription

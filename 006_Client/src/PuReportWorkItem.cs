@@ -2,7 +2,6 @@ using System;
 using Controls;
 using GALBERIX.ValidationErrors;
 using System.Collections.Generic;
-using CommonClient;
 using Microsoft.Reporting.WinForms;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.DrugBenefit.ClientProxy;

@@ -1,6 +1,5 @@
 using System;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.Entities.Details;
 using GALBERIX.DrugBenefit.ClientProxy;
 using System.IO;
 using System.Configuration;

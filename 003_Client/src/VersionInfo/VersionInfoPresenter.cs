@@ -38,16 +38,16 @@ namespace Client.VersionInfo
 					if (file.Contains(".all."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.LPU) && file.Contains(".hcu."))
+					if (((User)User.Instance).Actions.Contains(ActionCode.WriteOutPrescription) && file.Contains(".hcu."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.Pharmacy) && file.Contains(".pharmacy."))
+					if (((User)User.Instance).Actions.Contains(ActionCode.ReleasePrescription) && file.Contains(".pharmacy."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.Storages) && file.Contains(".warehouse."))
+					if (((User)User.Instance).Actions.Contains(ActionCode.EditInvoiceCW) && file.Contains(".warehouse."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.Admin) && file.Contains(".admin."))
+					if (((User)User.Instance).Actions.Contains(ActionCode.EditUser) && file.Contains(".admin."))
 						htmlFilesPath.Add(file);
 				}
 

@@ -11,6 +11,7 @@ namespace GALBERIX.DrugBenefit.Entities.Import.FederalDoctorCertificate
 		TooManyEmployeesFound = 3u,
 		HcuNotFound = 4u,
 		NotActual = 5u,
-		Other = 6u
+		Other = 6u,
+		IdenticalCertificateExists = 7u
 	}
 }

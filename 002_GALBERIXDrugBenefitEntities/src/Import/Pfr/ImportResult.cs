@@ -9,6 +9,7 @@ namespace GALBERIX.DrugBenefit.Entities.Import.Pfr
 		Other = 1u,
 		DoublePersons = 2u,
 		BenefitNotFound = 3u,
-		HcuNotFound = 4u
+		HcuNotFound = 4u,
+		PersonNotFound = 5u
 	}
 }

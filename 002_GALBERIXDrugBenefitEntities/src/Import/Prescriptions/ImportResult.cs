@@ -13,6 +13,7 @@ namespace GALBERIX.DrugBenefit.Entities.Import.Prescriptions
 		DoctorNotFound = 5u,
 		OrganizationNotFound = 6u,
 		DiseaseNotFound = 7u,
-		Other = 8u
+		Other = 8u,
+		BenefitCategoryNotFound = 9u
 	}
 }

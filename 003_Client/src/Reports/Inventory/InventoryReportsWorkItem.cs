@@ -1,5 +1,4 @@
 using System;
-using Client.Common;
 using GALBERIX.DrugBenefit.Entities;
 using System.Reflection;
 using DevExpress.XtraReports.UI;
