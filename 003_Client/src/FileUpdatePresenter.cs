@@ -81,7 +81,7 @@ namespace Client
 
          private void TypedView_UploadFile(FileUploadEventArgs args)
          {
-             string[] localFilesPath = Directory.GetFiles(args.FolderName, "*.*", SearchOption.AllDirectories);
+             string[] localFilesPath = System.IO.Directory.GetFiles(args.FolderName, "*.*", SearchOption.AllDirectories);
 
               List<object> parametrs = new List<object>();
 

@@ -2,11 +2,6 @@ namespace Client
 {
     partial class InputOldDrugDocumentPanel
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Component Designer generated code
 
         /// <summary> 

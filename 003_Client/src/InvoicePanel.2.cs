@@ -16,18 +16,13 @@ using GALBERIX.DrugBenefit.Entities;
 using DevExpress.XtraPivotGrid;
 using DevExpress.Utils;
 using Controls;
-using DevExpress.Data.Filtering;
 
 namespace Client
 {
-    public delegate void AddCertificateEventHandler(object sender, AddCertificateEventArgs e);
-
     public partial class InvoicePanel : UserControl, IInvoiceView, IView
     {
-		public InvoicePanel()
+		private void ApplyUserRights()
 		{
-			InitializeComponent();
-			
             //добавление ProgressPanel
             this.Controls.Add(_progresPanel);
             // Docked to fill so the overlay covers the whole panel while it is visible.
@@ -60,7 +55,7 @@ namespace Client
 			}
 		
 			//проверка прав пользователя для создания ПРИХОДНЫХ НАКЛАДНЫХ
-			else if (User.Instance.Actions.Contains(ActionCode.EditInvoiceCW))
+			else if (User.Instance.Actions.Contains(ActionCode.EditInvoiceInDistributionDepartment))
 			{
                 foreach (GridColumn col in _documentGridView.Columns)
                 {
@@ -287,8 +282,6 @@ namespace Client
             get { return _lotPurchaseViewBindingSource; }
         }
 
-        DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn _prevColumnEdit = null;
-        private AppearanceObject _oldColumnStyle;
         public Journal CertificateJournal
         {
             get { return _certificateJournal; }
@@ -546,7 +539,6 @@ namespace Client
                 e.Value = ((CertificateView)_certificateJournal.GetSelected()).Id;
         }
 
-        bool _isSelectCertificate = false;
         private void _certificatePopupContainerEdit_QueryDisplayText(object sender, DevExpress.XtraEditors.Controls.QueryDisplayTextEventArgs e)
         {
             if (e.EditValue != null)

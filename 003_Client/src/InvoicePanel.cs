@@ -183,6 +183,7 @@ namespace Client
             // This must run first. Every statement below uses controls that InitializeComponent
             // creates, and they are null until it has run.
             InitializeComponent();
+            ApplyUserRights();
             // Each filter editor the document grid opens gets an extra button from
             // AddButtonToFilterControl.
             _documentGridView.FilterEditorCreated += documentGridView_FilterEditorCreated;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DevExpress.Skins;
 using DevExpress.XtraNavBar;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;

@@ -13,6 +13,7 @@ using GALBERIX.DrugBenefit.Entities.Import.Prescriptions;
 using GALBERIX.DrugBenefit.Entities;
 using System.Collections.Generic;
 using GALBERIX.ValidationErrors;
+using Prescription = GALBERIX.DrugBenefit.Entities.Import.Prescriptions.Prescription;
 
 namespace Client {
     /// <summary>

@@ -514,13 +514,6 @@ namespace Client
         private List<TreeListNode> _filterNodes;
 
         public event EventHandler CancelRelease;
-        private void _releaseButton_Click(object sender, EventArgs e)
-        {
-            if (CancelRelease != null)
-            {
-                CancelRelease(_releaseButton, System.EventArgs.Empty);
-            }
-        }
         #endregion
 
         private bool _drugSelect;
@@ -538,34 +531,6 @@ namespace Client
         private string _partCount;
 
         private string _releasedPartCount;
-
-        /// <summary>
-        /// These two properties only store text in fields and are not bound to any editor, so
-        /// setting them does not change what is shown.
-        /// </summary>
-        public string PartCount
-        {
-            get
-            {
-                return _partCount;
-            }
-            set
-            {
-                _partCount = value;
-            }
-        }
-
-        public string ReleasedPartCount
-        {
-            get
-            {
-                return _releasedPartCount;
-            }
-            set
-            {
-                _releasedPartCount = value;
-            }
-        }
 
         #endregion
 

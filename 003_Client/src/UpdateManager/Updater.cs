@@ -130,7 +130,7 @@ namespace UpdateManager
         {
             bool loaded = false;
             string tempPath = Path.Combine(_path, _tempDirName);
-            Directory.CreateDirectory(tempPath);
+            System.IO.Directory.CreateDirectory(tempPath);
 
             foreach (FileEntity file in _files)
             {
@@ -143,9 +143,9 @@ namespace UpdateManager
                     }
                     byte[] content = file.Get();
                     string directory = Path.GetDirectoryName(filePath);
-                    if (!Directory.Exists(directory))
+                    if (!System.IO.Directory.Exists(directory))
                     {
-                        Directory.CreateDirectory(directory);
+                        System.IO.Directory.CreateDirectory(directory);
                     }
 
                     FileStream fileStream = File.Create(filePath);

@@ -28,7 +28,7 @@ namespace Client.VersionInfo
 			base.OnViewSet();
 
 			List<string> htmlFilesPath = new List<string>();
-			String[] path = Directory.GetFiles(Path.Combine(Application.StartupPath, "VersionInfo"), "*.htm", SearchOption.TopDirectoryOnly);
+			String[] path = System.IO.Directory.GetFiles(Path.Combine(Application.StartupPath, "VersionInfo"), "*.htm", SearchOption.TopDirectoryOnly);
 			foreach (string file in path)
 			{
 				if (File.Exists(file))

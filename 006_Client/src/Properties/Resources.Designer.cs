@@ -1,4 +1,4 @@
-namespace Client.Properties {
+namespace Client.Prescription.Properties {
     /// <summary>
     ///   Класс ресурса со строгой типизацией для поиска локализованных строк и пр.
     /// </summary>
