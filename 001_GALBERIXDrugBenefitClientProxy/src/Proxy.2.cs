@@ -39,6 +39,7 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         private void ChannelFactory_Opening(object sender, EventArgs e)
         {
             ChannelFactory.Endpoint.Address = new EndpointAddress(ChannelFactory.Endpoint.Address.Uri.AbsoluteUri.TrimEnd('/') + "/basic.svc");
+            KnownTypesBehavior.Apply(ChannelFactory.Endpoint);
         }
 
         /// <summary>
@@ -105,6 +106,7 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         private void ChannelFactory_Opening(object sender, EventArgs e)
         {
             ChannelFactory.Endpoint.Address = new EndpointAddress(ChannelFactory.Endpoint.Address.Uri.AbsoluteUri.TrimEnd('/') + "/benefit.svc");
+            KnownTypesBehavior.Apply(ChannelFactory.Endpoint);
         }
 
         //обращения выдачи

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 using GALBERIX.ValidationErrors;
@@ -40,6 +41,18 @@ namespace GALBERIX.DrugBenefit.Entities
         [FieldMap("RegisterOrganization_ID")]
         [DataMember]
         protected Guid? _registerOrganizationId;
+
+        /// <summary>
+        /// Filters over a certificate list (BindingSource filter syntax, certificate columns). A
+        /// certificate has no delete flag and no type, so those two keep every row; the state
+        /// filter keeps the certificates in force today: no finish date, or one not yet passed.
+        /// </summary>
+        public const string DeletedProperty = "true";
+        public const string TypeProperty = "true";
+        public static string StateProperty
+        {
+            get { return string.Format(CultureInfo.InvariantCulture, "FinishDate IS NULL OR FinishDate >= #{0:MM/dd/yyyy}#", DateTime.Today); }
+        }
 
         /// <summary>
         /// Возвращает объект, уникальный в рамках таблицы в БД

@@ -100,7 +100,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			// Find returns null if no loaded assembly has that name.
 			Assembly[] allAssemblies = AppDomain.CurrentDomain.GetAssemblies();
 			Assembly currentAssembly = new List<Assembly>(allAssemblies).Find(
-				delegate(Assembly a) { return a.GetName().Name == "Benefit.Entities"; });
+				delegate(Assembly a) { return a.GetName().Name == "GALBERIX.DrugBenefit.Entities"; });
 
 			// добавляем в референсы ссылку на сборку Entities
 			parameters.ReferencedAssemblies.Add(

@@ -102,6 +102,9 @@ namespace Client
         public AccountEditorPanel()
         {
             InitializeComponent();
+            _progressPanel.Dock = DockStyle.Fill;
+            _progressPanel.Visible = false;
+            Controls.Add(_progressPanel);
         }
 
         #endregion
@@ -206,6 +209,26 @@ namespace Client
             // exception.
             e.ExceptionMode = ExceptionMode.DisplayError;
         }
+        #endregion
+
+        #region IView
+
+        private readonly ProgressPanel _progressPanel = new ProgressPanel();
+
+        public BindingSource BindingData
+        {
+            get { return _accountBindingSource; }
+        }
+
+        public bool ShowProgress
+        {
+            set
+            {
+                _progressPanel.Visible = value;
+                _progressPanel.BringToFront();
+            }
+        }
+
         #endregion
 
         #region PasswordCheck

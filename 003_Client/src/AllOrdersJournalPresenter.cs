@@ -73,7 +73,7 @@ namespace Client
             else
             {
                 // A search condition that is not a LogicalOperation returns all orders unfiltered.
-                e.Result = Directory<Order>.Get(Proxy.Instance, null);
+                e.Result = Directory<Order>.Get(Proxy.Instance);
             }
         }
 

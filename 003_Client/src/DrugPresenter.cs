@@ -75,7 +75,7 @@ namespace Client
             result.Add(dosageFormList);
             List<MeasureUnit> measureUnitList = Directory<MeasureUnit>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
             result.Add(measureUnitList);
-            List<Country> countryList = Directory<Country>.Get(Proxy.Instance, null);
+            List<Country> countryList = Directory<Country>.Get(Proxy.Instance);
             result.Add(countryList);
             List<Condition> cond = new List<Condition>();
             cond.Add(new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));

@@ -14,7 +14,7 @@ namespace Client
             InitializeComponent();
             // The lookup list is loaded once, here, and maps each row's Id to the role name shown
             // in the grid.
-            roleBindingSource.DataSource = Directory<Role>.Get(Proxy.Instance, null);
+            roleBindingSource.DataSource = Directory<Role>.Get(Proxy.Instance);
         }
 
 

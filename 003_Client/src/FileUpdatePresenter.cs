@@ -43,7 +43,7 @@ namespace Client
                  string fullLocalPath = localFilesPath[i];
                  // Server name is the path relative to the chosen folder, e.g. folder "C:\Upd" and
                  // "C:\Upd\bin\a.dll" give "bin\a.dll".
-                 string fileName = localFilesPath[i].Replace(args.FolderName + "\\", "");
+                 string fileName = localFilesPath[i].Substring(args.FolderName.Length + 1).Replace('/', '\\');
                  string localMD5Hash = FileEntity.GetFileHash(localFilesPath[i]);
                  List<FileEntity> serverFiles = FileEntity.GetFiles(fileName, BasicProxy.Instance);
                  // Only an exact single match is compared by hash; with two or more matches the

@@ -10,6 +10,7 @@ namespace Client
     interface IInventoryView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         event EventHandler ValueChanged;
         /// <summary>
         /// The flag chooses between two print variants.

@@ -11,6 +11,7 @@ namespace Client
     interface IInvoicePLPUView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         /// <summary>
         /// Raised when the drug changes, so dependent lookups can reload.
         /// </summary>

@@ -10,6 +10,7 @@ namespace Client
     interface IInvoicePPView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         event EventHandler DrugChanged;
         event EventHandler Print;
         event EventHandler Accept;

@@ -10,6 +10,7 @@ namespace Client
     interface IInvoicePWView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         event EventHandler ValueChanged;
         event EventHandler Print;
         event EventHandler Accept;

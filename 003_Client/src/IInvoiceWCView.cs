@@ -9,6 +9,7 @@ namespace Client
     interface IInvoiceWCView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         event EventHandler ValueChanged;
         event EventHandler Print;
         BindingSource WarehouseDivisionsBindingSource { get; }

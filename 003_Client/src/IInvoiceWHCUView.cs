@@ -10,6 +10,7 @@ namespace Client
     interface IInvoiceWHCUView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         event EventHandler ValueChanged;
         event EventHandler Print;
         event EventHandler DeleteDocumen;

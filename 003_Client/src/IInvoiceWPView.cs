@@ -10,6 +10,7 @@ namespace Client
     interface IInvoiceWPView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         event EventHandler ValueChanged;
         event EventHandler Print;
         event EventHandler Accept;

@@ -10,6 +10,7 @@ namespace Client
     interface IInvoiceWWView : IView
     {
         event EventHandler Saving;
+        bool Enabled { get; set; }
         event EventHandler ValueChanged;
         event EventHandler Print;
         BindingSource WarehouseDivisionsBindingSource { get; }

@@ -455,6 +455,13 @@ namespace Client
             }
         }
 
+        private void _certificateJournal_JournalDoubleClick(object sender, EventArgs e)
+        {
+            _isSelectCertificate = _certificateJournal.GetSelected() != null;
+            if (popupContainerControl1.OwnerEdit != null)
+                popupContainerControl1.OwnerEdit.ClosePopup();
+        }
+
         public event EventHandler AddCertificate;
 
         private void _certificateJournal_AddNewJournalElement(object sender, EventArgs e)

@@ -15,6 +15,10 @@ namespace Client
 {
     public partial class InvoicePanel : UserControl, IInvoiceView, IView
     {
+        private EventHandler he, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp;
+        // AddCertificate is declared in InvoicePanel.2.cs; hf raises it.
+        private AddCertificateEventHandler hf { get { return AddCertificate; } }
+
         /// <summary>
         /// Builds the certificate number from the journal's filter and passes it on, so a new
         /// certificate can start from the number being searched for. With no filter on that column

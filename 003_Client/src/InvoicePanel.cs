@@ -16,6 +16,8 @@ using DevExpress.XtraReports.UI;
 
 using DevExpress.XtraGrid.Views.Grid;
 using GALBERIX.ValidationErrors;
+using GALBERIX.DrugBenefit.Entities;
+using Controls;
 
 namespace Client
 {
@@ -194,7 +196,7 @@ namespace Client
             _certificatePopupContainerEdit.EditorTypeName = FilterEditorHelper.PopupEditorName;
             _certificatePopupContainerEdit.Popup += certificatePopupContainerEdit_Popup;
             _certificatePopupContainerEdit.PopupResizeMode = PopupResizeMode.Adjust;
-            ((IBindingListView) _certificatesBindingSource.DataSource).Filter =
+            _certificatesBindingSource.Filter =
                 string.Format("({0}) and ({1}) and ({2})", Certificate.DeletedProperty, Certificate.TypeProperty,
                               Certificate.StateProperty);
             _certificateJournal.FindValueChanged += certificateJournalFindValueChanged;
@@ -267,6 +269,48 @@ namespace Client
                 _drugViewPopupContainerEdit.ClosePopup();
                 _drugNameDosagePackingGridView.FocusedColumn = colCertificate;
             }
+        }
+
+        /// <summary>
+        /// Opening the drug picker puts the cursor into its search box; a drug counts as picked once
+        /// the list is shown, so accepting the popup takes the focused drug.
+        /// </summary>
+        void drugViewPopupContainerEdit_Popup(object sender, EventArgs e)
+        {
+            _drugSelected = true;
+            _drugFilterTextEdit.Focus();
+        }
+
+        /// <summary>
+        /// Keeps focus in the drug cell while its value is not one of the drugs offered.
+        /// </summary>
+        void drugViewPopupContainerEdit_Validating(object sender, CancelEventArgs e)
+        {
+            object value = ((BaseEdit)sender).EditValue;
+            if (value == null || value == DBNull.Value)
+                return;
+            foreach (DrugView drugView in _drugsBindingSource.List)
+            {
+                if (drugView.Id.ToString() == value.ToString())
+                    return;
+            }
+            e.Cancel = true;
+        }
+
+        /// <summary>
+        /// Adds a button to the filter editor that clears the document grid's filter.
+        /// </summary>
+        void AddButtonToFilterControl(FilterControlEventArgs e)
+        {
+            SimpleButton clearButton = new SimpleButton();
+            clearButton.Text = "Сбросить фильтр";
+            clearButton.Dock = DockStyle.Bottom;
+            clearButton.Click += delegate
+            {
+                foreach (GridColumn column in _documentGridView.Columns)
+                    column.ClearFilter();
+            };
+            e.FilterControl.Controls.Add(clearButton);
         }
         #endregion
 

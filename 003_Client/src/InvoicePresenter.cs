@@ -780,7 +780,7 @@ namespace Client
 
                 if (needCreate)
                 {
-                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current);
+                    SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.ADD);
                 }
                 else
                 {

@@ -52,10 +52,10 @@ namespace Client {
 			TypedView.Quarter.DataSource = quarters;
 
 			// Сформируем список препаратов
-			TypedView.DrugBindingSource.DataSource = Directory<Drug>.Get(Proxy.Instance, null);
+			TypedView.DrugBindingSource.DataSource = Directory<Drug>.Get(Proxy.Instance);
 
 			// Получим список учреждений
-			TypedView.OrganizationBindingSource.DataSource = Directory<Organization>.Get(Proxy.Instance, null);
+			TypedView.OrganizationBindingSource.DataSource = Directory<Organization>.Get(Proxy.Instance);
 
 			// The initial load passes null, so only the reference lists are filled and no result
 			// is set. Searches always add the approved-only filter.

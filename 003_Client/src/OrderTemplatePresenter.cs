@@ -76,8 +76,8 @@ namespace Client
                     if (ds.Tables.Count > 0)
                     {
                         _editableObject.Current.DrugGrpupList.Clear();
-                        List<DrugGroup> drugGroupList = Directory<DrugGroup>.Get(Proxy.Instance, null);
-                        List<PharmacologicalGroup665> phGroupList = Directory<PharmacologicalGroup665>.Get(Proxy.Instance, null);
+                        List<DrugGroup> drugGroupList = Directory<DrugGroup>.Get(Proxy.Instance);
+                        List<PharmacologicalGroup665> phGroupList = Directory<PharmacologicalGroup665>.Get(Proxy.Instance);
                         // Both checks use 1-based options against 0-based indexes; if either
                         // fails, the list is still cleared and nothing is added, but the info line
                         // is still shown.
@@ -247,7 +247,7 @@ namespace Client
             loOrg.Conditions.Add(new Condition("_organizationType", Comparison.Equal, OrganizationType.Lpu));
             List<Organization> org = Directory<Organization>.Get(Proxy.Instance, loOrg);
 
-            List<PharmacologicalGroup665> phGroup665 = Directory<PharmacologicalGroup665>.Get(Proxy.Instance, null);
+            List<PharmacologicalGroup665> phGroup665 = Directory<PharmacologicalGroup665>.Get(Proxy.Instance);
 
             LogicalOperation lo1 = new LogicalOperation(LogicalOperationType.Or);
             lo1.Conditions.Add(new Condition("_budget", Comparison.Equal, orders_template[0].Budget));

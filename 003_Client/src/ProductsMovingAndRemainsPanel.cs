@@ -12,5 +12,9 @@ namespace Client
 {
 	public partial class ProductsMovingAndRemainsPanel : UserControl, IProductsMovingAndRemainsView
 	{
+		public BindingSource BindingData
+		{
+			get { return _remainsBindingSource; }
+		}
 	}
 }

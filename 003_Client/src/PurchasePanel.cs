@@ -200,6 +200,16 @@ namespace Client
 
 		private bool _isSelectDrug;
 
+		/// <summary>
+		/// A double click in the drug tree takes the selected group and closes the picker.
+		/// </summary>
+		private void _certificateJournal_JournalDoubleClick(object sender, EventArgs e)
+		{
+			_isSelectDrug = treeList1.Selection.Count > 0;
+			if (popupContainerControl1.OwnerEdit != null)
+				popupContainerControl1.OwnerEdit.ClosePopup();
+		}
+
 		private DevExpress.Utils.AppearanceObject _oldColumnStyle;
 
 		private void advBandedGridView1_FocusedColumnChanged(object sender, FocusedColumnChangedEventArgs e)

@@ -88,6 +88,15 @@ namespace Client
 			TypedView.PurchasePositionViewBindingSource.ResetBindings(false);
 		}
 
+        /// <summary>
+        /// Prints only a stored purchase without unsaved changes.
+        /// </summary>
+        private void TypedView_Print(object sender, EventArgs e)
+        {
+            if (_editableObject != null && _editableObject.Current.Id.HasValue && _editableObject.Current.Saved)
+                SmartApplication.Instance.TabWorkspace.ShowWorkItem(new PurchaseReportWorkItem(_editableObject.Current));
+        }
+
         #region Асинхронная загрузка Entity
 
         /// <summary>
@@ -105,7 +114,7 @@ namespace Client
             else if (e.Argument is PurchaseView)
             {
                 purchase = (Purchase)((PurchaseView)e.Argument).GetExtendEntity();
-                purchase.Positions.AddRange(Directory.Get<PurchasePositionView>(Proxy.Instance, new Condition("_purchaseId", Comparison.Equal, purchase.Id)));
+                purchase.Positions.AddRange(Directory<PurchasePositionView>.Get(Proxy.Instance, new Condition("_purchaseId", Comparison.Equal, purchase.Id)));
             }
 
             // Строители справочника Контрагентов

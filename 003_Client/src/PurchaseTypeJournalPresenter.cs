@@ -16,7 +16,7 @@ namespace Client
 
         protected override string GetCaption()
         {
-            return "Справочник единиц измерения ЛС";
+            return "Справочник методов закупки";
         }
         protected override void OnViewSet()
         {

@@ -134,7 +134,7 @@ namespace Client
                 lo1.Conditions.Add(new Condition("_id", Comparison.Equal, new Guid("{D7AEE189-B24B-4ADE-B079-6E6A3CA3FC66}")));
 				var distributors = Directory<Organization>.Get(Proxy.Instance, lo1);
 
-				var pharmGroup665s = Directory<PharmacologicalGroup665>.Get(Proxy.Instance, null);
+				var pharmGroup665s = Directory<PharmacologicalGroup665>.Get(Proxy.Instance);
                 var lo2 = new LogicalOperation(LogicalOperationType.Or);
                 lo2.Conditions.Add(new Condition("_budget", Comparison.Equal, orders[0].Budget));
                 lo2.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.All));

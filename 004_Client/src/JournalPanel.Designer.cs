@@ -42,7 +42,7 @@ namespace Client
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::Client.Common.Properties.Resources.Журналы;
+            this.pictureBox1.Image = global::Client.Properties.Resources.Журналы;
             this.pictureBox1.Location = new System.Drawing.Point(4, 10);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(32, 32);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Practices.CompositeUI;
 using System.ComponentModel;
 using GALBERIX.DrugBenefit.Entities;
 

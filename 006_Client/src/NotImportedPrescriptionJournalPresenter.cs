@@ -433,7 +433,7 @@ namespace Client
 				// Without a chosen state, every prescription except Canceled is listed.
 				condition.Conditions.Add(new Condition("_state", Comparison.NotEqual, PrescriptionState.Canceled));
 			}
-			var prescriptions = Directory.Get<NotImportedPrescriptionView>(ClientProxy.Proxy.Instance, condition);
+			var prescriptions = Directory.Get<NotImportedPrescriptionView>(ClientProxy.Proxy.Instance, condition, 0);
 
 			return prescriptions;
 		}
@@ -632,7 +632,7 @@ namespace Client
 			Directory<PrescriptionView>.ClearCache();
 			condition.Conditions.Add(new Condition("_id", Comparison.Equal, ((NotImportedPrescription)entity).Id));
 
-			var contracts = Directory.Get<NotImportedPrescriptionView>(ClientProxy.Proxy.Instance, condition);
+			var contracts = Directory.Get<NotImportedPrescriptionView>(ClientProxy.Proxy.Instance, condition, 0);
 
 			// Anything other than exactly one match is treated as "not in this journal".
 			if (contracts.Count == 1)

@@ -1,6 +1,4 @@
 using System;
-using Microsoft.Practices.CompositeUI.WinForms;
-using Microsoft.Practices.CompositeUI;
 using GALBERIX.DrugBenefit.Entities;
 
 namespace Client

@@ -1,5 +1,3 @@
-using Microsoft.Practices.CompositeUI.WinForms;
-using Microsoft.Practices.CompositeUI;
 using GALBERIX.DrugBenefit.Entities;
 
 namespace Client

@@ -350,6 +350,8 @@ namespace Client
             }
         }
 
+        public event EventHandler ClosePrescriptionEvent;
+
         public void ClosePrescription()
         {
             if (ClosePrescriptionEvent != null)
@@ -521,6 +523,17 @@ namespace Client
         /// Runs only while the editor's grandparent is visible. The sender passed on is the
         /// matching list entry, or null when no Id matches.
         /// </summary>
+        /// <summary>
+        /// Raised with the chosen drug name row; it is passed on to DrugChanged.
+        /// </summary>
+        public event EventHandler DrugNameChanged;
+
+        private void OnDrugNameChanged(object sender, EventArgs e)
+        {
+            if (DrugChanged != null)
+                DrugChanged(sender, e);
+        }
+
         private void PopupContainerEdit1_EditValueChanged(object sender, EventArgs e)
         {
             if (_writeOutDrugPopupContainerEdit.Parent.Parent.Visible)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Microsoft.Practices.CompositeUI;
 using GALBERIX.DrugBenefit.Entities;
 using GALBERIX.ValidationErrors;
 using System.ComponentModel;

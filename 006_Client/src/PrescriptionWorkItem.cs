@@ -40,7 +40,7 @@ namespace Client
                     prescription.IsSevenNosology = true;
                     prescription.FinanceSource = (byte)Budget.Federal;
                     break;
-                case PrescriptionType.SevenNosology:
+                case PrescriptionType.Federal:
                     prescription.FinanceSource = (byte)Budget.Federal;
                     break;
                 case PrescriptionType.Regional:

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraEditors.ViewInfo;
 using Client;
 using GALBERIX.DrugBenefit.Entities;

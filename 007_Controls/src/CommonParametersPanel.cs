@@ -39,7 +39,7 @@ namespace Controls
         {
             // Only users whose actions include DepAll may change the organization. For them the
             // text box is hidden so a value can only be picked from the list.
-            if (User.Instance.Actions.Contains(ActionCode.DepAll))
+            if (User.Instance.Actions.Contains(ActionCode.EditDocumentsInAllWarehouseDivisions))
             {
                 _organizationLookUpEdit.Properties.ReadOnly = false;
                 _organizationLookUpEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Controls;

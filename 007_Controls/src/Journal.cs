@@ -532,5 +532,29 @@ namespace Controls
             get { return this._deleteButton.Visible; }
             set { this._deleteButton.Visible = value; }
         }
+
+        //Событие выбора элемента журнала, открытого как выпадающий список (см. DropDown)
+        public event EventHandler<AddCertificateEventHandlerEventArgs> FindValueChanged;
+
+        //Готовит журнал к показу в выпадающем окне: снимает набранные фильтры и ставит фокус на сетку.
+        //Двойной щелчок или Enter по строке сообщает идентификатор выбранного элемента через FindValueChanged
+        public void DropDown()
+        {
+            foreach (GridColumn column in gridView1.Columns)
+            {
+                column.Tag = "";
+                column.ClearFilter();
+            }
+            JournalDoubleClick -= Journal_FindValue;
+            JournalDoubleClick += Journal_FindValue;
+            FocusFrid();
+        }
+
+        private void Journal_FindValue(object sender, EventArgs e)
+        {
+            Entity selected = GetSelected() as Entity;
+            if (FindValueChanged != null)
+                FindValueChanged(this, new AddCertificateEventHandlerEventArgs(selected == null ? null : selected.Identifier));
+        }
     }
 }

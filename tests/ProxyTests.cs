@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Authentication;
+using System.ServiceModel;
+using GALBERIX.DrugBenefit.ClientProxy;
+using GALBERIX.DrugBenefit.Entities;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Starts the server stand-in on a free loopback port and points the client's proxies at it.</summary>
+    public class ServerFixture : IDisposable
+    {
+        public static string Address;
+        private readonly ServiceHost[] _hosts;
+
+        public ServerFixture()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Address = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _hosts = BenefitServer.Program.Start(Address);
+            Proxy.Instance.ReOpen(Address);
+            BasicProxy.Instance.ReOpen(Address);
+        }
+
+        public void Dispose()
+        {
+            foreach (ServiceHost host in _hosts)
+                host.Close();
+        }
+    }
+
+    public class ProxyTests : IClassFixture<ServerFixture>
+    {
+        private static readonly Guid Clinic = new Guid("00000000-0000-0000-0001-000000000002");
+        private static readonly Guid Pharmacy = new Guid("00000000-0000-0000-0001-000000000003");
+
+        [Fact]
+        public void LoginGivesUserOrganizationSubdivisionAndOrganizationType()
+        {
+            List<Guid> ids = BasicProxy.Instance.Authenticate("doctor", "doctor");
+
+            Assert.Equal(4, ids.Count);
+            Assert.Equal(Clinic, ids[1]);
+            Assert.Equal(OrganizationType.Lpu, ids[3]);
+        }
+
+        [Fact]
+        public void LoginWithWrongPasswordFails()
+        {
+            Assert.Throws<AuthenticationException>(() => BasicProxy.Instance.Authenticate("doctor", "wrong"));
+        }
+
+        [Fact]
+        public void LoadActionsGivesTheAccountsActions()
+        {
+            User.Instance.UserId = BasicProxy.Instance.Authenticate("pharmacy", "pharmacy")[0];
+
+            User.Instance.LoadActions(Proxy.Instance);
+
+            Assert.Contains(ActionCode.ReleasePrescription, User.Instance.Actions);
+            Assert.DoesNotContain(ActionCode.WriteOutPrescription, User.Instance.Actions);
+        }
+
+        [Fact]
+        public void DirectoryGetFiltersByCondition()
+        {
+            List<Organization> pharmacies = Directory<Organization>.Get(Proxy.Instance,
+                new Condition("_organizationType", Comparison.Equal, OrganizationType.Pharmacy));
+
+            Assert.Equal(Pharmacy, pharmacies.Single().Id);
+        }
+
+        [Fact]
+        public void DirectoryGetFiltersByLogicalOperation()
+        {
+            LogicalOperation or = new LogicalOperation(LogicalOperationType.Or);
+            or.Conditions.Add(new Condition("_organizationId", Comparison.Equal, Clinic));
+            or.Conditions.Add(new Condition("_organizationId", Comparison.Equal, Pharmacy));
+
+            List<Employee> employees = Directory<Employee>.Get(Proxy.Instance, or);
+
+            Assert.Equal(new[] { "Аптекарева Ольга Ивановна", "Докторова Вера Петровна" }, employees.Select(e => e.PersonFio).OrderBy(f => f));
+        }
+
+        [Fact]
+        public void SavedDrugNameIsFoundAgain()
+        {
+            DrugName name = new DrugName(Proxy.Instance) { Name = "Лозартан " + Guid.NewGuid(), LatinName = "Losartanum", IsMnn = true };
+
+            name.Save(Proxy.Instance);
+            Directory<DrugName>.ClearCache();
+
+            DrugName found = Directory<DrugName>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, name.Id)).Single();
+            Assert.Equal("Losartanum", found.LatinName);
+        }
+    }
+}
