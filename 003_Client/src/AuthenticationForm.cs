@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Authentication;
-using System.ServiceModel;
 using System.Windows.Forms;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
@@ -39,7 +38,7 @@ namespace Client
                 _passwordEdit.Text = string.Empty;
                 _passwordEdit.Focus();
             }
-            catch (Exception ex) when (ex is CommunicationException || ex is TimeoutException)
+            catch (Exception ex)
             {
                 MessageBox.Show("Не удалось подключиться к серверу. Проверьте адрес службы.\n" + ex.Message, Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);

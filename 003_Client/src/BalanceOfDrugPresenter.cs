@@ -85,7 +85,7 @@ namespace Client
 
 			if ((bool)e.Argument)
 			{
-				List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
+				List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance);
 				drugs = DrugHelper.GetDrugViewGroups(drugs);
 				bckResult.Add(drugs);
 
@@ -106,7 +106,7 @@ namespace Client
 
 				// Kept in a field, not only in the result, because the report pass later compares
 				// the user's division selection against this count.
-				divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance, null));
+				divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance));
 
 				if (User.Instance.OrganizationTypeId == OrganizationType.Pharmacy)
 				{

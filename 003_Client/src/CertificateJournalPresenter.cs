@@ -39,7 +39,7 @@ namespace Client
             // Adding is enabled first, then withdrawn when the user lacks the journal edit right.
             TypedView.Journal.CanAddJournalElement = true;
             // если у пользователя нет прав - то нельзя добавлять журналы
-            if (!GALBERIX.DrugBenefit.Entities.User.Instance.Actions.Contains(GALBERIX.DrugBenefit.Entities.ActionCode.EDIT_JOURNALS))
+            if (!GALBERIX.DrugBenefit.Entities.User.Instance.Actions.Contains(GALBERIX.DrugBenefit.Entities.ActionCode.EditCertificate))
             {
                 TypedView.Journal.CanAddJournalElement = false;
             }

@@ -104,7 +104,7 @@ namespace Client
                 result.Add(trns);
 
                 //Фильтр по лекарственным средствам
-                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
+                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance);
                 drugs = DrugHelper.GetDrugViewGroups(drugs);
                 result.Add(drugs);
             }

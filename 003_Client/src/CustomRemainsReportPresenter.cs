@@ -40,7 +40,7 @@ namespace Client
 
             if ((bool)e.Argument)
             {
-                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
+                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance);
                 drugs = DrugHelper.GetDrugViewGroups(drugs);
                 result.Add(drugs);
 
@@ -50,7 +50,7 @@ namespace Client
                 List<OrganizationView> organizations = Directory<OrganizationView>.Get(Proxy.Instance, operation);
                 result.Add(organizations);
 
-                List<WarehouseDivision> divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance, null));
+                List<WarehouseDivision> divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance));
                 if (User.Instance.OrganizationTypeId == OrganizationType.Pharmacy)
                 {
                     divisions.RemoveAll(delegate(WarehouseDivision div) { if (div.Id != ConstDirectory.Inst.ReceivingDivision && div.Id != ConstDirectory.Inst.NotReceivedDivision)return false; return true; });

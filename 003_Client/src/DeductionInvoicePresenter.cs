@@ -143,10 +143,10 @@ namespace Client
                     invoice.WriteOffPositions.Add(item.ConvertToWarehouseDrugs());
             }
 
-            List<WarehouseDivision> warehouseDivisions = Directory<WarehouseDivision>.Get(ClientProxy.Proxy.Instance, null);
+            List<WarehouseDivision> warehouseDivisions = Directory<WarehouseDivision>.Get(ClientProxy.Proxy.Instance);
             result.Add(warehouseDivisions);
 
-            List<DrugView> drugs = Directory<DrugView>.Get(ClientProxy.Proxy.Instance, null);
+            List<DrugView> drugs = Directory<DrugView>.Get(ClientProxy.Proxy.Instance);
             result.Add(drugs);
             
             List<Condition> conditions1 = new List<Condition>();

@@ -111,5 +111,9 @@ namespace Client
         {
             get { return _writeOutInterval.Interval[1].Date; }
         }
+
+        public void PrintHeader(DevExpress.XtraPrintingLinks.CompositeLink CompositeLink)
+        {
+        }
     }
 }

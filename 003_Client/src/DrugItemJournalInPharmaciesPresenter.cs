@@ -42,7 +42,7 @@ namespace Client
                 // Only pharmacy-type organizations are offered in the filter. A failed lookup
                 // reports an error but still wires the events below.
                 TypedView.OrganizationViewBindingSource.DataSource = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Pharmacy));
-                TypedView.WarehouseDivisionBindingSource.DataSource = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+                TypedView.WarehouseDivisionBindingSource.DataSource = Directory<WarehouseDivision>.Get(Proxy.Instance);
             }
             catch (Exception)
             {

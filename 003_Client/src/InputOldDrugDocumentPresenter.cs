@@ -95,7 +95,7 @@ namespace Client
             // The cache is cleared so that changes made in the certificate window show up in the
             // journal.
             Directory<CertificateView>.ClearCache();
-            List<CertificateView> list = Directory<CertificateView>.Get(Proxy.Instance, null);
+            List<CertificateView> list = Directory<CertificateView>.Get(Proxy.Instance);
             TypedView.CertificateJournal.SetData<CertificateView>(list);
         }
 
@@ -184,10 +184,10 @@ namespace Client
             SmartApplication.Instance.WindowWorkspace.ShowWorkItem(workItem);
 
             TypedView.CertificatesBindingSource.DataSource =
-                Directory<CertificateView>.Get(Proxy.Instance, null);
+                Directory<CertificateView>.Get(Proxy.Instance);
 
             TypedView.CertificateJournal.SetData<CertificateView>(
-                Directory<CertificateView>.Get(Proxy.Instance, null));
+                Directory<CertificateView>.Get(Proxy.Instance));
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace Client
 
 
             List<WarehouseDivision> warehouseDivisions =
-                Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+                Directory<WarehouseDivision>.Get(Proxy.Instance);
             result.Add(warehouseDivisions);
 
             List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, new Condition("_deleted",
@@ -255,7 +255,7 @@ namespace Client
             }
             result.Add(drugs);
 
-            List<CertificateView> certificates = Directory<CertificateView>.Get(Proxy.Instance, null);
+            List<CertificateView> certificates = Directory<CertificateView>.Get(Proxy.Instance);
             result.Add(certificates);
 
             List<Condition> prodOrgTypeCond = new List<Condition>();
@@ -266,7 +266,7 @@ namespace Client
                 Directory<OrganizationView>.Get(Proxy.Instance, prodOrgTypeCond);
             result.Add(producers);
 
-            List<PurchaseView> purchaseViews = Directory<PurchaseView>.Get(Proxy.Instance, null);
+            List<PurchaseView> purchaseViews = Directory<PurchaseView>.Get(Proxy.Instance);
             result.Add(purchaseViews);
             
             e.Result = result;  

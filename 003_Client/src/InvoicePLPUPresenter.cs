@@ -90,7 +90,7 @@ namespace Client {
 			}
 			List<OrganizationView> hcus = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.In, hcuIds));
 			
-			List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
+			List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance);
 
 			List<OrganizationView> producers = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
 			list.Add(invoice);

@@ -169,11 +169,11 @@ namespace Client
             // Stored in fields rather than the result list because TypedView_DestPharmacyChanged
             // filters them later; these assignments run on the worker thread before completion
             // fires.
-            _hcuList = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance, null);
+            _hcuList = Directory<HcuPharmacyAssociation>.Get(Proxy.Instance);
             _hcu = Directory<OrganizationView>.Get(Proxy.Instance,
                 new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
 
-            List<DrugView> drugList = Directory<DrugView>.Get(Proxy.Instance, null);
+            List<DrugView> drugList = Directory<DrugView>.Get(Proxy.Instance);
             Result.Add(drugList);
 
             List<OrganizationView> producerList = Directory<OrganizationView>.Get(Proxy.Instance,

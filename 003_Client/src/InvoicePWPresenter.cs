@@ -213,10 +213,10 @@ namespace Client
                 }
             }
 
-            var wd = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+            var wd = Directory<WarehouseDivision>.Get(Proxy.Instance);
             res.Add(wd);
 
-            var dv = Directory<DrugView>.Get(Proxy.Instance, null);
+            var dv = Directory<DrugView>.Get(Proxy.Instance);
             res.Add(dv);
 
             List<OrganizationView> pr = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));

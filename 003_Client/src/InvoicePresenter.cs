@@ -171,7 +171,7 @@ namespace Client
             WorkItem workItem = new CertificateWorkItem(certView);
             SmartApplication.Instance.WindowWorkspace.ShowWorkItem(workItem);
             Directory<CertificateView>.ClearCache();
-            List<CertificateView> certs = Directory<CertificateView>.Get(Proxy.Instance, null);
+            List<CertificateView> certs = Directory<CertificateView>.Get(Proxy.Instance);
             this.TypedView.CertificateJournal.SetData(certs);
         }
 
@@ -517,8 +517,8 @@ namespace Client
             WorkItem workItem = new CertificateWorkItem(e.Number);
             SmartApplication.Instance.WindowWorkspace.ShowWorkItem(workItem);
 
-            this.TypedView.CertificatesBindingSource.DataSource = Directory<CertificateView>.Get(Proxy.Instance, null);
-            this.TypedView.CertificateJournal.SetData(Directory<CertificateView>.Get(Proxy.Instance, null));
+            this.TypedView.CertificatesBindingSource.DataSource = Directory<CertificateView>.Get(Proxy.Instance);
+            this.TypedView.CertificateJournal.SetData(Directory<CertificateView>.Get(Proxy.Instance));
         }
 
         /// <summary>
@@ -559,14 +559,14 @@ namespace Client
             List<OrganizationView> contractors = Directory<OrganizationView>.Get(Proxy.Instance, conditions);
             result.Add(contractors);
 
-            List<WarehouseDivision> warehouseDivisions = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+            List<WarehouseDivision> warehouseDivisions = Directory<WarehouseDivision>.Get(Proxy.Instance);
             result.Add(warehouseDivisions);
 
             // Only drugs not marked deleted are offered. The same filter is used when the list is
             // reloaded after new drugs are created.
             List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
             result.Add(drugs);
-            List<CertificateView> certViews = Directory<CertificateView>.Get(Proxy.Instance, null);
+            List<CertificateView> certViews = Directory<CertificateView>.Get(Proxy.Instance);
             result.Add(certViews);
             List<Condition> conditions1 = new List<Condition>();
             conditions1.Add(new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));
@@ -578,10 +578,10 @@ namespace Client
             List<PurchaseType> purchaseTypes = null;
             result.Add(purchaseTypes);
 
-            List<PurchaseView> purchase = Directory<PurchaseView>.Get(Proxy.Instance, null);
+            List<PurchaseView> purchase = Directory<PurchaseView>.Get(Proxy.Instance);
             result.Add(purchase);
 
-            List<DrugName> drugNames = Directory<DrugName>.Get(Proxy.Instance, null);
+            List<DrugName> drugNames = Directory<DrugName>.Get(Proxy.Instance);
             result.Add(drugNames);
             e.Result = result;
         }

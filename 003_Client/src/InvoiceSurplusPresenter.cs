@@ -70,8 +70,8 @@ namespace Client
 
       // Reloads certificates after the entry window opens so both the list and the journal can
       // include a newly added certificate.
-      TypedView.CertificatesBindingSource.DataSource = Directory<CertificateView>.Get(Proxy.Instance, null);
-      TypedView.CertificateJournal.SetData(Directory<CertificateView>.Get(Proxy.Instance, null));
+      TypedView.CertificatesBindingSource.DataSource = Directory<CertificateView>.Get(Proxy.Instance);
+      TypedView.CertificateJournal.SetData(Directory<CertificateView>.Get(Proxy.Instance));
     }
 
     protected override void LoadEntityBck_DoWork(object sender, DoWorkEventArgs e)
@@ -115,13 +115,13 @@ namespace Client
       results.Add(inventory);
 
       //Исполнители
-      List<WarehouseDivision> wds = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+      List<WarehouseDivision> wds = Directory<WarehouseDivision>.Get(Proxy.Instance);
       results.Add(wds);
       // Простые препараты
-      List<DrugView> simples = Directory<DrugView>.Get(Proxy.Instance, null);
+      List<DrugView> simples = Directory<DrugView>.Get(Proxy.Instance);
       results.Add(simples);
 
-      List<CertificateView> certificates = Directory<CertificateView>.Get(Proxy.Instance, null);
+      List<CertificateView> certificates = Directory<CertificateView>.Get(Proxy.Instance);
       results.Add(certificates);
 
       List<Condition> pconditions = new List<Condition>();

@@ -89,10 +89,10 @@ namespace Client
                 }
             }
 
-            List<WarehouseDivision> divisions = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+            List<WarehouseDivision> divisions = Directory<WarehouseDivision>.Get(Proxy.Instance);
             resultList.Add(divisions);
 
-            List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
+            List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance);
             resultList.Add(drugs);
 
             // Producers and vendors are the same organisation view filtered by type, so they load

@@ -218,13 +218,13 @@ namespace Client
             }
 
             //список отделений
-            List<WarehouseDivision> wds = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+            List<WarehouseDivision> wds = Directory<WarehouseDivision>.Get(Proxy.Instance);
             // The LPU list and the link table are kept in fields, not in the list, so the indexes
             // in the completion handler do not include them.
             list.Add(wds);
 
             //Список препаратов необходимый для выбора перемещения
-            List<DrugView> drg = Directory<DrugView>.Get(Proxy.Instance, null);
+            List<DrugView> drg = Directory<DrugView>.Get(Proxy.Instance);
             list.Add(drg);
 
             //Все производители
@@ -243,7 +243,7 @@ namespace Client
             _lpuPhReference = Proxy.Instance.GetLpuPharmacyReference(User.Instance.UserId).Tables[0];
 
             //Тип закупки
-            List<PurchaseType> purchaseTypes = Directory<PurchaseType>.Get(Proxy.Instance, null);
+            List<PurchaseType> purchaseTypes = Directory<PurchaseType>.Get(Proxy.Instance);
             list.Add(purchaseTypes);
 
             e.Result = list;

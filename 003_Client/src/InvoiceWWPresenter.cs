@@ -94,10 +94,10 @@ namespace Client
                 }
             }
 
-            List<WarehouseDivision> warehDiv = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+            List<WarehouseDivision> warehDiv = Directory<WarehouseDivision>.Get(Proxy.Instance);
             list.Add(warehDiv);
 
-            List<DrugView> drugs2 = Directory<DrugView>.Get(Proxy.Instance, null);
+            List<DrugView> drugs2 = Directory<DrugView>.Get(Proxy.Instance);
             list.Add(drugs2);
 
             List<OrganizationView> orgs = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Producer));

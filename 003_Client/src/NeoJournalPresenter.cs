@@ -28,7 +28,7 @@ namespace Client
             base.OnViewSet();
             // Passing null conditions loads every warehouse division for the lookup column, not
             // only the current user's one.
-            TypedView.WarehouseDivisionBindingSource.DataSource = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+            TypedView.WarehouseDivisionBindingSource.DataSource = Directory<WarehouseDivision>.Get(Proxy.Instance);
             TypedView.DrugItemStateBindingSource.DataSource = ConstDirectory.Inst.DrugItemState;
             TypedView.PositionStateBindingSource.DataSource = ConstDirectory.Inst.DrugStateToInvoiceCW;
 

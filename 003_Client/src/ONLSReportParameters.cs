@@ -142,6 +142,10 @@ namespace Client
             }
         }
 
+        public void PrintHeader(CompositeLink CompositeLink)
+        {
+        }
+
         #endregion
     }
 }

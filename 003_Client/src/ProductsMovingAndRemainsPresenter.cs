@@ -52,7 +52,7 @@ namespace Client
             // count.
             if ((bool)e.Argument)
             {
-                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
+                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance);
                 drugs = DrugHelper.GetDrugViewGroups(drugs);
                 lst.Add(drugs);
 
@@ -62,7 +62,7 @@ namespace Client
 
                 List<OrganizationView> organizations = Directory<OrganizationView>.Get(Proxy.Instance, condition);
                 lst.Add(organizations);
-                List<WarehouseDivision> divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance, null));
+                List<WarehouseDivision> divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance));
                 // Pharmacy users never see the receiving and not-received divisions in the
                 // division list.
                 if (User.Instance.OrganizationTypeId == OrganizationType.Pharmacy)

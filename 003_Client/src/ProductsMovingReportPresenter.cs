@@ -57,7 +57,7 @@ namespace Client
             // lookup lists, and the refresh handler passes false to load the report rows.
             if ((bool)e.Argument)
             {
-                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance, null);
+                List<DrugView> drugs = Directory<DrugView>.Get(Proxy.Instance);
                 drugs = DrugHelper.GetDrugViewGroups(drugs);
                 // Result order is fixed: drugs, organisations, divisions. RunWorkerCompleted reads
                 // them back by index 0, 1 and 2.
@@ -69,7 +69,7 @@ namespace Client
                 List<OrganizationView> organizations = Directory<OrganizationView>.Get(Proxy.Instance, operation);
                 result.Add(organizations);
 
-                List<WarehouseDivision> divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance, null));
+                List<WarehouseDivision> divisions = new List<WarehouseDivision>(Directory<WarehouseDivision>.Get(Proxy.Instance));
                 if (User.Instance.OrganizationTypeId == OrganizationType.Pharmacy)
                 {
                     // For a pharmacy user the receiving and not-received divisions are removed

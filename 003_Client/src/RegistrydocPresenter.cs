@@ -72,7 +72,7 @@ namespace Client
                 // warehouse divisions at index 1.
                 result.Add(organizationViewList);
 
-                List<WarehouseDivision> warehouseDivision = Directory<WarehouseDivision>.Get(Proxy.Instance, null);
+                List<WarehouseDivision> warehouseDivision = Directory<WarehouseDivision>.Get(Proxy.Instance);
                 result.Add(warehouseDivision);
             }
             else

@@ -71,10 +71,10 @@ namespace Client
             Bind(this._setupDateEdit, "EditValue", this._benefitBindingSource, "SetupDate");
             Bind(this._setupDoctorLookUpEdit, "EditValue", this._benefitBindingSource, "SetupDoctorId");
             Bind(this._documentTypeLookUpEdit, "EditValue", this._benefitBindingSource, "DocumentTypeId");
-            Bind(this._documentSeriesTextEdit, "EditValue", this._benefitBindingSource, "DocumentSeries");
-            Bind(this._documentNumberTextEdit, "EditValue", this._benefitBindingSource, "DocumentNumber");
+            Bind(this._documentSeriesTextEdit, "Text", this._benefitBindingSource, "DocumentSeries");
+            Bind(this._documentNumberTextEdit, "Text", this._benefitBindingSource, "DocumentNumber");
             Bind(this._issueDateEdit, "EditValue", this._benefitBindingSource, "IssueDate");
-            Bind(this._issuerTextEdit, "EditValue", this._benefitBindingSource, "Issuer");
+            Bind(this._issuerTextEdit, "Text", this._benefitBindingSource, "Issuer");
             Bind(this._cancelDateEdit, "EditValue", this._benefitBindingSource, "CancelDate");
             Bind(this._cancelReasonLookUpEdit, "EditValue", this._benefitBindingSource, "CancelReasonId");
             Bind(this._cancelDoctorLookUpEdit, "EditValue", this._benefitBindingSource, "CancelDoctorId");
@@ -150,7 +150,9 @@ namespace Client
 
         internal static void Bind(Control control, string property, BindingSource source, string member)
         {
-            Binding binding = new Binding(property, source, member, true, DataSourceUpdateMode.OnPropertyChanged, property == "Text" ? "" : null);
+            // Editor values pass unformatted (formatting would hand them over as text and null as DBNull);
+            // string members are bound through Text.
+            Binding binding = new Binding(property, source, member, property == "Text", DataSourceUpdateMode.OnValidation, property == "Text" ? "" : null);
             binding.DataSourceNullValue = null;
             control.DataBindings.Add(binding);
         }

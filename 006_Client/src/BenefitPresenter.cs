@@ -85,7 +85,7 @@ namespace Client
             {
                 // Иногородний, для него доступны все виды льгот
                 categories = Directory<BenefitCategory>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
-                documents = Directory<BenefitDocumentType>.Get(Proxy.Instance, null);
+                documents = Directory<BenefitDocumentType>.Get(Proxy.Instance);
             }
             else
             {
@@ -165,7 +165,7 @@ namespace Client
             }
             var employees = Directory<DoctorPermission>.Get(proxy, conditionsDoctor);
             result.Add(employees);
-            var cancelBenefitReasons = Directory<BenefitCancelReason>.Get(proxy,null);
+            var cancelBenefitReasons = Directory<BenefitCancelReason>.Get(proxy);
             result.Add(cancelBenefitReasons);
             e.Result = result;
             

@@ -139,7 +139,7 @@ namespace Client
             logicalOperation.Conditions.Add(new Condition("_discharged", Comparison.Equal, false));
             List<DoctorPermission> doctorList = Directory<DoctorPermission>.Get(Proxy.Instance, logicalOperation);
             result.Add(doctorList);
-            List<BenefitCancelReason> benefitCancelReasonList = Directory<BenefitCancelReason>.Get(Proxy.Instance, null);
+            List<BenefitCancelReason> benefitCancelReasonList = Directory<BenefitCancelReason>.Get(Proxy.Instance);
             result.Add(benefitCancelReasonList);
             e.Result = result;
         }

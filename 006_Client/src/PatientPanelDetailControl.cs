@@ -66,7 +66,7 @@ namespace Client
             edit.Dock = DockStyle.Fill;
             if (checkCaption != null)
                 ((CheckEdit)edit).Properties.Caption = checkCaption;
-            BenefitPanel.Bind(edit, "EditValue", PatientBindingSource, field);
+            BenefitPanel.Bind(edit, edit is TextEdit && !(edit is PopupBaseEdit) || edit == _sexComboBoxEdit ? "Text" : "EditValue", PatientBindingSource, field);
             _table.Controls.Add(label);
             _table.Controls.Add(edit);
         }

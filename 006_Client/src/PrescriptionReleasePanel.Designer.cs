@@ -522,7 +522,7 @@ namespace Client
             // data bindings
             // 
             Bind(this._prescriptionSeriesTextBox, "Text", "PrescriptionSeries");
-            Bind(this._docNumber, "EditValue", "PrescriptionNumber");
+            Bind(this._docNumber, "Text", "PrescriptionNumber");
             Bind(this._docCreateDate, "EditValue", "WriteOutDate");
             Bind(this._expitationDateLookUpEdit, "EditValue", "ExpirationDateId");
             Bind(this._doctorLookUpEdit, "EditValue", "WriteOutDoctor");

@@ -23,17 +23,7 @@ namespace Microsoft.Reporting.WinForms
             if (format != "Image")
                 throw new NotSupportedException("The rendering extension '" + format + "' is not supported.");
             ProcessedReport report = Process();
-            List<KeyValuePair<string[], bool>> lines = new List<KeyValuePair<string[], bool>>();
-            lines.Add(new KeyValuePair<string[], bool>(new[] { report.Title }, true));
-            foreach (string parameter in report.Parameters)
-                lines.Add(new KeyValuePair<string[], bool>(new[] { parameter }, false));
-            foreach (ProcessedTable table in report.Tables)
-            {
-                lines.Add(new KeyValuePair<string[], bool>(new[] { table.Name }, true));
-                lines.Add(new KeyValuePair<string[], bool>(table.Columns, true));
-                foreach (string[] row in table.Rows)
-                    lines.Add(new KeyValuePair<string[], bool>(row, false));
-            }
+            List<KeyValuePair<string[], bool>> lines = report.Lines();
             using (Font font = new Font(FontFamily.GenericSansSerif, 9f))
             using (Font bold = new Font(font, FontStyle.Bold))
             {

@@ -180,6 +180,23 @@ namespace Microsoft.Reporting.WinForms
         internal string Title;
         internal readonly List<string> Parameters = new List<string>();
         internal readonly List<ProcessedTable> Tables = new List<ProcessedTable>();
+
+        /// <summary>The report as printed lines of cells; true marks a bold line.</summary>
+        internal List<KeyValuePair<string[], bool>> Lines()
+        {
+            List<KeyValuePair<string[], bool>> lines = new List<KeyValuePair<string[], bool>>();
+            lines.Add(new KeyValuePair<string[], bool>(new[] { Title }, true));
+            foreach (string parameter in Parameters)
+                lines.Add(new KeyValuePair<string[], bool>(new[] { parameter }, false));
+            foreach (ProcessedTable table in Tables)
+            {
+                lines.Add(new KeyValuePair<string[], bool>(new[] { table.Name }, true));
+                lines.Add(new KeyValuePair<string[], bool>(table.Columns, true));
+                foreach (string[] row in table.Rows)
+                    lines.Add(new KeyValuePair<string[], bool>(row, false));
+            }
+            return lines;
+        }
     }
 
     internal sealed class ProcessedTable

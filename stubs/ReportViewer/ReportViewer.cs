@@ -73,17 +73,7 @@ namespace Microsoft.Reporting.WinForms
         {
             if (_shown == null)
                 return;
-            List<KeyValuePair<string[], bool>> lines = new List<KeyValuePair<string[], bool>>();
-            lines.Add(new KeyValuePair<string[], bool>(new[] { _shown.Title }, true));
-            foreach (string parameter in _shown.Parameters)
-                lines.Add(new KeyValuePair<string[], bool>(new[] { parameter }, false));
-            foreach (ProcessedTable table in _shown.Tables)
-            {
-                lines.Add(new KeyValuePair<string[], bool>(new[] { table.Name }, true));
-                lines.Add(new KeyValuePair<string[], bool>(table.Columns, true));
-                foreach (string[] row in table.Rows)
-                    lines.Add(new KeyValuePair<string[], bool>(row, false));
-            }
+            List<KeyValuePair<string[], bool>> lines = _shown.Lines();
             int next = 0;
             using (Font bold = new Font(Font, FontStyle.Bold))
             using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))

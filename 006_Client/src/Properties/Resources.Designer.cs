@@ -1,4 +1,4 @@
-namespace Client.Prescription.Properties {
+namespace Client.Properties {
     /// <summary>
     ///   Класс ресурса со строгой типизацией для поиска локализованных строк и пр.
     /// </summary>
