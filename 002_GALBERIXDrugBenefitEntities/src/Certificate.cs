@@ -82,7 +82,7 @@ namespace GALBERIX.DrugBenefit.Entities
             {
                 // The number is trimmed before it is stored, so that the uniqueness check in
                 // ValidateUserInput compares trimmed values.
-                _number = value.Trim();
+                _number = value == null ? null : value.Trim();
                 // Every setter clears Saved, so the UI knows there are unsaved changes. Save sets
                 // it back to true.
                 Saved = false;

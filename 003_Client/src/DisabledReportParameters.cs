@@ -21,8 +21,8 @@ namespace Client
         }
 
         /// <summary>
-        /// Validation errors are stored in args instead of stopping the search, and the condition
-        /// trees are built either way. The receiver checks ValidationResults.
+        /// Validation errors are stored in args instead of stopping the search; the condition
+        /// trees are built only for a valid period. The receiver checks ValidationResults.
         /// </summary>
         private void _searchButton_Click(object sender, EventArgs e)
         {
@@ -33,6 +33,8 @@ namespace Client
                 if (results != null && results.IsValid == false)
                 {
                     args.ValidationResults.AddAllResults(results);
+                    SearchBegin(args);
+                    return;
                 }
                 LogicalOperation benefitCondition = new LogicalOperation(LogicalOperationType.And);
                 args.Args.Add("benefitCondition", benefitCondition);

@@ -72,6 +72,7 @@ namespace Client
                 // An emptied editor writes null, not DBNull, back to the entity.
                 Binding binding = new Binding("EditValue", _bindingSource, dataMember, true);
                 binding.DataSourceNullValue = null;
+                binding.Parse += delegate(object sender, ConvertEventArgs e) { if (e.Value is DBNull) e.Value = null; };
                 editor.DataBindings.Add(binding);
             }
             Controls.Add(label);

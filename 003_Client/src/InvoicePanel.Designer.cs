@@ -173,7 +173,7 @@ namespace Client
             label5.Location = new System.Drawing.Point(3, 6);
             label5.Name = "label5";
             label5.Text = "Поступление ЛС №";
-            _numberTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", _invoiceDocumentBindingSource, "DocNumber", true));
+            _numberTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("Text", _invoiceDocumentBindingSource, "DocNumber", true));
             _numberTextEdit.Location = new System.Drawing.Point(150, 5);
             _numberTextEdit.Name = "_numberTextEdit";
             _numberTextEdit.Properties.ReadOnly = true;
@@ -206,7 +206,7 @@ namespace Client
             label2.Location = new System.Drawing.Point(6, 20);
             label2.Name = "label2";
             label2.Text = "№";
-            _facturaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", _invoiceDocumentBindingSource, "InputDocNum", true));
+            _facturaTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("Text", _invoiceDocumentBindingSource, "InputDocNum", true));
             _facturaTextEdit.Location = new System.Drawing.Point(28, 17);
             _facturaTextEdit.Name = "_facturaTextEdit";
             _facturaTextEdit.Properties.ReadOnly = true;

@@ -98,7 +98,7 @@ namespace Client
             label5.Location = new System.Drawing.Point(3, 6);
             label5.Name = "label5";
             label5.Text = "Приход излишков №";
-            textEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", _invoiceDocumentBindingSource, "DocNumber", true));
+            textEdit1.DataBindings.Add(new System.Windows.Forms.Binding("Text", _invoiceDocumentBindingSource, "DocNumber", true));
             textEdit1.Location = new System.Drawing.Point(160, 5);
             textEdit1.Name = "textEdit1";
             textEdit1.Properties.ReadOnly = true;
@@ -122,7 +122,7 @@ namespace Client
             label2.Location = new System.Drawing.Point(6, 20);
             label2.Name = "label2";
             label2.Text = "№";
-            textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", _invoiceDocumentBindingSource, "InputDocNum", true));
+            textEdit2.DataBindings.Add(new System.Windows.Forms.Binding("Text", _invoiceDocumentBindingSource, "InputDocNum", true));
             textEdit2.Location = new System.Drawing.Point(28, 17);
             textEdit2.Name = "textEdit2";
             textEdit2.Properties.ReadOnly = true;

@@ -50,10 +50,12 @@ namespace Client
                 // Validation
                 ValidationResults results = ValidateConditions();
                 // Invalid input does not stop the search: the errors travel in args and
-                // SearchBegin still fires.
+                // SearchBegin still fires, without conditions (an unset interval throws).
                 if (results != null && !results.IsValid)
                 {
                     args.ValidationResults.AddAllResults(results);
+                    _searchBegin(args);
+                    return;
                 }
 
                 // Each filter is added to args first and filled afterwards, so args holds the

@@ -121,8 +121,6 @@ namespace Client
             // 
             // ImportPanel
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this._gridControl);
             this.Controls.Add(this._statisticsLabel);
             this.Controls.Add(this._buttonsPanel);
@@ -148,7 +146,7 @@ namespace Client
         private DevExpress.XtraEditors.SimpleButton _closeButton;
         private System.Windows.Forms.Label _statisticsLabel;
         protected DevExpress.XtraGrid.GridControl _gridControl;
-        private DevExpress.XtraGrid.Views.Grid.GridView _gridView;
+        protected DevExpress.XtraGrid.Views.Grid.GridView _gridView;
         protected System.Windows.Forms.BindingSource _badRecordsBindingSource;
     }
 }

@@ -23,17 +23,25 @@ namespace Client
                 DoImport(path);
         }
 
+        /// <summary>
+        /// The table of the previous run is dropped rather than cleared, so its rows stay intact.
+        /// </summary>
+        public new void SetRunState()
+        {
+            _badRecordsBindingSource.DataSource = null;
+            base.SetRunState();
+        }
+
         public void SetDataTable(DataTable tb)
         {
             _table = tb;
             _loaded = _failed = 0;
             tb.Columns.Add(StateColumn, typeof(string));
             tb.Columns.Add(ReasonColumn, typeof(string));
-            _badRecordsBindingSource.DataSource = tb;
-            _gridControl.MainView.GridControl = _gridControl;
-            ((DevExpress.XtraGrid.Views.Grid.GridView)_gridControl.MainView).Columns.Clear();
+            _gridView.Columns.Clear();
             foreach (DataColumn column in tb.Columns)
                 AddColumns(column.ColumnName, column.ColumnName);
+            _badRecordsBindingSource.DataSource = tb;
             ShowStatistics(String.Format("Записей в файле: {0}", tb.Rows.Count));
         }
 
