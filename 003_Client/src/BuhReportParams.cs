@@ -77,7 +77,7 @@ namespace Client {
         private ValidationResults CreateConditions(LogicalOperation condition)
         {
             ValidationResults results = new ValidationResults();
-            if (_yearTextEdit.EditValue != null)
+            if (!string.IsNullOrEmpty(Convert.ToString(_yearTextEdit.EditValue)))
             {
                 int year = Year;
                 DateTime beginDate = new DateTime(year,

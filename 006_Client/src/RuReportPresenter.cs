@@ -24,11 +24,13 @@ namespace Client
 
         private void JournalSearch_SearchBegin(Controls.SearchEventArgs args)
         {
-            // Invalid input never starts a load.
+            // Invalid input never starts a load; its errors are shown instead.
             if (args.ValidationResults.IsValid)
             {
                 RunAsyncLoad(args.Condition);
             }
+            else
+                OnException(new BusinessLogicException(args.ValidationResults));
         }
 
         protected override void LoadEntityBck_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
