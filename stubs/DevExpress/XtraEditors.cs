@@ -35,6 +35,12 @@ namespace DevExpress.XtraEditors
             properties.PropertiesChanged += delegate { OnPropertiesChanged(); };
             SetStyle(ControlStyles.Selectable, true);
             Size = new Size(100, 20);
+            // An empty editor reads and writes null, as on .NET; Mono's bindings use DBNull, which a nullable property refuses.
+            DataBindings.CollectionChanged += delegate(object sender, CollectionChangeEventArgs e)
+            {
+                Binding binding = e.Element as Binding;
+                if (binding != null && e.Action == CollectionChangeAction.Add) binding.DataSourceNullValue = null;
+            };
             InitializeDefault();
         }
 
@@ -57,6 +63,7 @@ namespace DevExpress.XtraEditors
 
         internal bool SetEditValue(object value, bool refresh)
         {
+            if (value is DBNull) value = null;
             if (Equals(value, editValue)) { if (refresh) UpdateDisplay(); return true; }
             ChangingEventArgs e = new ChangingEventArgs(editValue, value);
             properties.RaiseEditValueChanging(this, e);

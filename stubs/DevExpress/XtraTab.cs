@@ -80,6 +80,8 @@ namespace DevExpress.XtraTab
             {
                 List<TabPage> shown = new List<TabPage>();
                 foreach (XtraTabPage p in TabPages.Pages) if (p.PageVisible) shown.Add(p);
+                // A focused page being removed would be repainted mid-removal under Mono: move the focus first.
+                if (SelectedTab != null && !shown.Contains(SelectedTab)) Focus();
                 for (int i = base.TabPages.Count - 1; i >= 0; i--) if (!shown.Contains(base.TabPages[i])) base.TabPages.RemoveAt(i);
                 for (int i = 0; i < shown.Count; i++)
                     if (i >= base.TabPages.Count || base.TabPages[i] != shown[i]) { base.TabPages.Remove(shown[i]); base.TabPages.Insert(i, shown[i]); }
