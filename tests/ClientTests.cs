@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Client;
-using DevExpress.XtraTab;
-using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Xunit;
@@ -12,85 +10,40 @@ namespace Tests
 {
     public class ClientTests : IClassFixture<ServerFixture>
     {
-        private static Form _mainForm;
-        private static XtraTabControl _tabs;
-
         public ClientTests()
         {
-            User.Instance.UserId = BasicProxy.Instance.Authenticate("admin", "admin")[0];
-            User.Instance.LoadActions(Proxy.Instance);
-            if (_mainForm != null)
-                return;
-            _mainForm = new Form();
-            _tabs = new XtraTabControl { Dock = DockStyle.Fill };
-            _mainForm.Controls.Add(_tabs);
-            _mainForm.Show();
-            SmartApplication.Instance.InitTabWorkspace(_tabs);
-        }
-
-        private static WorkItem Create(string workItem, params object[] args)
-        {
-            Type type = typeof(SmartApplication).Assembly.GetType("Client." + workItem, true);
-            return (WorkItem)Activator.CreateInstance(type, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, args, null);
-        }
-
-        private static void Pump(Func<bool> done)
-        {
-            for (int i = 0; i < 300 && !done(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>Runs the action while a timer closes each message box the code shows; returns how many it closed.</summary>
-        private static int ClosingMessageBoxes(System.Action action)
-        {
-            int closed = 0;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    box.Close();
-                    closed++;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return closed;
+            Screens.Login("admin");
         }
 
         [Fact]
         public void JournalOpensInATabLoadsFromTheServerAndClosesWithTheApplication()
         {
-            WorkItem journal = Create("MeasureUnitJournalWorkItem");
+            WorkItem journal = Screens.Create("MeasureUnitJournalWorkItem");
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(journal);
 
-            Assert.Equal(1, _tabs.TabPages.Count);
-            Assert.Equal(journal.Caption, _tabs.SelectedTabPage.Text);
-            Pump(() => journal.Presenter.View.BindingData.Count > 0);
+            Assert.Equal(1, Screens.Tabs.TabPages.Count);
+            Assert.Equal(journal.Caption, Screens.Tabs.SelectedTabPage.Text);
+            Screens.Pump(() => journal.Presenter.View.BindingData.Count > 0);
             Assert.Equal(new[] { "уп.", "фл." }, journal.Presenter.View.BindingData.Cast<MeasureUnit>().Select(u => u.Name).OrderBy(n => n));
 
             Assert.True(SmartApplication.Instance.CloseApplication());
-            Assert.Equal(0, _tabs.TabPages.Count);
+            Assert.Equal(0, Screens.Tabs.TabPages.Count);
         }
 
         [Fact]
         public void ApplicationStaysOpenWhileAScreenKeepsUnsavedData()
         {
-            WorkItem card = Create("DrugNameWorkItem", true);
+            WorkItem card = Screens.Create("DrugNameWorkItem", true);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(card);
 
             bool closed = true;
-            Assert.Equal(1, ClosingMessageBoxes(() => closed = SmartApplication.Instance.CloseApplication()));
+            Assert.Equal(1, Screens.ClosingMessageBoxes(() => closed = SmartApplication.Instance.CloseApplication()));
             Assert.False(closed);
-            Assert.Equal(1, _tabs.TabPages.Count);
+            Assert.Equal(1, Screens.Tabs.TabPages.Count);
 
             card.Presenter.Entity.Saved = true;
             Assert.True(SmartApplication.Instance.CloseApplication());
-            Assert.Equal(0, _tabs.TabPages.Count);
+            Assert.Equal(0, Screens.Tabs.TabPages.Count);
         }
 
         [Fact]
@@ -123,7 +76,7 @@ namespace Tests
                 login.Text = "doctor";
                 password.Text = "wrong";
 
-                Assert.Equal(1, ClosingMessageBoxes(() => ((Button)form.Controls.Find("_okButton", true)[0]).PerformClick()));
+                Assert.Equal(1, Screens.ClosingMessageBoxes(() => ((Button)form.Controls.Find("_okButton", true)[0]).PerformClick()));
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.Equal(string.Empty, password.Text);
             }

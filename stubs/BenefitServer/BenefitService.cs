@@ -17,7 +17,7 @@ using Directory = GALBERIX.DrugBenefit.Entities.Directory;
 namespace BenefitServer
 {
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
-    public class BenefitService : IBenefitProxy, IBasicProxy
+    public partial class BenefitService : IBenefitProxy, IBasicProxy
     {
         static readonly string UpdateStore = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updates");
         static readonly HashSet<string> _deletedFiles = new HashSet<string>();
@@ -175,83 +175,6 @@ namespace BenefitServer
         {
             Logger.Write(new LogEntry { Message = string.Format("{0} (client {1}, user {2}): {3}", type, version, userId, message) });
         }
-
-        #endregion
-
-        #region Operations of the other areas
-
-        public void ReleasePrescription(Prescription prescription, List<DrugsToRelease> drugs, Guid userId) { throw NotAvailable(); }
-        public void EditPrescription(Prescription prescription, Guid userId) { throw NotAvailable(); }
-        public void DeferPrescription(Prescription prescription, Guid userId) { throw NotAvailable(); }
-        public void CancelPrescription(Prescription prescription, Guid userId) { throw NotAvailable(); }
-        public void RestoreStatePrescription(Prescription prescription, Guid userId, PrescriptionState state) { throw NotAvailable(); }
-        public List<PharmacyDrugsView> GetPharmacyDrugsSummary(Guid pharmacyId, int? drugId, bool isDrugName, Guid userId) { throw NotAvailable(); }
-        public List<DrugsToRelease> GetDrugsToRelease(Guid pharmacyId, Guid hcuId, Guid prescriptionId, int drugId, byte budget, Guid userId) { throw NotAvailable(); }
-        public Guid AddBenefit(Benefit benefit, Guid userId) { throw NotAvailable(); }
-        public void RemoveBenefit(Benefit benefit, Guid userId) { throw NotAvailable(); }
-        public Patient SavePatient(Patient patient, Guid userId) { throw NotAvailable(); }
-        public int MergePatients(Guid patientId, Guid delPatientId, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceCW(InvoiceDocumentCW invoice, List<InvoiceCWDrugItem> drugItems, Guid userId) { throw NotAvailable(); }
-        public void LockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { throw NotAvailable(); }
-        public void UnLockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { throw NotAvailable(); }
-        public int SaveInputOldDrugDocument(InputOldDrugDocument invoice, List<InvoiceCWDrugItem> drugItems, Guid userId) { throw NotAvailable(); }
-        public int SaveWriteOff(DeductionInvoice deductionInvoice, List<WarehouseDrugs> writeOffPositions, Guid userId) { throw NotAvailable(); }
-        public int SaveWriteOffInPharmacy(WriteOffInPharmacy document, List<WarehouseDrugs> writeOffPositions, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWW(InvoiceDocumentWW invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWP(InvoiceDocumentWP invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void AcceptInvoiceWP(InvoiceDocumentWP invoice, Guid userId) { throw NotAvailable(); }
-        public void SaveAcceptedDate(WarehouseDocument document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoicePW(InvoiceDocumentPW invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void AcceptInvoicePW(InvoiceDocumentPW invoice, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoicePP(InvoiceDocumentPP invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void AcceptInvoicePP(InvoiceDocumentPP invoice, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWC(InvoiceDocumentWC invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public InventoryDocument SaveInventory(InventoryDocument inventory, List<InventoryPosition> positions, Guid userId) { throw NotAvailable(); }
-        public void DeleteInventory(InventoryDocument document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceSurplus(InvoiceDocumentSurplus invoice, List<InvoiceCWDrugItem> drugItems, Guid userId) { throw NotAvailable(); }
-        public void DeleteDocument(WarehouseDocument document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWHCU(InvoiceDocumentWHCU invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void DeleteWriteOff(DeductionInvoice invoice, Guid userId) { throw NotAvailable(); }
-        public void DeleteWriteOffInPharmacy(WriteOffInPharmacy document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoicePLPU(InvoiceDocumentPLPU invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public List<Action> GetActionsForRole(Role role, Guid userId) { throw NotAvailable(); }
-        public void AddActionToRole(Role role, Action action, Guid userId) { throw NotAvailable(); }
-        public void RemoveActionFromRole(Role role, Action action, Guid userId) { throw NotAvailable(); }
-        public List<Role> GetAccountRoles(Account account, Guid userId) { throw NotAvailable(); }
-        public void SetEmployeeRoles(Employee employee, List<Role> roles, Guid userId) { throw NotAvailable(); }
-        public List<Role> GetEmployeeRoles(Employee employee, Guid userId) { throw NotAvailable(); }
-        public int SaveCertificate(Certificate certificate, Guid userId) { throw NotAvailable(); }
-        public int SaveOrder(Order order, List<OrderPosition> orderPositions, Guid userId) { throw NotAvailable(); }
-        public int SaveOrderTemplate(OrderTemplate orderTemplate, Guid userId) { throw NotAvailable(); }
-        public OrderTemplate GetOrderTemplate(int id, Guid userId) { throw NotAvailable(); }
-        public void UpdateOrderPostitions(Order order, List<OrderPosition> positions, Guid userId) { throw NotAvailable(); }
-        public void ChangeOrderState(Order order, OrderState state, Guid userId) { throw NotAvailable(); }
-        public int SaveSummaryOrder(SummaryOrder order, List<SummaryOrderPosition> orderPositions, Guid userId) { throw NotAvailable(); }
-        public List<GALBERIX.DrugBenefit.Entities.Import.Foms.ImportResult> AddFomsPolicies(List<GALBERIX.DrugBenefit.Entities.Import.Foms.Record> records, Guid userId) { throw NotAvailable(); }
-        public List<GALBERIX.DrugBenefit.Entities.Import.Foms.ImportResult> AddFomsPoliciesCompressed(byte[] recordsCompressed, Guid userId) { throw NotAvailable(); }
-        public void InitFomsImport(Guid userId) { throw NotAvailable(); }
-        public void FinishFomsImport(Guid userId) { throw NotAvailable(); }
-        public List<GALBERIX.DrugBenefit.Entities.Import.FederalDoctorCertificate.ImportResult> AddFederalDoctorCertificates(List<GALBERIX.DrugBenefit.Entities.Import.FederalDoctorCertificate.Record> records, Guid userId) { throw NotAvailable(); }
-        public void DoctorsImport(Guid userId) { throw NotAvailable(); }
-        public List<GALBERIX.DrugBenefit.Entities.Import.Pfr.ImportResult> AddPfrData(List<Person> persons, Guid userId) { throw NotAvailable(); }
-        public void InitPfrImport(Guid userId) { throw NotAvailable(); }
-        public void FinishPfrImport(Guid userId) { throw NotAvailable(); }
-        public List<GALBERIX.DrugBenefit.Entities.Import.Prescriptions.ImportResult> AddEfarmaPrescriptions(List<GALBERIX.DrugBenefit.Entities.Import.Prescriptions.Prescription> records, Guid userId) { throw NotAvailable(); }
-        public void SaveNotImportedPrescription(NotImportedPrescription prescription, Guid userId) { throw NotAvailable(); }
-        public void ImportSevenNosology(string fio, DateTime birthDay, string pNumber, bool isFirst, Guid userId) { throw NotAvailable(); }
-        public List<PrReportByBenefit> GetPrReportByBenefit(Budget budget, Guid? hcuId, DateTime? writeOutStartDate, DateTime? writeOutEndDate, DateTime? releaseStartDate, DateTime? releaseEndDate, Guid userId) { throw NotAvailable(); }
-        public List<PrReportByNosology> GetPrReportByNosology(Budget budget, Guid? hcuId, DateTime? writeOutStartDate, DateTime? writeOutEndDate, DateTime? releaseStartDate, DateTime? releaseEndDate, Guid userId) { throw NotAvailable(); }
-        public List<GroupingResult> GetRemainsCustomReport(List<CustomReportGrouping> grouping, Dictionary<CustomReportFilters, object> filters, Guid userId) { throw NotAvailable(); }
-        public List<GroupingResult> GetPrescriptionCustomReport(List<CustomReportGrouping> grouping, Dictionary<CustomReportFilters, object> filters, Guid userId) { throw NotAvailable(); }
-        public List<PensionerReport> GetPensionerBenefits(DateTime startDate, DateTime endDate, Guid userId) { throw NotAvailable(); }
-        public List<PensionerReportByMNN> GetPensionerPrescriptions(DateTime startDate, DateTime endDate, Guid userId) { throw NotAvailable(); }
-        public List<DisabledReport> GetDisabledBenefits(DateTime startDate, DateTime endDate, Guid userId) { throw NotAvailable(); }
-        public List<DisabledReportByMNN> GetDisabledPrescriptions(DateTime startDate, DateTime endDate, Guid userId) { throw NotAvailable(); }
-        public List<DrugReportByCat> DrugReportByCat(DateTime startDate, DateTime endDate, Guid userId) { throw NotAvailable(); }
-        public SavePurchaseResult SavePurchase(Purchase Purchase, List<PurchasePosition> positions, Guid userId) { throw NotAvailable(); }
-        public System.Data.DataSet GetLpuPharmacyReference(Guid userId) { throw NotAvailable(); }
-        public void ClearRecusantAttribute(Guid userId) { throw NotAvailable(); }
-        public object[] WriteOutPrescription(Prescription prescription, Guid userId) { throw NotAvailable(); }
 
         #endregion
     }
