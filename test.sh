@@ -10,7 +10,7 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
 log=$(mktemp)
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
+timeout 1500 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 if [ -z "$summary" ]; then

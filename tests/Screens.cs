@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Client;
@@ -22,7 +23,11 @@ namespace Tests
         /// <summary>Signs in as a seed account (password = login) and opens the main window's tab workspace once.</summary>
         public static void Login(string login)
         {
-            User.Instance.UserId = BasicProxy.Instance.Authenticate(login, login)[0];
+            List<Guid> ids = BasicProxy.Instance.Authenticate(login, login);
+            User.Instance.UserId = ids[0];
+            User.Instance.OrganizationId = ids[1];
+            User.Instance.SubdivisionId = ids[2];
+            User.Instance.OrganizationTypeId = ids[3];
             User.Instance.LoadActions(Proxy.Instance);
             if (_mainForm != null)
                 return;

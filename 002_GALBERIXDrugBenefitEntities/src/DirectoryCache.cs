@@ -44,9 +44,8 @@ namespace GALBERIX.DrugBenefit.Entities
         /// </summary>
         public void ClearCache<TEntityType>()
         {
-            // The bound is re-read after each removal, so when there are many matches the loop may
-            // finish while some remain cached.
-            for (int i = 0; i < _directories.Count; i++)
+            // One pass per entry present at the start, each removing at most one match.
+            for (int i = _directories.Count; i > 0; i--)
             {
                 foreach (var query in _directories.Keys)
                 {
@@ -59,7 +58,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 }
             }
 
-            for (int i = 0; i < _localCacheDirectories.Count; i++)
+            for (int i = _localCacheDirectories.Count; i > 0; i--)
             {
                 foreach (var type in _localCacheDirectories.Keys)
                 {

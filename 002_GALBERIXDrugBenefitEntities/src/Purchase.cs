@@ -242,6 +242,7 @@ namespace GALBERIX.DrugBenefit.Entities
             {
                 _id = result.PurchaseId;
             }
+            ClearCache<PurchaseView>();
         }
     }
 }

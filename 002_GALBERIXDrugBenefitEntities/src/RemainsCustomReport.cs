@@ -273,6 +273,10 @@ namespace GALBERIX.DrugBenefit.Entities
                 case CustomReportGrouping.HCU:
                     HcuId = (Guid)result.Id;
                     break;              
+                case CustomReportGrouping.DrugForm:
+                case CustomReportGrouping.DrugGroup:
+                case CustomReportGrouping.FinanceSource:
+                    break;
                 default:
                     throw new BusinessLogicException("Указанная группировка не предусмотрена: " + grouping);
             }

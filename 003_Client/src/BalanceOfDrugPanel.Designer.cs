@@ -53,12 +53,12 @@ namespace Client
             // 
             this._parametersPanel.Name = "_parametersPanel";
             this._parametersPanel.Location = new System.Drawing.Point(6, 6);
-            this._parametersPanel.Size = new System.Drawing.Size(400, 150);
+            this._parametersPanel.Size = new System.Drawing.Size(460, 160);
             // 
             // _refreshButton
             // 
             this._refreshButton.Name = "_refreshButton";
-            this._refreshButton.Location = new System.Drawing.Point(420, 130);
+            this._refreshButton.Location = new System.Drawing.Point(480, 130);
             this._refreshButton.Size = new System.Drawing.Size(110, 23);
             this._refreshButton.Text = "Сформировать";
             this._refreshButton.Click += new System.EventHandler(this._refreshButton_Click);
@@ -66,8 +66,7 @@ namespace Client
             // _printPriceButton
             // 
             this._printPriceButton.Name = "_printPriceButton";
-            this._printPriceButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this._printPriceButton.Location = new System.Drawing.Point(664, 570);
+            this._printPriceButton.Location = new System.Drawing.Point(600, 130);
             this._printPriceButton.Size = new System.Drawing.Size(110, 23);
             this._printPriceButton.Text = "Прайс";
             this._printPriceButton.Click += new System.EventHandler(this._printPriceButton_Click);
@@ -75,8 +74,7 @@ namespace Client
             // _printButton
             // 
             this._printButton.Name = "_printButton";
-            this._printButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this._printButton.Location = new System.Drawing.Point(780, 570);
+            this._printButton.Location = new System.Drawing.Point(720, 130);
             this._printButton.Size = new System.Drawing.Size(110, 23);
             this._printButton.Text = "Печать";
             this._printButton.Click += new System.EventHandler(this._printButton_Click);
@@ -115,8 +113,8 @@ namespace Client
             // 
             this._gridControl.DataSource = this._pharmacyRemainsBindingSource;
             this._gridControl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this._gridControl.Location = new System.Drawing.Point(6, 160);
-            this._gridControl.Size = new System.Drawing.Size(884, 404);
+            this._gridControl.Location = new System.Drawing.Point(6, 170);
+            this._gridControl.Size = new System.Drawing.Size(884, 424);
             this._gridControl.MainView = this._gridView;
             this._gridControl.Name = "_gridControl";
             this._gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -129,6 +127,8 @@ namespace Client
             this.Controls.Add(this._refreshButton);
             this.Controls.Add(this._printPriceButton);
             this.Controls.Add(this._printButton);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "BalanceOfDrugPanel";
             this.Size = new System.Drawing.Size(900, 600);
             ((System.ComponentModel.ISupportInitialize)(this._gridView)).EndInit();

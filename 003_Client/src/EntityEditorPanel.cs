@@ -69,8 +69,9 @@ namespace Client
             editor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             if (dataMember != null)
             {
-                // An emptied editor writes null, not DBNull, back to the entity.
-                Binding binding = new Binding("EditValue", _bindingSource, dataMember, true);
+                // An emptied editor writes null, not DBNull, back to the entity. Values are written as they are
+                // edited, so validating the editors when the window closes does not mark a saved entity changed.
+                Binding binding = new Binding("EditValue", _bindingSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged);
                 binding.DataSourceNullValue = null;
                 binding.Parse += delegate(object sender, ConvertEventArgs e) { if (e.Value is DBNull) e.Value = null; };
                 editor.DataBindings.Add(binding);

@@ -33,7 +33,7 @@ namespace Client {
 			conditions.Add(new Condition("_year", Comparison.Equal, TypedView.Year.EditValue));
 			// The quarter list is filled during loading, and Find needs a selected quarter for
 			// this cast.
-			conditions.Add(new Condition("_quarter", Comparison.Equal, ((ByteRef)TypedView.Quarter.SelectedItem).Id));
+			conditions.Add(new Condition("_halfYear", Comparison.Equal, ((ByteRef)TypedView.Quarter.SelectedItem).Id));
 			// Budget - финансирование
 			if (TypedView.Budget.EditValue != null) {
 				conditions.Add(new Condition("_budget", Comparison.Equal, (byte)TypedView.Budget.EditValue));

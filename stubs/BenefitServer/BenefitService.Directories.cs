@@ -17,6 +17,6 @@ namespace BenefitServer
 {
     public partial class BenefitService
     {
-        public int SaveCertificate(Certificate certificate, Guid userId) { throw NotAvailable(); }
+        public int SaveCertificate(Certificate certificate, Guid userId) { return (int)Store.Save(certificate); }
     }
 }

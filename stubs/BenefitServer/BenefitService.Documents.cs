@@ -1,44 +1,384 @@
-// Stand-in for the program's server (not part of this code): operations of the documents area.
+// Stand-in for the program's server (not part of this code): operations of the documents area. Stock is kept as
+// WarehouseDrugs rows per receipt position and place (a warehouse division with its organization, or a pharmacy/LPU);
+// each document moves its positions between places as its type says and records its moves, so an edit or a
+// delete first takes them back. Document ids are shared by all document types (positions refer to them by id).
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Security.Authentication;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.DrugBenefit.Entities.Directories.Framework.Compress;
-using GALBERIX.DrugBenefit.Entities.Import.Pfr;
-using Microsoft.Practices.EnterpriseLibrary.Logging;
-using Action = GALBERIX.DrugBenefit.Entities.Action;
 using Directory = GALBERIX.DrugBenefit.Entities.Directory;
 
 namespace BenefitServer
 {
     public partial class BenefitService
     {
-        public int SaveInvoiceCW(InvoiceDocumentCW invoice, List<InvoiceCWDrugItem> drugItems, Guid userId) { throw NotAvailable(); }
-        public void LockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { throw NotAvailable(); }
-        public void UnLockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { throw NotAvailable(); }
-        public int SaveInputOldDrugDocument(InputOldDrugDocument invoice, List<InvoiceCWDrugItem> drugItems, Guid userId) { throw NotAvailable(); }
-        public int SaveWriteOff(DeductionInvoice deductionInvoice, List<WarehouseDrugs> writeOffPositions, Guid userId) { throw NotAvailable(); }
-        public int SaveWriteOffInPharmacy(WriteOffInPharmacy document, List<WarehouseDrugs> writeOffPositions, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWW(InvoiceDocumentWW invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWP(InvoiceDocumentWP invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void AcceptInvoiceWP(InvoiceDocumentWP invoice, Guid userId) { throw NotAvailable(); }
-        public void SaveAcceptedDate(WarehouseDocument document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoicePW(InvoiceDocumentPW invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void AcceptInvoicePW(InvoiceDocumentPW invoice, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoicePP(InvoiceDocumentPP invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void AcceptInvoicePP(InvoiceDocumentPP invoice, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWC(InvoiceDocumentWC invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public InventoryDocument SaveInventory(InventoryDocument inventory, List<InventoryPosition> positions, Guid userId) { throw NotAvailable(); }
-        public void DeleteInventory(InventoryDocument document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceSurplus(InvoiceDocumentSurplus invoice, List<InvoiceCWDrugItem> drugItems, Guid userId) { throw NotAvailable(); }
-        public void DeleteDocument(WarehouseDocument document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoiceWHCU(InvoiceDocumentWHCU invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
-        public void DeleteWriteOff(DeductionInvoice invoice, Guid userId) { throw NotAvailable(); }
-        public void DeleteWriteOffInPharmacy(WriteOffInPharmacy document, Guid userId) { throw NotAvailable(); }
-        public int SaveInvoicePLPU(InvoiceDocumentPLPU invoice, List<WarehouseDrugs> drugItems, Guid userId) { throw NotAvailable(); }
+        class Place
+        {
+            public int? Division;
+            public Guid? Organization;
+        }
+
+        class Move
+        {
+            public WarehouseDrugs Position;
+            public Place From, To;
+            public int Count;
+        }
+
+        static readonly Dictionary<int, List<Move>> _moves = new Dictionary<int, List<Move>>();
+        static readonly Type[] DocumentTypes = typeof(WarehouseDocument).Assembly.GetTypes()
+            .Where(t => typeof(WarehouseDocument).IsAssignableFrom(t) && !t.IsAbstract)
+            .Concat(new[] { typeof(InvoiceDocumentSurplus), typeof(InventoryDocument) }).ToArray();
+
+        static Place Division(int? id)
+        {
+            WarehouseDivision division = id == null ? null : Find<WarehouseDivision>(d => id.Equals(d.Id));
+            if (division == null) return null;
+            Subdivision subdivision = Find<Subdivision>(s => division.SubdivisionId.Equals(Store.Get(s, "_id")));
+            return new Place { Division = id, Organization = subdivision == null ? null : (Guid?)Store.Get(subdivision, "_organizationId") };
+        }
+
+        static Place Org(Guid? id)
+        {
+            return id == null ? null : new Place { Organization = id };
+        }
+
+        static bool At(WarehouseDrugs row, Place place)
+        {
+            return Equals(Store.Get(row, "_warehouseDivision_ID"), place.Division) && Equals(Store.Get(row, "_organizationId"), place.Organization);
+        }
+
+        /// <summary>Copies the data fields of the same name (and kind) from one entity to another.</summary>
+        static T Copy<T>(object from, T to)
+        {
+            foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(f => f.IsDefined(typeof(DataMemberAttribute), false)))
+            {
+                FieldInfo source = Store.Field(from.GetType(), f.Name);
+                object value = source == null ? null : source.GetValue(from);
+                Type type = Nullable.GetUnderlyingType(f.FieldType) ?? f.FieldType;
+                if (value != null && (type.IsInstanceOfType(value) || value is IConvertible && (type.IsPrimitive || type == typeof(decimal))))
+                    f.SetValue(to, type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type));
+            }
+            return to;
+        }
+
+        static void Set(object entity, string field, object value)
+        {
+            Store.Field(entity.GetType(), field).SetValue(entity, value);
+        }
+
+        static WarehouseDrugs StockRow(WarehouseDrugs position, Place place)
+        {
+            return (WarehouseDrugs)Store.Query(typeof(WarehouseDrugs), null, 0)
+                .FirstOrDefault(r => ((WarehouseDrugs)r).InvoicePositionId == position.InvoicePositionId && At((WarehouseDrugs)r, place));
+        }
+
+        /// <summary>Takes the count off the source place (refused when it holds less) and adds it to the destination.</summary>
+        static void Apply(Move move, bool back)
+        {
+            Place from = back ? move.To : move.From, to = back ? move.From : move.To;
+            if (from != null)
+            {
+                WarehouseDrugs row = StockRow(move.Position, from);
+                if (row == null || row.Count < move.Count)
+                    throw new FaultException("Недостаточно остатка: " + move.Position.DrugName + ", серия " + move.Position.Series);
+                Set(row, "_count", row.Count - move.Count);
+                Set(row, "_decimalCount", (decimal)row.Count);
+                if (row.Count == 0)
+                    Store.Remove(typeof(WarehouseDrugs), r => r == row);
+            }
+            if (to == null) return;
+            WarehouseDrugs target = StockRow(move.Position, to);
+            if (target == null)
+            {
+                target = Copy(move.Position, new WarehouseDrugs());
+                WarehouseDivision division = to.Division == null ? null : Find<WarehouseDivision>(d => to.Division.Equals(d.Id));
+                Organization organization = to.Organization == null ? null : Find<Organization>(o => to.Organization.Equals(o.Id));
+                Set(target, "_warehouseDivision_ID", to.Division);
+                Set(target, "_warehouseDivisionName", division == null ? null : division.Name);
+                Set(target, "_organizationId", to.Organization);
+                Set(target, "_organizationName", organization == null ? null : Store.Get(organization, "_fullName"));
+                Set(target, "_organizationTypeId", organization == null ? null : Store.Get(organization, "_organizationType"));
+                Set(target, "_count", 0);
+                Store.Save(target);
+            }
+            Set(target, "_count", target.Count + move.Count);
+            Set(target, "_decimalCount", (decimal)target.Count);
+        }
+
+        /// <summary>Replaces the moves of the document: the old ones are taken back, the new ones made, all or none.</summary>
+        static void Replace(int id, List<Move> moves)
+        {
+            List<Move> old;
+            if (!_moves.TryGetValue(id, out old)) old = new List<Move>();
+            List<KeyValuePair<Move, bool>> done = new List<KeyValuePair<Move, bool>>();
+            try
+            {
+                foreach (KeyValuePair<Move, bool> step in Enumerable.Reverse(old).Select(m => new KeyValuePair<Move, bool>(m, true))
+                    .Concat(moves.Select(m => new KeyValuePair<Move, bool>(m, false))))
+                {
+                    Apply(step.Key, step.Value);
+                    done.Add(step);
+                }
+            }
+            catch
+            {
+                for (int i = done.Count - 1; i >= 0; i--)
+                    Apply(done[i].Key, !done[i].Value);
+                throw;
+            }
+            _moves[id] = moves;
+            Store.Remove(typeof(DocumentDrugs), r => ((DocumentDrugs)r).DocumentId == id);
+            foreach (Move move in moves)
+            {
+                DocumentDrugs line = Copy(move.Position, new DocumentDrugs());
+                Set(line, "_invoiceCWNumber", move.Position.DocumentNumber);
+                Set(line, "_invoiceCWId", move.Position.DocumentId);
+                Set(line, "_drugProducer", move.Position.Producer);
+                Set(line, "_documentId", id);
+                Set(line, "_count", move.Count);
+                Set(line, "_decimalCount", (decimal)move.Count);
+                Set(line, "_sumPrice", move.Position.Price * move.Count);
+                Set(line, "_toLpuId", move.To == null ? null : move.To.Organization);
+                Store.Save(line);
+            }
+        }
+
+        /// <summary>Stores the document under an id shared by all document types, numbered by it when it has no number.</summary>
+        static int SaveDocument(Directory document)
+        {
+            lock (Store.Sync)
+            {
+                if (Convert.ToInt32(Store.Get(document, "_id")) == 0)
+                    Set(document, "_id", DocumentTypes.SelectMany(t => Store.Query(t, null, 0)).Select(d => Convert.ToInt32(Store.Get(d, "_id"))).DefaultIfEmpty(0).Max() + 1);
+                if (string.IsNullOrEmpty((string)Store.Get(document, "_docNumber")))
+                    Set(document, "_docNumber", Store.Get(document, "_id").ToString());
+                Store.Save(document);
+                return Convert.ToInt32(Store.Get(document, "_id"));
+            }
+        }
+
+        static int Transfer(WarehouseDocument document, IEnumerable<WarehouseDrugs> positions, Place from, Place to)
+        {
+            lock (Store.Sync)
+            {
+                bool isNew = document.Id == null;
+                int id = SaveDocument(document);
+                try { Replace(id, positions.Where(p => p.Count > 0).Select(p => new Move { Position = p, From = from, To = to, Count = p.Count }).ToList()); }
+                catch
+                {
+                    if (isNew) Store.Delete(document.GetType(), id);
+                    throw;
+                }
+                return id;
+            }
+        }
+
+        /// <summary>A receipt: each item becomes a position of its own (kept by the document) that arrives at the place.</summary>
+        static int Receive(Directory document, List<InvoiceCWDrugItem> items, Func<InvoiceCWDrugItem, Place> place)
+        {
+            lock (Store.Sync)
+            {
+                int id = SaveDocument(document);
+                Store.Remove(typeof(InvoiceCWDrugItem), r => (int)Store.Get(r, "_documentId") == id);
+                int next = Store.Query(typeof(InvoiceCWDrugItem), null, 0).Select(r => ((InvoiceCWDrugItem)r).InvoicePositionId ?? 0).DefaultIfEmpty(0).Max();
+                List<Move> moves = new List<Move>();
+                foreach (InvoiceCWDrugItem item in items)
+                {
+                    if (item.InvoicePositionId == null) Set(item, "_invoicePositionId", ++next);
+                    Set(item, "_documentId", id);
+                    Store.Save(item);
+                    WarehouseDrugs position = Copy(item, Copy(document, new WarehouseDrugs()));
+                    Set(position, "_price", Store.Get(item, "_drugPrice"));
+                    Set(position, "_producer", Store.Get(item, "_producerName"));
+                    Set(position, "_producerId", Store.Get(item, "_drugProducerId"));
+                    Set(position, "_documentId", id);
+                    Set(position, "_documentNumber", Store.Get(document, "_docNumber"));
+                    Set(position, "_invoiceCreatedDate", Convert.ToDateTime(Store.Get(document, "_docDate") ?? Store.Get(document, "_createdDate")));
+                    Set(position, "_inputDocumentNumber", Store.Get(document, "_inputDocNum"));
+                    Set(position, "_inputDocumentDate", Convert.ToDateTime(Store.Get(document, "_inputDocDate") ?? DateTime.Today));
+                    Set(position, "_drugItemState", (byte)DrugItemState.Created);
+                    moves.Add(new Move { Position = position, To = place(item), Count = (int)item.Count });
+                }
+                Replace(id, moves);
+                return id;
+            }
+        }
+
+        static void Remove(Directory document)
+        {
+            lock (Store.Sync)
+            {
+                Directory stored = Store.Query(document.GetType(), null, 0).FirstOrDefault(d => Equals(Store.Get(d, "_id"), Store.Get(document, "_id")));
+                if (stored == null) return;
+                int id = Convert.ToInt32(Store.Get(stored, "_id"));
+                Replace(id, new List<Move>());
+                _moves.Remove(id);
+                Store.Remove(typeof(InvoiceCWDrugItem), r => (int)Store.Get(r, "_documentId") == id);
+                Store.Delete(stored.GetType(), id);
+            }
+        }
+
+        static void Accept(WarehouseDocument document, Guid userId)
+        {
+            WarehouseDocument stored = (WarehouseDocument)Store.Query(document.GetType(), null, 0).FirstOrDefault(d => ((WarehouseDocument)d).Id == document.Id);
+            if (stored == null) throw new FaultException("Документ не найден");
+            Set(stored, "_accepted", true);
+            Set(stored, "_acceptDate", (DateTime?)Store.Get(document, "_acceptDate") ?? DateTime.Today);
+            if (Store.Field(stored.GetType(), "_acceptedEmployee_ID") != null)
+                Set(stored, "_acceptedEmployee_ID", Store.Get(Find<Account>(a => a.Id == userId), "_employeeID"));
+            Store.Save(stored);
+        }
+
+        public static readonly Type[] DocumentViewTypes = { typeof(InvoiceCWView), typeof(InvoiceDocumentPWView), typeof(InvoiceDocumentWPView),
+            typeof(InvoiceDocumentWWView), typeof(InvoiceDocumentPPView), typeof(InvoiceDocumentWCView), typeof(InvoiceDocumentWHCUView),
+            typeof(InvoiceDocumentPLPUView), typeof(InvoiceDocumentSurplusView), typeof(DeductionInvoiceView), typeof(InputOldDrugDocumentView),
+            typeof(WriteOffInPharmacyView), typeof(InventoryView) };
+
+        /// <summary>A document journal's rows: the stored documents with number, date, sum of positions and the names of the places they refer to.</summary>
+        public static IEnumerable<Directory> DocumentViews(Type view)
+        {
+            Type source = ((IEntityView)Activator.CreateInstance(view)).GetExtendEntityType();
+            foreach (Directory document in Store.Query(source, null, 0).Where(d => !Equals(Store.Get(d, "_deleted"), true)))
+            {
+                Directory row = Copy(document, (Directory)Activator.CreateInstance(view));
+                int id = Convert.ToInt32(Store.Get(document, "_id"));
+                Set(row, "_documentNumber", Store.Get(document, "_docNumber"));
+                Set(row, "_createdDate", Store.Get(document, "_docDate") ?? Store.Get(document, "_createdDate"));
+                if (Store.Field(view, "_docSumm") != null)
+                    Set(row, "_docSumm", Store.Query(typeof(DocumentDrugs), null, 0).Cast<DocumentDrugs>().Where(d => d.DocumentId == id).Sum(d => d.SumPrice));
+                foreach (FieldInfo f in view.GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string) && f.GetValue(row) == null))
+                {
+                    string name = f.Name.EndsWith("Name") ? f.Name.Substring(0, f.Name.Length - 4) : f.Name;
+                    object reference = new[] { name + "Id", name.Replace("From", "").Replace("To", "") + "Id" }.Select(n => Store.Get(document, n)).FirstOrDefault(v => v != null);
+                    if (reference is int)
+                        f.SetValue(row, Find<WarehouseDivision>(d => reference.Equals(d.Id))?.Name);
+                    else if (reference is Guid)
+                        f.SetValue(row, Store.Get(Find<Organization>(o => reference.Equals(o.Id)) ?? (object)row, "_fullName"));
+                }
+                yield return row;
+            }
+        }
+
+        public int SaveInvoiceCW(InvoiceDocumentCW invoice, List<InvoiceCWDrugItem> drugItems, Guid userId)
+        {
+            return Receive(invoice, drugItems, i => Division(invoice.WarehouseDivisionId));
+        }
+
+        public void LockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { Lock(invoice, true); }
+        public void UnLockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { Lock(invoice, false); }
+
+        static void Lock(InvoiceDocumentCW invoice, bool locked)
+        {
+            Directory stored = Store.Query(typeof(InvoiceDocumentCW), null, 0).FirstOrDefault(d => ((InvoiceDocumentCW)d).Id == invoice.Id);
+            if (stored == null) throw new FaultException("Документ не найден");
+            Set(stored, "_isLock", locked);
+            Store.Save(stored);
+        }
+
+        public int SaveInputOldDrugDocument(InputOldDrugDocument invoice, List<InvoiceCWDrugItem> drugItems, Guid userId)
+        {
+            return Receive(invoice, drugItems, i => Division((int?)Store.Get(i, "_warehouseDivisionId")) ?? Org((Guid?)Store.Get(invoice, "_organizationId")));
+        }
+
+        public int SaveInvoiceSurplus(InvoiceDocumentSurplus invoice, List<InvoiceCWDrugItem> drugItems, Guid userId)
+        {
+            InventoryDocument inventory = Find<InventoryDocument>(d => d.Id == (int?)Store.Get(invoice, "_inventoryId"));
+            Place place = inventory == null ? null : Division((int?)Store.Get(inventory, "_warehouseDivisionId")) ?? Org((Guid?)Store.Get(inventory, "_organizationId"));
+            return Receive(invoice, drugItems, i => place);
+        }
+
+        public int SaveWriteOff(DeductionInvoice deductionInvoice, List<WarehouseDrugs> writeOffPositions, Guid userId)
+        {
+            return Transfer(deductionInvoice, writeOffPositions, Division((int?)Store.Get(deductionInvoice, "_warehouseDivisionId")), null);
+        }
+
+        public int SaveWriteOffInPharmacy(WriteOffInPharmacy document, List<WarehouseDrugs> writeOffPositions, Guid userId)
+        {
+            return Transfer(document, writeOffPositions, Org(document.PharmacyId), null);
+        }
+
+        public int SaveInvoiceWW(InvoiceDocumentWW invoice, List<WarehouseDrugs> drugItems, Guid userId)
+        {
+            return Transfer(invoice, drugItems, Division((int?)Store.Get(invoice, "_warehouseDivisionFromId")), Division((int?)Store.Get(invoice, "_warehouseDivisionToId")));
+        }
+
+        public int SaveInvoiceWP(InvoiceDocumentWP invoice, List<WarehouseDrugs> drugItems, Guid userId)
+        {
+            return Transfer(invoice, drugItems, Division(invoice.WarehouseDivisionId), Org(invoice.PharmacyId));
+        }
+
+        public int SaveInvoicePW(InvoiceDocumentPW invoice, List<WarehouseDrugs> drugItems, Guid userId)
+        {
+            return Transfer(invoice, drugItems, Org((Guid?)Store.Get(invoice, "_pharmacyId")), Division((int?)Store.Get(invoice, "_warehouseDivisionId")));
+        }
+
+        public int SaveInvoicePP(InvoiceDocumentPP invoice, List<WarehouseDrugs> drugItems, Guid userId)
+        {
+            return Transfer(invoice, drugItems, Org((Guid?)Store.Get(invoice, "_sourcePharmacyId")), Org((Guid?)Store.Get(invoice, "_destinationPharmacyId")));
+        }
+
+        public int SaveInvoiceWC(InvoiceDocumentWC invoice, List<WarehouseDrugs> drugItems, Guid userId)
+        {
+            return Transfer(invoice, drugItems, Division((int?)Store.Get(invoice, "_warehouseDivisionId")), null);
+        }
+
+        public int SaveInvoiceWHCU(InvoiceDocumentWHCU invoice, List<WarehouseDrugs> drugItems, Guid userId)
+        {
+            return Transfer(invoice, drugItems, Division((int?)Store.Get(invoice, "_warehouseDivisionId")), Org((Guid?)Store.Get(invoice, "_hcuId")));
+        }
+
+        public int SaveInvoicePLPU(InvoiceDocumentPLPU invoice, List<WarehouseDrugs> drugItems, Guid userId)
+        {
+            return Transfer(invoice, drugItems, Org((Guid?)Store.Get(invoice, "_pharmacyId")), Org((Guid?)Store.Get(invoice, "_destinationHcuId")));
+        }
+
+        public void AcceptInvoiceWP(InvoiceDocumentWP invoice, Guid userId) { Accept(invoice, userId); }
+        public void AcceptInvoicePW(InvoiceDocumentPW invoice, Guid userId) { Accept(invoice, userId); }
+        public void AcceptInvoicePP(InvoiceDocumentPP invoice, Guid userId) { Accept(invoice, userId); }
+
+        public void SaveAcceptedDate(WarehouseDocument document, Guid userId)
+        {
+            Directory stored = Store.Query(document.GetType(), null, 0).FirstOrDefault(d => ((WarehouseDocument)d).Id == document.Id);
+            if (stored == null) throw new FaultException("Документ не найден");
+            Set(stored, "_acceptDate", Store.Get(document, "_acceptDate"));
+            Store.Save(stored);
+        }
+
+        /// <summary>The inventory and its counted positions; the deduction and surplus documents it opens move the stock.</summary>
+        public InventoryDocument SaveInventory(InventoryDocument inventory, List<InventoryPosition> positions, Guid userId)
+        {
+            lock (Store.Sync)
+            {
+                int id = SaveDocument(inventory);
+                Store.Remove(typeof(InventoryPosition), r => ((InventoryPosition)r).InventoryId == id);
+                foreach (InventoryPosition position in positions)
+                {
+                    Set(position, "_id", 0);
+                    Set(position, "_inventoryId", id);
+                    Store.Save(position);
+                }
+                return inventory;
+            }
+        }
+
+        public void DeleteInventory(InventoryDocument document, Guid userId)
+        {
+            lock (Store.Sync)
+            {
+                if (Store.Query(typeof(DeductionInvoice), null, 0).Concat(Store.Query(typeof(InvoiceDocumentSurplus), null, 0))
+                    .Any(d => Equals(Store.Get(d, "_inventoryId"), document.Id)))
+                    throw new FaultException("По инвентаризации оформлены документы списания или оприходования излишков");
+                Store.Remove(typeof(InventoryPosition), r => ((InventoryPosition)r).InventoryId == document.Id);
+                Store.Delete(typeof(InventoryDocument), document.Id);
+            }
+        }
+
+        public void DeleteDocument(WarehouseDocument document, Guid userId) { Remove(document); }
+        public void DeleteWriteOff(DeductionInvoice invoice, Guid userId) { Remove(invoice); }
+        public void DeleteWriteOffInPharmacy(WriteOffInPharmacy document, Guid userId) { Remove(document); }
     }
 }

@@ -109,7 +109,7 @@ namespace BenefitServer
         {
             List<ActionCode> actions;
             lock (Store.Sync)
-                return Store.Actions.TryGetValue(userId, out actions) ? actions : new List<ActionCode>();
+                return (Store.Actions.TryGetValue(userId, out actions) ? actions : new List<ActionCode>()).Union(RoleActions(userId)).ToList();
         }
 
         public List<string> GetDirectoryVersion(Directory directory, int clientRevision, Guid userId)

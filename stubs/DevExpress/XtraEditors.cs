@@ -287,7 +287,6 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             if (rightButtons == null) return;
-            MaskBox.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
             leftButtons.Controls.Clear();
             rightButtons.Controls.Clear();
             foreach (EditorButton b in Properties.Buttons)

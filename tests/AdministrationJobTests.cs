@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Windows.Forms;
+using Client;
+using GALBERIX.DrugBenefit.ClientProxy;
+using GALBERIX.DrugBenefit.Entities;
+using GALBERIX.DrugBenefit.Entities.Directories.Framework.Compress;
+using GALBERIX.DrugBenefit.Entities.Import.Pfr;
+using Xunit;
+using Foms = GALBERIX.DrugBenefit.Entities.Import.Foms;
+using Imported = GALBERIX.DrugBenefit.Entities.Import.Prescriptions;
+
+namespace Tests
+{
+    public class AdministrationJobTests : IClassFixture<ServerFixture>
+    {
+        private static readonly Employee Pharmacist = Directory<Employee>.Get(Proxy.Instance, new Condition("_employeeNo", Comparison.Equal, "3"))[0];
+
+        public AdministrationJobTests()
+        {
+            Screens.Login("admin");
+        }
+
+        private static WorkItem Show(string name, params object[] args)
+        {
+            WorkItem item = Screens.Create(name, args);
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            return item;
+        }
+
+        private static T Find<T>(WorkItem item, string name) where T : Control
+        {
+            return (T)((Control)item.Presenter.View).Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Texts of the errors windows opened by the action (closed afterwards).</summary>
+        private static string Errors(System.Action action)
+        {
+            action();
+            Screens.Pump(() => Application.OpenForms.OfType<DataErrorsForm>().Any());
+            DataErrorsForm[] forms = Application.OpenForms.OfType<DataErrorsForm>().ToArray();
+            string text = string.Join("\n", forms.Select(f => f.HeaderLabel.Text + "\n" + string.Join("\n", f.ErrorsListBox.Items.Cast<object>())));
+            foreach (DataErrorsForm form in forms) form.Close();
+            return text;
+        }
+
+        /// <summary>The account card's roles once its load has finished.</summary>
+        private static BindingSource Loaded(WorkItem card)
+        {
+            BindingSource roles = (BindingSource)Find<DevExpress.XtraGrid.GridControl>(card, "_roleGridControl").DataSource;
+            Screens.Pump(() => roles.DataSource is List<Role>);
+            return roles;
+        }
+
+        private static Role NewRole(string name, params ActionCode[] actions)
+        {
+            Role role = new Role(Proxy.Instance) { Name = name };
+            role.Save();
+            foreach (ActionCode code in actions)
+                role.AddAction(new GALBERIX.DrugBenefit.Entities.Action { Id = (int)code });
+            return role;
+        }
+
+        private static Person NewPerson(string lastName, string snils, string category = "081")
+        {
+            return new Person { LastName = lastName, FirstName = "Иван", SecondName = "Иванович", DateOfBirth = new DateTime(1960, 1, 2), Snils = snils, Sex = "М",
+                Documents = new List<BenefitDocument> { new BenefitDocument { CategoryCode = category, DocumentTypeName = "Справка МСЭ", Number = "77", StartDate = new DateTime(2020, 1, 1), Active = true } } };
+        }
+
+        [Fact]
+        public void RoleEditorSavesTheRoleAndTheRolesScreenGivesItTheTickedActions()
+        {
+            WorkItem editor = Show("RoleEditorWorkItem", new Role(Proxy.Instance));
+            Role role = (Role)editor.Presenter.Entity;
+            role.Name = "Регистратура";
+            Find<Button>(editor, "_saveButton").PerformClick();
+            Assert.Contains(Directory<Role>.Get(Proxy.Instance), r => r.Id == role.Id && r.Name == "Регистратура");
+
+            WorkItem roles = Show("RoleActionManagementWorkItem");
+            Controls.Journal roleJournal = Find<Controls.Journal>(roles, "_roleJournal");
+            Screens.Pump(() => roleJournal.Count > 0);
+            roleJournal.SetSelected(roleJournal.JournalBindingSource.Cast<Role>().Single(r => r.Id == role.Id));
+            Find<Controls.Journal>(roles, "_actionsJournal").JournalBindingSource.Cast<GALBERIX.DrugBenefit.Entities.Action>().Single(a => a.Id == (int)ActionCode.ShowPatientJournal).ActiveForRole = true;
+            Find<Button>(roles, "_applyButton").PerformClick();
+
+            Assert.Equal(new[] { "ShowPatientJournal" }, Proxy.Instance.GetActionsForRole(role, User.Instance.UserId).Select(a => a.Name));
+            SmartApplication.Instance.CloseApplication();
+        }
+
+        [Fact]
+        public void AccountCardCreatesALoginThatSignsInWithTheActionsOfItsRoles()
+        {
+            Role role = NewRole("Кассир", ActionCode.ShowBenefitJournal);
+            WorkItem card = Show("AccountEditorWorkItem", new Account(Proxy.Instance));
+            BindingSource accountRoles = Loaded(card);
+            Account account = (Account)card.Presenter.Entity;
+            account.UserLogin = "kassa";
+            account.Password = "secret";
+            account.EmployeeInfo = Pharmacist;
+            Find<Control>(card, "_passwordCheckTextEdit").Text = "secret";
+            accountRoles.Add(role);
+            Find<Button>(card, "_applyButton").PerformClick();
+
+            List<Guid> ids = BasicProxy.Instance.Authenticate("kassa", "secret");
+            Assert.Equal(account.Id, ids[0]);
+            Assert.Contains(ActionCode.ShowBenefitJournal, Proxy.Instance.GetUserActions(ids[0]));
+            Assert.Equal(new[] { "Кассир" }, Directory<Account>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, ids[0]))[0].Roles.Select(r => r.Name));
+        }
+
+        [Fact]
+        public void AccountCardRefusesAPasswordThatDiffersFromItsConfirmation()
+        {
+            WorkItem card = Show("AccountEditorWorkItem", new Account(Proxy.Instance));
+            Loaded(card);
+            Account account = (Account)card.Presenter.Entity;
+            account.UserLogin = "other";
+            account.Password = "one";
+            Find<Control>(card, "_passwordCheckTextEdit").Text = "two";
+
+            Assert.Contains("Пароли не совпадают", Errors(() => Find<Button>(card, "_applyButton").PerformClick()));
+            Assert.Null(account.Id);
+            card.Presenter.Entity.Saved = true;
+            SmartApplication.Instance.CloseApplication();
+        }
+
+        [Fact]
+        public void UploadedFolderReachesTheStoreAndTheUpdaterDownloadsWhatDiffers()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            System.IO.Directory.CreateDirectory(Path.Combine(folder, "VersionInfo"));
+            File.WriteAllText(Path.Combine(folder, "VersionInfo", "admin-test.htm"), "<p>новое</p>");
+            WorkItem upload = Show("FileUpdateWorkItem");
+            Find<Control>(upload, "_folderButtonEdit").Text = folder;
+            Screens.ClosingMessageBoxes(() =>
+            {
+                Find<Button>(upload, "_uploadButton").PerformClick();
+                Screens.Pump(() => FileEntity.GetFiles(BasicProxy.Instance).Any(f => f.Name == "VersionInfo\\admin-test.htm"));
+            });
+            SmartApplication.Instance.CloseApplication();
+
+            UpdateManager.Updater updater = new UpdateManager.Updater();
+            updater.Update();
+            string[] downloaded = System.IO.Directory.GetFiles(Application.StartupPath, "admin-test.htm", SearchOption.AllDirectories)
+                .Where(f => !f.StartsWith(Path.Combine(Application.StartupPath, "updates"))).ToArray();
+            FileEntity.Update("VersionInfo\\admin-test.htm", true, null, BasicProxy.Instance);
+            foreach (string file in downloaded) System.IO.Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(file)), true);
+            Assert.True(updater.Result);
+            Assert.Equal("<p>новое</p>", File.ReadAllText(downloaded.Single()));
+        }
+
+        [Theory]
+        [InlineData("FomsImportWorkItem", "Произошла ошибка при чтении базы ФОМС")]
+        [InlineData("SevenNosologyWorkItem", "Произошла ошибка при чтении базы 7 нозологий")]
+        public void ImportScreenReportsTheDbfProviderError(string screen, string message)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "people.dbf");
+            File.WriteAllBytes(file, new byte[32]);
+            WorkItem import = Show(screen);
+            Find<Control>(import, "_pathButtonEdit").Text = file;
+
+            Assert.Contains(message, Errors(() => Find<Button>(import, "_startButton").PerformClick()));
+            SmartApplication.Instance.CloseApplication();
+        }
+
+        [Fact]
+        public void PfrImportRegistersThePersonAndFomsImportGivesThePolicy()
+        {
+            Assert.Equal(new[] { ImportResult.OK, ImportResult.BenefitNotFound },
+                Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Пенсионеров", "555-000-111 22"), NewPerson("Безльготный", "555-000-111 33", "999") }, User.Instance.UserId).ToArray());
+            Patient patient = Directory<Patient>.Get(Proxy.Instance, new Condition("_snils", Comparison.Equal, "555-000-111 22")).Single();
+            Assert.Equal("Пенсионеров", patient.LastName);
+            Assert.Equal(1, Directory<Benefit>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equal, patient.Id)).Count);
+
+            List<Foms.Record> records = new List<Foms.Record> {
+                new Foms.Record { Fio = "Пенсионеров Иван Иванович", DateOfBirth = new DateTime(1960, 1, 2), PolicyNumber = "5000" },
+                new Foms.Record { Fio = "Неизвестный Иван", DateOfBirth = new DateTime(1960, 1, 2), PolicyNumber = "5001" } };
+            Assert.Equal(new[] { Foms.ImportResult.OK, Foms.ImportResult.PersonNotFound },
+                Proxy.Instance.AddFomsPoliciesCompressed(CompressHelper.CompressList(records, null), User.Instance.UserId).ToArray());
+            Assert.Equal("5000", Directory<Patient>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, patient.Id)).Single().PolicyNumber);
+        }
+
+        [Fact]
+        public void PrescriptionWithAnUnknownDoctorIsKeptAsNotImportedUntilSaved()
+        {
+            Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Рецептов", "555-000-222 33") }, User.Instance.UserId);
+            Imported.Prescription record = new Imported.Prescription { Snils = "555-000-222 33", HcuOGRN = "1027700000002", DoctorLastName = "Неизвестная",
+                DrugId = 1, DiseaseCode = "I10", BenefitCode = "081", PrescriptionSeries = "77-А", PrescriptionNumber = "900001", Count = 1, WriteOutDate = DateTime.Today };
+
+            Assert.Equal(Imported.ImportResult.DoctorNotFound, Proxy.Instance.AddEfarmaPrescriptions(new List<Imported.Prescription> { record }, User.Instance.UserId).Single());
+            Condition number = new Condition("_prescriptionNumber", Comparison.Equal, "900001");
+            NotImportedPrescription kept = Directory<NotImportedPrescription>.Get(Proxy.Instance, number).Single();
+
+            Proxy.Instance.SaveNotImportedPrescription(kept, User.Instance.UserId);
+            Assert.Empty(Directory<NotImportedPrescription>.Get(Proxy.Instance, number));
+            Assert.Equal(PrescriptionState.Written, Directory<Prescription>.Get(Proxy.Instance, number).Single().State);
+        }
+
+        [Fact]
+        public void DoctorCertificateGivesTheFederalRightOnce()
+        {
+            var record = new GALBERIX.DrugBenefit.Entities.Import.FederalDoctorCertificate.Record { LastName = "Фельдшеров", FirstName = "Семён", SecondName = "Ильич",
+                HcuOgrn = "1027700000002", JobCode = "28", CertificateStart = DateTime.Today };
+            var results = Proxy.Instance.AddFederalDoctorCertificates(new[] { record, record }.ToList(), User.Instance.UserId);
+
+            Assert.Equal(new[] { 0u, 7u }, results.Select(r => (uint)r));
+            Assert.Contains(Directory<DoctorPermission>.Get(Proxy.Instance, new Condition("_employeePermissionCodeId", Comparison.Equal, EmployeePermissionCodes.WriteOutFederalPrescription)),
+                p => p.PersonFio == "Фельдшеров Семён Ильич");
+        }
+
+        [Fact]
+        public void SevenNosologyMarksThePatientAndRefusesAnUnknownOne()
+        {
+            Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Нозологиев", "555-000-333 44") }, User.Instance.UserId);
+            Proxy.Instance.ImportSevenNosology("Нозологиев Иван Иванович", new DateTime(1960, 1, 2), "", true, User.Instance.UserId);
+
+            Assert.True(Directory<Patient>.Get(Proxy.Instance, new Condition("_snils", Comparison.Equal, "555-000-333 44")).Single().SevenNosology);
+            FaultException<string> refused = Assert.Throws<FaultException<string>>(() =>
+                Proxy.Instance.ImportSevenNosology("Никто", new DateTime(1960, 1, 2), "", false, User.Instance.UserId));
+            Assert.Equal("Пациент не найден", refused.Detail);
+        }
+    }
+}
