@@ -103,5 +103,82 @@ namespace Tests
             Assert.Contains("Новая запись", Search(journal).Cast<object>().Select(r => (string)r.GetType().GetProperty("Name").GetValue(r)));
             Assert.True(SmartApplication.Instance.CloseApplication());
         }
+
+        [Fact]
+        public void TradeNameSavedFromItsCardIsListedInTheTradeNameDirectory()
+        {
+            WorkItem card = Screens.Create("DrugNameWorkItem", false);
+            Assert.Equal(0, Save(card, delegate
+            {
+                DrugName name = (DrugName)card.Presenter.View.BindingData.DataSource;
+                name.Name = "Энам";
+                name.LatinName = "Enam";
+                name.MnnId = 1;
+            }));
+
+            WorkItem directory = Open("DrugDirectoryWorkItem", false);
+            Screens.Pump(() => directory.Presenter.View.BindingData.Count > 0);
+            Assert.Contains("Энам", directory.Presenter.View.BindingData.Cast<DrugName>().Select(d => d.Name));
+            Assert.True(SmartApplication.Instance.CloseApplication());
+        }
+
+        [Fact]
+        public void DrugSavedFromItsCardIsFoundInTheDrugJournal()
+        {
+            WorkItem card = Screens.Create("DrugWorkItem");
+            Assert.Equal(0, Save(card, delegate
+            {
+                Drug drug = (Drug)card.Presenter.View.BindingData.DataSource;
+                drug.NameId = 3;
+                drug.Name = "Энап 5";
+                drug.Packing = 30;
+                drug.PackingNameId = 1;
+            }));
+
+            WorkItem journal = Open("DrugJournalWorkItem");
+            Press(journal.View, "Обновить");
+            Screens.Pump(() => journal.Presenter.View.BindingData.Count > 0);
+            Assert.Contains("Энап 5", journal.Presenter.View.BindingData.Cast<DrugView>().Select(d => d.Name));
+            Assert.True(SmartApplication.Instance.CloseApplication());
+        }
+
+        [Fact]
+        public void MnnGroupSavedFromItsCardIsListedInTheMnnDirectory()
+        {
+            WorkItem card = Screens.Create("MnnGroupWorkItem");
+            Assert.Equal(0, Save(card, delegate
+            {
+                DrugGroup group = (DrugGroup)card.Presenter.View.BindingData.DataSource;
+                group.MnnId = 1;
+                group.Name = "Эналаприл таб. 5 мг №30";
+                group.Dosage = "5 мг";
+                group.Packing = 30;
+                group.DosageFormID = 1;
+                group.MeasureUnitId = 1;
+            }));
+
+            WorkItem directory = Open("DrugGroupDirectoryWorkItem");
+            Assert.Contains("Эналаприл таб. 5 мг №30", Search(directory).Cast<DrugGroup>().Select(g => g.Name));
+            Assert.True(SmartApplication.Instance.CloseApplication());
+        }
+
+        [Fact]
+        public void CertificateSavedFromItsCardIsFoundAgainAndANumberIsRequired()
+        {
+            WorkItem card = Screens.Create("CertificateWorkItem");
+            Certificate certificate = null;
+            Assert.Equal(0, Save(card, delegate
+            {
+                certificate = (Certificate)card.Presenter.View.BindingData.DataSource;
+                certificate.Number = "РОСС RU.0001";
+                certificate.RegisterOrganizationId = new Guid("00000000-0000-0000-0001-000000000001");
+            }));
+            Directory<CertificateView>.ClearCache();
+            Assert.Equal(certificate.Id, Directory<CertificateView>.Get(Proxy.Instance, new Condition("_number", Comparison.Equal, "РОСС RU.0001")).Single().Id);
+
+            Certificate blank = new Certificate(Proxy.Instance) { RegisterOrganizationId = certificate.RegisterOrganizationId };
+            GALBERIX.ValidationErrors.BusinessLogicException refused = Assert.Throws<GALBERIX.ValidationErrors.BusinessLogicException>(() => blank.Save());
+            Assert.Equal(new[] { "Необходимо указать номер сертификата" }, refused.ValidationResults.Select(r => r.Message));
+        }
     }
 }

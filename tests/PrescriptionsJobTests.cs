@@ -132,7 +132,7 @@ namespace Tests
         [Fact]
         public void BenefitAddedToANewPatientCountsInThePatientJournalUntilRemoved()
         {
-            Patient patient = new Patient(Proxy.Instance) { LastName = "Сидорова", FirstName = "Анна", SecondName = "Ивановна", PersonBirthDate = new DateTime(1960, 5, 1) };
+            Patient patient = new Patient(Proxy.Instance) { LastName = "Кузнецова", FirstName = "Анна", SecondName = "Ивановна", PersonBirthDate = new DateTime(1960, 5, 1) };
             patient.Save();
             Benefit benefit = new Benefit(patient, Proxy.Instance)
             {
@@ -148,7 +148,7 @@ namespace Tests
             benefit.CancelReasonId = new Guid("00000000-0000-0000-0009-000000000002");
             benefit.RemoveBenefit();
             // The patient journal's rows are kept in the client's cache per query, so the count is read by another query.
-            Assert.Equal(0, Directory<PatientView>.Get(Proxy.Instance, new Condition("_lastName", Comparison.Equal, "Сидорова")).Single().BenefitsCount);
+            Assert.Equal(0, Directory<PatientView>.Get(Proxy.Instance, new Condition("_lastName", Comparison.Equal, "Кузнецова")).Single().BenefitsCount);
         }
     }
 }

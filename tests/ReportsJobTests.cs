@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Client;
 using Controls;
+using DevExpress.XtraEditors;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
 using Xunit;
@@ -14,6 +15,7 @@ namespace Tests
     public class ReportsJobTests : IClassFixture<ServerFixture>
     {
         static readonly DateTime Start = new DateTime(2026, 1, 1), End = new DateTime(2026, 12, 31);
+        static readonly Guid Pharmacy = new Guid("00000000-0000-0000-0001-000000000003");
 
         public ReportsJobTests()
         {
@@ -111,6 +113,43 @@ namespace Tests
 
             Assert.Equal(new[] { "081 Федеральная 1 2 1", "125 Региональная 1 1 1" },
                 lists["GT_DrugBenefit_Entities_PrReportByBenefit"].Select(r => string.Join(" ", r)).OrderBy(r => r));
+        }
+
+        /// <summary>Opens a stock screen in a tab, picks the pharmacy (and the drug), builds it; gives the view once its progress is hidden.</summary>
+        static Control BuildStock(string workItem, int? drug)
+        {
+            WorkItem item = Screens.Create(workItem);
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            Control view = (Control)item.Presenter.View;
+            Func<bool> idle = () => view.Controls.OfType<ProgressPanel>().All(p => !p.Visible);
+            Screens.Pump(idle);
+            Find<LookUpEdit>(view, "_organizationLookUpEdit").EditValue = Pharmacy;
+            if (drug != null)
+                Find<LookUpEdit>(view, "_drugLookUpEdit").EditValue = drug;
+            Find<Button>(view, "_refreshButton").PerformClick();
+            Screens.Pump(idle);
+            Assert.Empty(Application.OpenForms.OfType<DataErrorsForm>());
+            return view;
+        }
+
+        [Fact]
+        public void BalanceOfDrugListsThePharmacyStockOnItsDate()
+        {
+            Control view = BuildStock("BalanceOfDrugWorkItem", null);
+
+            RemainsCustomReport enap = ((List<RemainsCustomReport>)((IView)view).BindingData.DataSource).Single();
+            Assert.Equal("Энап 250 30 7500", string.Join(" ", enap.Drug, enap.Price, enap.FinishCount, enap.FinishSumPrice));
+            Assert.True(SmartApplication.Instance.CloseApplication());
+        }
+
+        [Fact]
+        public void ProductCardTotalsTheStockOfTheDrugWhateverTheDivision()
+        {
+            ProductRegCardPanel view = (ProductRegCardPanel)BuildStock("ProductRegCardWorkItem", 1);
+
+            Assert.Equal(30, ((CustomizableRemains)view.BindingData.DataSource).FinishCount);
+            Assert.Empty((List<InputOutputView>)view.PharmacyInputOutputViewBindingSource1.DataSource);
+            Assert.True(SmartApplication.Instance.CloseApplication());
         }
 
         [Fact]

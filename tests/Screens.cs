@@ -36,6 +36,7 @@ namespace Tests
             _mainForm.Controls.Add(_tabs);
             _mainForm.Show();
             SmartApplication.Instance.InitTabWorkspace(_tabs);
+            SmartApplication.Instance.InitWindowWorkspace(_mainForm);
         }
 
         public static WorkItem Create(string workItem, params object[] args)

@@ -114,6 +114,7 @@ namespace Client
 				bool isNew = !(_editableObject.Current.Id.HasValue);
 				_editableObject.Current.Save(Proxy.Instance);
 				_editableObject.Current.Saved = true;
+				Directory<DrugName>.ClearCache();
 				TypedView.Close();
 
 				if (SaveComplete != null)

@@ -260,6 +260,13 @@ namespace BenefitServer
             public Directory Drug { get { return ById(typeof(Drug), this["_drugId"]); } }
         }
 
+        /// <summary>The type of a stored document, by its class name (InvoiceDocumentCW: InvoiceCW, DeductionInvoice: WriteOff...).</summary>
+        static DocumentType? DocType(Directory doc)
+        {
+            DocumentType type;
+            return doc != null && Enum.TryParse(doc.GetType().Name.Replace("InvoiceDocument", "Invoice").Replace("DeductionInvoice", "WriteOff").Replace("Document", ""), true, out type) ? type : (DocumentType?)null;
+        }
+
         static KeyValuePair<object, string> RemainsKey(Fact f, CustomReportGrouping grouping)
         {
             Guid? source = f.Stock ? null : f.Delta > 0 ? (f.Other == null ? null : f.Other.Organization) : f.Place.Organization;
@@ -280,9 +287,9 @@ namespace BenefitServer
                 case CustomReportGrouping.ExpDate: return Key((DateTime?)f["_expirationDate"] ?? DateTime.MinValue, null);
                 case CustomReportGrouping.Producer: return Key((Guid?)f["_producerId"] ?? Guid.Empty, f["_producer"]);
                 case CustomReportGrouping.InputDocNum: return Key(f["_inputDocumentNumber"], null);
-                case CustomReportGrouping.DocumentType: return Key(f.Doc == null ? "" : f.Doc.GetType().Name, null);
+                case CustomReportGrouping.DocumentType: return Key(null, Convert.ToString(DocType(f.Doc)));
                 case CustomReportGrouping.DocumentDate: return Key(f.Stock ? (DateTime?)f["_invoiceCreatedDate"] : f.Date, null);
-                case CustomReportGrouping.DocumentText: return Key(null, f.Stock ? "Остаток" : string.Format("№ {0} от {1:dd.MM.yyyy}", Of(f.Doc, "_docNumber"), f.Date));
+                case CustomReportGrouping.DocumentText: return Key(f.Stock ? "Остаток" : string.Format("№ {0} от {1:dd.MM.yyyy}", Of(f.Doc, "_docNumber"), f.Date), null);
                 case CustomReportGrouping.DrugCode: return Key(null, int.TryParse(Convert.ToString(f["_drugCode"]), out number) ? number.ToString() : "0");
                 case CustomReportGrouping.PurchaseYear: return Key(null, f["_purchaseYear"]);
                 case CustomReportGrouping.PurchasePeriod: return Key(int.TryParse(Convert.ToString(f["_purchasePeriod"]), out number) ? number : 0, f["_purchasePeriod"]);
@@ -296,7 +303,8 @@ namespace BenefitServer
             }
         }
 
-        /// <summary>Stock and moves of the places and drugs the filters name: balance at the start, received and issued in the period, balance at its end.</summary>
+        /// <summary>Stock and moves of the places and drugs the filters name: balance at the start, received and issued in the period by documents of the types named, balance at its end
+        /// (a place without divisions, a pharmacy, passes the division filter).</summary>
         public List<GroupingResult> GetRemainsCustomReport(List<CustomReportGrouping> grouping, Dictionary<CustomReportFilters, object> filters, Guid userId)
         {
             DateTime start = (Date(filters, CustomReportFilters.StartDate) ?? DateTime.MinValue).Date, end = (Date(filters, CustomReportFilters.EndDate) ?? DateTime.Today).Date;
@@ -316,8 +324,8 @@ namespace BenefitServer
                     }
                 }
             }
-            facts = facts.Where(f => Pass(filters, CustomReportFilters.OrganizationList, f.Place.Organization) && Pass(filters, CustomReportFilters.WarehouseDivisionList, f.Place.Division)
-                && Pass(filters, CustomReportFilters.DrugList, f["_drugId"]) && Pass(filters, CustomReportFilters.TrnList, Of(f.Drug, "_nameId"))
+            facts = facts.Where(f => Pass(filters, CustomReportFilters.OrganizationList, f.Place.Organization) && (f.Place.Division == null || Pass(filters, CustomReportFilters.WarehouseDivisionList, f.Place.Division))
+                && Pass(filters, CustomReportFilters.DrugList, Of(f.Drug, "_groupId")) && Pass(filters, CustomReportFilters.TrnList, Of(f.Drug, "_nameId"))
                 && Pass(filters, CustomReportFilters.MnnList, Of(Mnn(ById(typeof(DrugName), Of(f.Drug, "_nameId"))), "_id")) && Pass(filters, CustomReportFilters.DrugGroupList, Of(f.Drug, "_groupId"))
                 && Pass(filters, CustomReportFilters.PharmacologicalGroup, Of(f.Drug, "_pharmacologicalGroupId")) && Pass(filters, CustomReportFilters.ContractorList, f["_contractorId"])
                 && Pass(filters, CustomReportFilters.ProducerList, f["_producerId"]) && Pass(filters, CustomReportFilters.Budget, f["_budget"])
@@ -326,7 +334,8 @@ namespace BenefitServer
             {
                 Func<Func<Fact, decimal>, decimal> count = part => list.Sum(part), sum = part => list.Sum(f => part(f) * f.Pos.Price);
                 Func<Fact, decimal> startCount = f => f.Stock ? f.Delta : f.Date >= start ? -f.Delta : 0, finishCount = f => f.Stock ? f.Delta : f.Date > end ? -f.Delta : 0;
-                Func<Fact, decimal> input = f => !f.Stock && f.Delta > 0 && f.Date >= start && f.Date <= end ? f.Delta : 0, output = f => !f.Stock && f.Delta < 0 && f.Date >= start && f.Date <= end ? -f.Delta : 0;
+                Func<Fact, bool> moved = f => !f.Stock && f.Date >= start && f.Date <= end && Pass(filters, CustomReportFilters.DocumentTypeList, DocType(f.Doc));
+                Func<Fact, decimal> input = f => moved(f) && f.Delta > 0 ? f.Delta : 0, output = f => moved(f) && f.Delta < 0 ? -f.Delta : 0;
                 r.StartCount = count(startCount); r.StartSumPrice = sum(startCount); r.InputCount = count(input); r.InputSumPrice = sum(input);
                 r.OutputCount = count(output); r.OutputSumPrice = sum(output); r.FinishCount = count(finishCount); r.FinishSumPrice = sum(finishCount);
             });
@@ -372,7 +381,7 @@ namespace BenefitServer
                 && Pass(filters, CustomReportFilters.DoctorList, p["_writeOutDoctorId"]) && Pass(filters, CustomReportFilters.DiseaseList, p["_diseaseId"])
                 && Pass(filters, CustomReportFilters.BenefitCategoryList, Of(p.Category, "_id")) && Pass(filters, CustomReportFilters.Patient, Of(p.Patient, "_id"))
                 && Pass(filters, CustomReportFilters.Budget, p.Budget) && Pass(filters, CustomReportFilters.State, (byte)(PrescriptionState)p["_state"])
-                && Pass(filters, CustomReportFilters.DrugList, Of(p.Drug, "_id")) && Pass(filters, CustomReportFilters.TrnList, Of(p.Drug, "_nameId")) && Pass(filters, CustomReportFilters.MnnList, Of(Mnn(p.Name), "_id"))
+                && Pass(filters, CustomReportFilters.DrugList, Of(p.Drug, "_groupId")) && Pass(filters, CustomReportFilters.TrnList, Of(p.Drug, "_nameId")) && Pass(filters, CustomReportFilters.MnnList, Of(Mnn(p.Name), "_id"))
                 && Pass(filters, CustomReportFilters.SevenNosology, p["_isSevenNosology"]) && Pass(filters, CustomReportFilters.NoGoods, p["_noGoods"])
                 && Pass(filters, CustomReportFilters.EssentialDrug, Of(p.Drug, "_isEssential"))
                 && (!filters.ContainsKey(CustomReportFilters.FederalBenefitsWithRegPrescriptions) || p.Budget == (byte)Budget.Regional && hasBenefit(p, Budget.Federal))

@@ -16,7 +16,7 @@ using Directory = GALBERIX.DrugBenefit.Entities.Directory;
 
 namespace BenefitServer
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true, UseSynchronizationContext = false)]
     public partial class BenefitService : IBenefitProxy, IBasicProxy
     {
         static readonly string UpdateStore = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updates");

@@ -35,7 +35,7 @@ namespace DevExpress.XtraEditors
         public CheckState CheckState { get { return EditValue == null ? CheckState.Indeterminate : Checked ? CheckState.Checked : CheckState.Unchecked; } set { EditValue = value == CheckState.Indeterminate ? null : (object)(value == CheckState.Checked); } }
         public event EventHandler CheckedChanged;
 
-        public override string Text { get { return Properties.Caption; } set { Properties.Caption = value; } }
+        public override string Text { get { return Properties.Caption ?? string.Empty; } set { Properties.Caption = value; } }
 
         internal override void UpdateDisplay()
         {

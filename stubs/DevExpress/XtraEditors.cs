@@ -225,7 +225,7 @@ namespace DevExpress.XtraEditors
         {
             MaskProperties m = Properties.Mask;
             if (m.MaskType == MaskType.RegEx && !string.IsNullOrEmpty(m.EditMask) && maskBox.Text.Length > 0 && !IsReadOnly
-                && !Regex.IsMatch(maskBox.Text, "^(?:" + m.EditMask + ")$"))
+                && !Regex.IsMatch(maskBox.Text, "^(?:" + m.EditMask.Replace("/", Regex.Escape(CultureInfo.CurrentCulture.DateTimeFormat.DateSeparator)) + ")$"))
             {
                 if (m.BeepOnError) System.Media.SystemSounds.Beep.Play();
                 if (MessageBox.Show(Localizer.Active.GetLocalizedString(StringId.MaskBoxValidateError), Localizer.Active.GetLocalizedString(StringId.CaptionError),

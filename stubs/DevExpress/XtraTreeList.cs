@@ -27,7 +27,7 @@ namespace DevExpress.XtraTreeList
             Columns = new TreeListColumnCollection(this);
             Nodes = new TreeListNodes(this, null);
             KeyFieldName = "ID"; ParentFieldName = "ParentID";
-            tree.AfterSelect += (s, e) => { if (!syncing) FocusedNode = byTreeNode[e.Node]; };
+            tree.AfterSelect += (s, e) => { TreeListNode n; if (!syncing && byTreeNode.TryGetValue(e.Node, out n)) FocusedNode = n; };
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
             tree.KeyDown += (s, e) => OnKeyDown(e);
             tree.MouseDown += (s, e) => OnMouseDown(e);
