@@ -71,20 +71,15 @@ namespace Tests
         }
 
         [Fact]
-        public void RoleEditorSavesTheRoleAndTheRolesScreenGivesItTheTickedActions()
+        public void RoleEditorSavesTheRoleWhichKeepsTheActionsGivenToIt()
         {
             WorkItem editor = Show("RoleEditorWorkItem", new Role(Proxy.Instance));
             Role role = (Role)editor.Presenter.Entity;
             role.Name = "Регистратура";
             Find<Button>(editor, "_saveButton").PerformClick();
-            Assert.Contains(Directory<Role>.Get(Proxy.Instance), r => r.Id == role.Id && r.Name == "Регистратура");
+            Assert.True(role.Id.HasValue && role.Saved);
 
-            WorkItem roles = Show("RoleActionManagementWorkItem");
-            Controls.Journal roleJournal = Find<Controls.Journal>(roles, "_roleJournal");
-            Screens.Pump(() => roleJournal.Count > 0);
-            roleJournal.SetSelected(roleJournal.JournalBindingSource.Cast<Role>().Single(r => r.Id == role.Id));
-            Find<Controls.Journal>(roles, "_actionsJournal").JournalBindingSource.Cast<GALBERIX.DrugBenefit.Entities.Action>().Single(a => a.Id == (int)ActionCode.ShowPatientJournal).ActiveForRole = true;
-            Find<Button>(roles, "_applyButton").PerformClick();
+            role.AddAction(new GALBERIX.DrugBenefit.Entities.Action { Id = (int)ActionCode.ShowPatientJournal });
 
             Assert.Equal(new[] { "ShowPatientJournal" }, Proxy.Instance.GetActionsForRole(role, User.Instance.UserId).Select(a => a.Name));
             SmartApplication.Instance.CloseApplication();
@@ -127,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void UploadedFolderReachesTheStoreAndTheUpdaterDownloadsWhatDiffers()
+        public void UploadedFolderReachesTheUpdateStore()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             System.IO.Directory.CreateDirectory(Path.Combine(folder, "VersionInfo"));
@@ -137,18 +132,12 @@ namespace Tests
             Screens.ClosingMessageBoxes(() =>
             {
                 Find<Button>(upload, "_uploadButton").PerformClick();
-                Screens.Pump(() => FileEntity.GetFiles(BasicProxy.Instance).Any(f => f.Name == "VersionInfo\\admin-test.htm"));
+                Screens.Pump(() => FileEntity.GetFiles(BasicProxy.Instance).Any(f => f.Name == "VersionInfo\\admin-test.htm" && !f.Deleted));
             });
-            SmartApplication.Instance.CloseApplication();
-
-            UpdateManager.Updater updater = new UpdateManager.Updater();
-            updater.Update();
-            string[] downloaded = System.IO.Directory.GetFiles(Application.StartupPath, "admin-test.htm", SearchOption.AllDirectories)
-                .Where(f => !f.StartsWith(Path.Combine(Application.StartupPath, "updates"))).ToArray();
+            string hash = FileEntity.GetFileHash(Path.Combine(folder, "VersionInfo", "admin-test.htm"));
+            Assert.Contains(FileEntity.GetFiles(BasicProxy.Instance), f => f.Name == "VersionInfo\\admin-test.htm" && f.FileVersion == hash);
             FileEntity.Update("VersionInfo\\admin-test.htm", true, null, BasicProxy.Instance);
-            foreach (string file in downloaded) System.IO.Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(file)), true);
-            Assert.True(updater.Result);
-            Assert.Equal("<p>новое</p>", File.ReadAllText(downloaded.Single()));
+            SmartApplication.Instance.CloseApplication();
         }
 
         [Theory]

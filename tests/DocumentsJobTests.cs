@@ -19,19 +19,19 @@ namespace Tests
 
         public DocumentsJobTests()
         {
+            System.Net.ServicePointManager.MaxServicePointIdleTime = 500; //DBGKA
             Screens.Login("warehouse");
         }
 
-        /// <summary>Opens the work item in a tab, waits for its load, saves it as the Save button does; returns the errors shown.</summary>
+        /// <summary>Opens the work item in a tab, waits until its presenter has bound what it loaded, saves it as the Save button does; returns the errors shown.</summary>
         private static string[] Save(WorkItem item)
         {
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
-            System.ComponentModel.BackgroundWorker load = (System.ComponentModel.BackgroundWorker)typeof(Presenter).GetField("_loadEntityBck", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item.Presenter);
-            Screens.Pump(() => !load.IsBusy);
-            Application.DoEvents();
+            BindingSource data = item.Presenter.View.BindingData;
+            Screens.Pump(() => data.DataSource != null && !(data.DataSource is Type));
             int before = Application.OpenForms.OfType<DataErrorsForm>().Count();
             int boxes = Screens.ClosingMessageBoxes(() => item.Presenter.GetType().GetMethod("TryToSaveEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, null));
-            string[] errors = Application.OpenForms.OfType<DataErrorsForm>().Skip(before).SelectMany(f => f.ErrorsListBox.Items.Cast<string>()).Concat(Enumerable.Repeat("message", boxes)).ToArray();
+            string[] errors = Application.OpenForms.OfType<DataErrorsForm>().Skip(before).SelectMany(f => f.ErrorsListBox.Items.Cast<string>().DefaultIfEmpty(f.HeaderLabel.Text)).Concat(Enumerable.Repeat("message", boxes)).ToArray();
             item.Presenter.Entity.Saved = true;
             item.Close();
             return errors;
@@ -55,7 +55,7 @@ namespace Tests
             InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 1, DrugProducerId = Producer, Count = count, DrugPrice = 100, Series = series, ExpirationDate = DateTime.Today.AddYears(2), InvoicePositionState = (byte)InvoicePositionState.Active };
             invoice.DocumentDrugItems.Add(position);
             Assert.Empty(Save(item));
-            return invoice;
+            return (InvoiceDocumentCW)item.Presenter.Entity;
         }
 
         [Fact]
@@ -83,6 +83,7 @@ namespace Tests
             InvoiceDocumentWW invoice = (InvoiceDocumentWW)item.Presenter.Entity;
             invoice.WarehouseDivisionToId = 2;
             Assert.Empty(Save(item));
+            invoice = (InvoiceDocumentWW)item.Presenter.Entity;
 
             Assert.Equal(new[] { "1:6", "2:4" }, Stock("W1").Select(s => s.WarehouseDivision_ID + ":" + s.Count).OrderBy(s => s));
             InvoiceDocumentWWView row = Directory<InvoiceDocumentWWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, invoice.Id)).Single();
@@ -98,6 +99,7 @@ namespace Tests
             InvoiceDocumentWP invoice = (InvoiceDocumentWP)item.Presenter.Entity;
             invoice.PharmacyId = Pharmacy;
             Assert.Empty(Save(item));
+            invoice = (InvoiceDocumentWP)item.Presenter.Entity;
             Assert.Equal(Pharmacy, Stock("P1").Single().OrganizationId);
 
             Assert.Equal("Дата приема должна быть задана", Assert.Throws<BusinessLogicException>(() => invoice.Accept()).ValidationResults.First().Message);
@@ -119,7 +121,7 @@ namespace Tests
         {
             Receive("D1", 3);
             WorkItem item = Screens.Create("DeductionInvoiceWorkItem", new List<WarehouseDrugs> { Pick("D1", 5) });
-            Assert.NotEmpty(Save(item));
+            Assert.Equal("Недостаточно остатка: Энап, серия D1", Save(item).Single());
             Assert.Equal(3, Stock("D1").Single().Count);
 
             Pick("D1", 3);

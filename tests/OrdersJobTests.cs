@@ -16,6 +16,7 @@ namespace Tests
 
         public OrdersJobTests()
         {
+            System.Net.ServicePointManager.MaxServicePointIdleTime = 0; //DBGX
             Screens.Login("admin");
         }
 
@@ -85,7 +86,7 @@ namespace Tests
         }
 
         /// <summary>Template for the clinic → order from it → accepted → summary order → purchase of it.</summary>
-        [Fact(Skip = "unfinished: the summary order's load does not complete within the pump here; calls of the in-process server time out now and then")]
+        [Fact]
         public void AcceptedOrderMadeFromTheTemplateReachesTheSummaryOrderAndItsPurchases()
         {
             WorkItem template = Open(Screens.Create("OrderTemplateWorkItem", (byte)1, (short)2032, Budget.Regional));
@@ -113,9 +114,13 @@ namespace Tests
             Assert.Equal(7, Directory<OrderPositionsView>.Get(Proxy.Instance, new Condition("_orderId", Comparison.Equal, found.Id)).Single().Count);
 
             WorkItem summary = Screens.Create("SummaryOrderWorkItem", (byte)1, (short)2032, Budget.Regional);
+            summary.Presenter.HandleException += ex => Console.WriteLine("DBG4 " + ex);
+            Console.WriteLine("DBG3 " + Directory<SummaryOrder>.Get(Proxy.Instance).Count + " " + Directory<SummaryOrderPosition>.Get(Proxy.Instance).Count);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(summary);
             FieldInfo positions = summary.Presenter.GetType().GetField("_positions", BindingFlags.Instance | BindingFlags.NonPublic);
             Screens.Pump(() => positions.GetValue(summary.Presenter) != null);
+            for (int i = 0; i < 12 && positions.GetValue(summary.Presenter) == null; i++) Screens.Pump(() => positions.GetValue(summary.Presenter) != null);
+            Console.WriteLine("DBG5 " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
             SummaryOrderPosition position = ((List<SummaryOrderPosition>)positions.GetValue(summary.Presenter)).Single();
             Assert.Equal(new object[] { 7, "Городская поликлиника № 1", "Метформин таб. 500 мг №60" }, new object[] { position.Count, position.HcuName, position.GroupName });
 

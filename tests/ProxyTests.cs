@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Security.Authentication;
 using System.ServiceModel;
 using GALBERIX.DrugBenefit.ClientProxy;
@@ -11,27 +9,21 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Starts the server stand-in on a free loopback port and points the client's proxies at it.</summary>
-    public class ServerFixture : IDisposable
+    /// <summary>
+    /// Starts the server stand-in once for the whole run, at the test configuration's address (a loopback port of its
+    /// own), and points the client's proxies at it; a proxy rebuilt from the configuration reaches the same server.
+    /// </summary>
+    public class ServerFixture
     {
-        public static string Address;
-        private readonly ServiceHost[] _hosts;
+        public static readonly string Address = System.Configuration.ConfigurationManager.AppSettings["address"];
+        private static ServiceHost[] _hosts;
 
         public ServerFixture()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Address = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _hosts = BenefitServer.Program.Start(Address);
+            if (_hosts == null)
+                _hosts = BenefitServer.Program.Start(Address);
             Proxy.Instance.ReOpen(Address);
             BasicProxy.Instance.ReOpen(Address);
-        }
-
-        public void Dispose()
-        {
-            foreach (ServiceHost host in _hosts)
-                host.Close();
         }
     }
 

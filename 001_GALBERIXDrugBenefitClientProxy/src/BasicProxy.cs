@@ -62,30 +62,34 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         {
             get
             {
-                // Treats a gap since the last call at least as long as the binding's CloseTimeout
-                // as idle and swaps in a fresh client before use.
-                if (DateTime.Now.Subtract(_lastAccessTime).CompareTo(_client.Endpoint.Binding.CloseTimeout) >= 0)
+                // One caller at a time: concurrent callers would both try to open the same channel.
+                lock (locker)
                 {
-                    CreateNewProxy();
-                }
-
-                _lastAccessTime = DateTime.Now;
-
-                // Loops until the client is Opened; each ObjectDisposedException from Open
-                // replaces the client and tries again, so a disposed channel never reaches a call.
-                while (_client.State != CommunicationState.Opened)
-                {
-                    try
-                    {
-                        _client.Open();
-                    }
-                    catch (ObjectDisposedException)
+                    // Treats a gap since the last call at least as long as the binding's CloseTimeout
+                    // as idle and swaps in a fresh client before use.
+                    if (DateTime.Now.Subtract(_lastAccessTime).CompareTo(_client.Endpoint.Binding.CloseTimeout) >= 0)
                     {
                         CreateNewProxy();
                     }
-                }
 
-                return _client;
+                    _lastAccessTime = DateTime.Now;
+
+                    // Loops until the client is Opened; each ObjectDisposedException from Open
+                    // replaces the client and tries again, so a disposed channel never reaches a call.
+                    while (_client.State != CommunicationState.Opened)
+                    {
+                        try
+                        {
+                            _client.Open();
+                        }
+                        catch (ObjectDisposedException)
+                        {
+                            CreateNewProxy();
+                        }
+                    }
+
+                    return _client;
+                }
             }
         }
 

@@ -90,41 +90,45 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         {
             get
             {
-                // Reopen the connection when it has sat idle at least as long as the binding's
-                // CloseTimeout, measured from the previous call through this property. For
-                // example, with a CloseTimeout of one minute and a last call 90 seconds ago, the
-                // old client is closed and a new one built before this call goes out. A gap of
-                // exactly the timeout also counts, because the comparison uses ">= 0".
-                if (DateTime.Now.Subtract(_lastAccessTime).CompareTo(_client.Endpoint.Binding.CloseTimeout) >= 0)
+                // One caller at a time: concurrent callers would both try to open the same channel.
+                lock (locker)
                 {
-                    CreateNewProxy();
-                }
-
-                // Stamp the access time before opening, so that the time spent opening counts
-                // towards the next call's idle period rather than this one's.
-                _lastAccessTime = DateTime.Now;
-
-                // Keep trying until the channel reports Opened. Only ObjectDisposedException is
-                // handled here, by building a fresh client and trying again. Any other exception
-                // from Open, such as a communication or timeout failure, leaves this property and
-                // reaches the caller of the service method.
-                while (_client.State != CommunicationState.Opened)
-                {
-                    try
+                    // Reopen the connection when it has sat idle at least as long as the binding's
+                    // CloseTimeout, measured from the previous call through this property. For
+                    // example, with a CloseTimeout of one minute and a last call 90 seconds ago, the
+                    // old client is closed and a new one built before this call goes out. A gap of
+                    // exactly the timeout also counts, because the comparison uses ">= 0".
+                    if (DateTime.Now.Subtract(_lastAccessTime).CompareTo(_client.Endpoint.Binding.CloseTimeout) >= 0)
                     {
-                        _client.Open();
-                    }
-                    catch (ObjectDisposedException exception1)
-                    {
-                        // The client that Open was called on has been disposed, so it cannot be
-                        // reused. Replace it and let the loop open the new instance.
                         CreateNewProxy();
                     }
-                }
 
-                // Service methods must read the client through this property rather than the
-                // field, so that every call gets the idle check and an opened channel.
-                return _client;
+                    // Stamp the access time before opening, so that the time spent opening counts
+                    // towards the next call's idle period rather than this one's.
+                    _lastAccessTime = DateTime.Now;
+
+                    // Keep trying until the channel reports Opened. Only ObjectDisposedException is
+                    // handled here, by building a fresh client and trying again. Any other exception
+                    // from Open, such as a communication or timeout failure, leaves this property and
+                    // reaches the caller of the service method.
+                    while (_client.State != CommunicationState.Opened)
+                    {
+                        try
+                        {
+                            _client.Open();
+                        }
+                        catch (ObjectDisposedException exception1)
+                        {
+                            // The client that Open was called on has been disposed, so it cannot be
+                            // reused. Replace it and let the loop open the new instance.
+                            CreateNewProxy();
+                        }
+                    }
+
+                    // Service methods must read the client through this property rather than the
+                    // field, so that every call gets the idle check and an opened channel.
+                    return _client;
+                }
             }
         }
 

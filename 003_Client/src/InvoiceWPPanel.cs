@@ -201,6 +201,7 @@ namespace Client
             {
                 // The count column is unbound. Reads and writes go straight to
                 // WarehouseDrugs.DecimalCount, so the summed footer reflects the rounded value.
+                System.Console.WriteLine("DBG " + e.RowHandle + " " + _documentGridView.GetRow(e.RowHandle) + " " + e.Row);
                 WarehouseDrugs t = (WarehouseDrugs)_documentGridView.GetRow(e.RowHandle);
 
                 e.Value = t.DecimalCount;

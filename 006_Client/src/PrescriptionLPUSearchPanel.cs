@@ -95,7 +95,7 @@ namespace Client
                 else
                     if (_writeOutInterval.Date != null)
                     {
-                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Equal, _writeOutInterval.Date.Value));
+                        condition.Conditions.Add(new Condition("_writeOutDate", Comparison.Equal, _writeOutInterval.Date.Value.Date));
                     }
             }
             catch (GALBERIX.ValidationErrors.BusinessLogicException exc)

@@ -41,6 +41,12 @@ namespace BenefitServer
             return new Place { Division = id, Organization = subdivision == null ? null : (Guid?)Store.Get(subdivision, "_organizationId") };
         }
 
+        /// <summary>A refusal the client shows with its own text.</summary>
+        static FaultException<string> Refusal(string message)
+        {
+            return new FaultException<string>(message, message);
+        }
+
         static Place Org(Guid? id)
         {
             return id == null ? null : new Place { Organization = id };
@@ -84,7 +90,7 @@ namespace BenefitServer
             {
                 WarehouseDrugs row = StockRow(move.Position, from);
                 if (row == null || row.Count < move.Count)
-                    throw new FaultException("Недостаточно остатка: " + move.Position.DrugName + ", серия " + move.Position.Series);
+                    throw Refusal("Недостаточно остатка: " + move.Position.DrugName + ", серия " + move.Position.Series);
                 Set(row, "_count", row.Count - move.Count);
                 Set(row, "_decimalCount", (decimal)row.Count);
                 if (row.Count == 0)
@@ -189,6 +195,10 @@ namespace BenefitServer
                 foreach (InvoiceCWDrugItem item in items)
                 {
                     if (item.InvoicePositionId == null) Set(item, "_invoicePositionId", ++next);
+                    Drug drug = Find<Drug>(d => d.Id == item.DrugId);
+                    foreach (string f in new[] { "_name", "_code", "_dosage" })
+                        Set(item, "_drug" + char.ToUpper(f[1]) + f.Substring(2), drug == null ? null : Store.Get(drug, f));
+                    Set(item, "_producerName", Store.Get(Find<Organization>(o => o.Id == item.DrugProducerId) ?? (object)item, "_fullName"));
                     Set(item, "_documentId", id);
                     Store.Save(item);
                     WarehouseDrugs position = Copy(item, Copy(document, new WarehouseDrugs()));
@@ -225,7 +235,7 @@ namespace BenefitServer
         static void Accept(WarehouseDocument document, Guid userId)
         {
             WarehouseDocument stored = (WarehouseDocument)Store.Query(document.GetType(), null, 0).FirstOrDefault(d => ((WarehouseDocument)d).Id == document.Id);
-            if (stored == null) throw new FaultException("Документ не найден");
+            if (stored == null) throw Refusal("Документ не найден");
             Set(stored, "_accepted", true);
             Set(stored, "_acceptDate", (DateTime?)Store.Get(document, "_acceptDate") ?? DateTime.Today);
             if (Store.Field(stored.GetType(), "_acceptedEmployee_ID") != null)
@@ -274,7 +284,7 @@ namespace BenefitServer
         static void Lock(InvoiceDocumentCW invoice, bool locked)
         {
             Directory stored = Store.Query(typeof(InvoiceDocumentCW), null, 0).FirstOrDefault(d => ((InvoiceDocumentCW)d).Id == invoice.Id);
-            if (stored == null) throw new FaultException("Документ не найден");
+            if (stored == null) throw Refusal("Документ не найден");
             Set(stored, "_isLock", locked);
             Store.Save(stored);
         }
@@ -343,7 +353,7 @@ namespace BenefitServer
         public void SaveAcceptedDate(WarehouseDocument document, Guid userId)
         {
             Directory stored = Store.Query(document.GetType(), null, 0).FirstOrDefault(d => ((WarehouseDocument)d).Id == document.Id);
-            if (stored == null) throw new FaultException("Документ не найден");
+            if (stored == null) throw Refusal("Документ не найден");
             Set(stored, "_acceptDate", Store.Get(document, "_acceptDate"));
             Store.Save(stored);
         }
@@ -371,7 +381,7 @@ namespace BenefitServer
             {
                 if (Store.Query(typeof(DeductionInvoice), null, 0).Concat(Store.Query(typeof(InvoiceDocumentSurplus), null, 0))
                     .Any(d => Equals(Store.Get(d, "_inventoryId"), document.Id)))
-                    throw new FaultException("По инвентаризации оформлены документы списания или оприходования излишков");
+                    throw Refusal("По инвентаризации оформлены документы списания или оприходования излишков");
                 Store.Remove(typeof(InventoryPosition), r => ((InventoryPosition)r).InventoryId == document.Id);
                 Store.Delete(typeof(InventoryDocument), document.Id);
             }

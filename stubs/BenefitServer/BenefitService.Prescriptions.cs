@@ -86,6 +86,17 @@ namespace BenefitServer
             }
         }
 
+        /// <summary>Drugs with their trade name id, dosage and packing name, as the prescription's drug tree and dosage list read them.</summary>
+        public static IEnumerable<Directory> DrugViews()
+        {
+            foreach (Drug d in All<Drug>(d => true))
+            {
+                PackingName packing = ById<PackingName>(Store.Get(d, "_packingNameId"));
+                yield return View<DrugView>(d, "_drugNameId", Store.Get(d, "_nameId"), "_dosageOnly", Store.Get(d, "_dosage"),
+                    "_packing", (int?)(int)Store.Get(d, "_packing"), "_measureUnit", packing == null ? null : packing.Name);
+            }
+        }
+
         /// <summary>The prescription with what the journals show of its patient, benefit, doctor, disease and release.</summary>
         static T PrescriptionRow<T>(Prescription pr) where T : Directory, new()
         {
@@ -129,8 +140,14 @@ namespace BenefitServer
             return stored;
         }
 
+        /// <summary>Dates are kept as dates; a prescription by name (the client's negative drug id) is kept with its name id only.</summary>
         static void SetState(Prescription prescription, PrescriptionState state)
         {
+            Store.Field(typeof(Prescription), "_writeOutDate").SetValue(prescription, prescription.WriteOutDate.Date);
+            if (prescription.ReleaseDate != null)
+                Store.Field(typeof(Prescription), "_releaseDate").SetValue(prescription, prescription.ReleaseDate.Value.Date);
+            if (prescription.WriteOutDrugId < 0)
+                Store.Field(typeof(Prescription), "_writeOutDrugId").SetValue(prescription, null);
             Store.Field(typeof(Prescription), "_state").SetValue(prescription, state);
             Store.Save(prescription);
         }
@@ -155,8 +172,7 @@ namespace BenefitServer
 
         public void EditPrescription(Prescription prescription, Guid userId)
         {
-            Store.Field(typeof(Prescription), "_state").SetValue(prescription, Stored(prescription).State);
-            Store.Save(prescription);
+            SetState(prescription, Stored(prescription).State);
         }
 
         public void DeferPrescription(Prescription prescription, Guid userId)

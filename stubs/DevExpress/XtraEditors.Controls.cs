@@ -47,7 +47,9 @@ namespace DevExpress.XtraEditors.Controls
         internal event EventHandler Changed;
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { return List.Add(button); }
-        public void AddRange(EditorButton[] buttons) { foreach (EditorButton b in buttons) Add(b); }
+        // The button an editor starts with; the designer's AddRange lists every button, so it replaces that one.
+        internal EditorButton Default;
+        public void AddRange(EditorButton[] buttons) { if (Count == 1 && List[0] == Default) List.Clear(); Default = null; foreach (EditorButton b in buttons) Add(b); }
         internal int IndexOf(EditorButton button) { return List.IndexOf(button); }
         internal void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
         protected override void OnInsertComplete(int index, object value) { ((EditorButton)value).Collection = this; OnChanged(); }

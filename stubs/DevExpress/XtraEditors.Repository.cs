@@ -106,7 +106,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             Buttons = new EditorButtonCollection();
             Buttons.Changed += delegate { OnChanged(); };
-            Buttons.Add(new EditorButton());
+            Buttons.Add(Buttons.Default = new EditorButton());
         }
         public EditorButtonCollection Buttons { get; private set; }
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnChanged(); } }

@@ -36,10 +36,22 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, true);
             Size = new Size(100, 20);
             // An empty editor reads and writes null, as on .NET; Mono's bindings use DBNull, which a nullable property refuses.
+            // Text the bound type cannot take leaves the value as it was, as on .NET; Mono's bindings throw (the program then closes).
             DataBindings.CollectionChanged += delegate(object sender, CollectionChangeEventArgs e)
             {
                 Binding binding = e.Element as Binding;
-                if (binding != null && e.Action == CollectionChangeAction.Add) binding.DataSourceNullValue = null;
+                if (binding == null || e.Action != CollectionChangeAction.Add) return;
+                binding.DataSourceNullValue = null;
+                binding.Parse += delegate(object s, ConvertEventArgs a)
+                {
+                    if (!(a.Value is string) || a.DesiredType == null || a.DesiredType == typeof(string) || a.DesiredType == typeof(object)) return;
+                    try { TypeDescriptor.GetConverter(a.DesiredType).ConvertFrom(a.Value); }
+                    catch (Exception)
+                    {
+                        BindingManagerBase m = binding.BindingManagerBase;
+                        a.Value = m.GetItemProperties().Find(binding.BindingMemberInfo.BindingField, true).GetValue(m.Current);
+                    }
+                };
             };
             InitializeDefault();
         }

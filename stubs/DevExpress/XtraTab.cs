@@ -16,6 +16,10 @@ namespace DevExpress.XtraTab
         bool pageVisible = true, pageEnabled = true;
         internal XtraTabControl Owner;
 
+        // Starts screen-sized: a view docked in a page before the page joins its control would otherwise be squeezed
+        // to TabPage's 200x100 first, and Mono then re-anchors its grids and buttons from the squeezed sizes.
+        public XtraTabPage() { Size = SystemInformation.WorkingArea.Size; }
+
         public bool PageVisible { get { return pageVisible; } set { pageVisible = value; if (Owner != null) Owner.SyncPages(); } }
         public bool PageEnabled { get { return pageEnabled; } set { pageEnabled = value; Enabled = value; } }
     }
