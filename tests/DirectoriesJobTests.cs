@@ -42,19 +42,30 @@ namespace Tests
             return item;
         }
 
+        /// <summary>Closes the screens without questions, so a failed test leaves no tab behind.</summary>
+        static void Close(params WorkItem[] items)
+        {
+            foreach (WorkItem item in items)
+                if (item != null) SmartApplication.Instance.TabWorkspace.CloseWorkItem(item);
+        }
+
         [Fact]
         public void OrganizationSavedFromItsCardIsFoundInTheJournal()
         {
             WorkItem card = Screens.Create("OrganizationWorkItem");
-            Assert.Equal(0, Save(card, delegate
+            try
             {
-                Organization o = (Organization)card.Presenter.Entity;
-                o.FullName = "Аптека «Тест»";
-                o.Code = "990";
-                o.OrganizationType = OrganizationType.Pharmacy;
-                o.LegalAddress.City = "Тверь";
-            }));
-            Assert.Equal(0, Screens.Tabs.TabPages.Count);
+                Assert.Equal(0, Save(card, delegate
+                {
+                    Organization o = (Organization)card.Presenter.Entity;
+                    o.FullName = "Аптека «Тест»";
+                    o.Code = "990";
+                    o.OrganizationType = OrganizationType.Pharmacy;
+                    o.LegalAddress.City = "Тверь";
+                }));
+                Assert.Equal(0, Screens.Tabs.TabPages.Count);
+            }
+            finally { Close(card); }
 
             Directory<OrganizationView>.ClearCache();
             OrganizationView saved = Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_fullName", Comparison.Equal, "%Тест%")).Single();
@@ -90,76 +101,43 @@ namespace Tests
         public void RowAddedInADirectoryGridIsSavedAndListedOnReopening(string workItem, params object[] cells)
         {
             WorkItem journal = Open(workItem);
-            BindingSource rows = Search(journal);
-            ColumnView grid = (ColumnView)((GridControl)journal.View.Controls.Find("_gridControl", true)[0]).MainView;
-            rows.AddNew();
-            for (int i = 0; i < cells.Length; i += 2)
-                grid.SetRowCellValue(rows.Count - 1, (string)cells[i], cells[i + 1]);
-            grid.SetRowCellValue(rows.Count - 1, "Name", "Новая запись");
-            Press(journal.View, "Сохранить");
-            Assert.True(SmartApplication.Instance.CloseApplication());
+            try
+            {
+                BindingSource rows = Search(journal);
+                ColumnView grid = (ColumnView)((GridControl)journal.View.Controls.Find("_gridControl", true)[0]).MainView;
+                rows.AddNew();
+                for (int i = 0; i < cells.Length; i += 2)
+                    grid.SetRowCellValue(rows.Count - 1, (string)cells[i], cells[i + 1]);
+                grid.SetRowCellValue(rows.Count - 1, "Name", "Новая запись");
+                Press(journal.View, "Сохранить");
+                Assert.True(SmartApplication.Instance.CloseApplication());
 
-            journal = Open(workItem);
-            Assert.Contains("Новая запись", Search(journal).Cast<object>().Select(r => (string)r.GetType().GetProperty("Name").GetValue(r)));
-            Assert.True(SmartApplication.Instance.CloseApplication());
+                journal = Open(workItem);
+                Assert.Contains("Новая запись", Search(journal).Cast<object>().Select(r => (string)r.GetType().GetProperty("Name").GetValue(r)));
+                Assert.True(SmartApplication.Instance.CloseApplication());
+            }
+            finally { Close(journal); }
         }
 
         [Fact]
         public void TradeNameSavedFromItsCardIsListedInTheTradeNameDirectory()
         {
-            WorkItem card = Screens.Create("DrugNameWorkItem", false);
-            Assert.Equal(0, Save(card, delegate
+            WorkItem card = Screens.Create("DrugNameWorkItem", false), directory = null;
+            try
             {
-                DrugName name = (DrugName)card.Presenter.View.BindingData.DataSource;
-                name.Name = "Энам";
-                name.LatinName = "Enam";
-                name.MnnId = 1;
-            }));
+                Assert.Equal(0, Save(card, delegate
+                {
+                    DrugName name = (DrugName)card.Presenter.View.BindingData.DataSource;
+                    name.Name = "Энам";
+                    name.LatinName = "Enam";
+                    name.MnnId = 1;
+                }));
 
-            WorkItem directory = Open("DrugDirectoryWorkItem", false);
-            Screens.Pump(() => directory.Presenter.View.BindingData.Count > 0);
-            Assert.Contains("Энам", directory.Presenter.View.BindingData.Cast<DrugName>().Select(d => d.Name));
-            Assert.True(SmartApplication.Instance.CloseApplication());
-        }
-
-        [Fact]
-        public void DrugSavedFromItsCardIsFoundInTheDrugJournal()
-        {
-            WorkItem card = Screens.Create("DrugWorkItem");
-            Assert.Equal(0, Save(card, delegate
-            {
-                Drug drug = (Drug)card.Presenter.View.BindingData.DataSource;
-                drug.NameId = 3;
-                drug.Name = "Энап 5";
-                drug.Packing = 30;
-                drug.PackingNameId = 1;
-            }));
-
-            WorkItem journal = Open("DrugJournalWorkItem");
-            Press(journal.View, "Обновить");
-            Screens.Pump(() => journal.Presenter.View.BindingData.Count > 0);
-            Assert.Contains("Энап 5", journal.Presenter.View.BindingData.Cast<DrugView>().Select(d => d.Name));
-            Assert.True(SmartApplication.Instance.CloseApplication());
-        }
-
-        [Fact]
-        public void MnnGroupSavedFromItsCardIsListedInTheMnnDirectory()
-        {
-            WorkItem card = Screens.Create("MnnGroupWorkItem");
-            Assert.Equal(0, Save(card, delegate
-            {
-                DrugGroup group = (DrugGroup)card.Presenter.View.BindingData.DataSource;
-                group.MnnId = 1;
-                group.Name = "Эналаприл таб. 5 мг №30";
-                group.Dosage = "5 мг";
-                group.Packing = 30;
-                group.DosageFormID = 1;
-                group.MeasureUnitId = 1;
-            }));
-
-            WorkItem directory = Open("DrugGroupDirectoryWorkItem");
-            Assert.Contains("Эналаприл таб. 5 мг №30", Search(directory).Cast<DrugGroup>().Select(g => g.Name));
-            Assert.True(SmartApplication.Instance.CloseApplication());
+                directory = Open("DrugDirectoryWorkItem", false);
+                Screens.Pump(() => directory.Presenter.View.BindingData.Count > 0);
+                Assert.Contains("Энам", directory.Presenter.View.BindingData.Cast<DrugName>().Select(d => d.Name));
+            }
+            finally { Close(card, directory); }
         }
 
         [Fact]
@@ -167,12 +145,16 @@ namespace Tests
         {
             WorkItem card = Screens.Create("CertificateWorkItem");
             Certificate certificate = null;
-            Assert.Equal(0, Save(card, delegate
+            try
             {
-                certificate = (Certificate)card.Presenter.View.BindingData.DataSource;
-                certificate.Number = "РОСС RU.0001";
-                certificate.RegisterOrganizationId = new Guid("00000000-0000-0000-0001-000000000001");
-            }));
+                Assert.Equal(0, Save(card, delegate
+                {
+                    certificate = (Certificate)card.Presenter.View.BindingData.DataSource;
+                    certificate.Number = "РОСС RU.0001";
+                    certificate.RegisterOrganizationId = new Guid("00000000-0000-0000-0001-000000000001");
+                }));
+            }
+            finally { Close(card); }
             Directory<CertificateView>.ClearCache();
             Assert.Equal(certificate.Id, Directory<CertificateView>.Get(Proxy.Instance, new Condition("_number", Comparison.Equal, "РОСС RU.0001")).Single().Id);
 

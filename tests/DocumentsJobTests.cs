@@ -19,7 +19,6 @@ namespace Tests
 
         public DocumentsJobTests()
         {
-            System.Net.ServicePointManager.MaxServicePointIdleTime = 500; //DBGKA
             Screens.Login("warehouse");
         }
 

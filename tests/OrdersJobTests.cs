@@ -16,7 +16,6 @@ namespace Tests
 
         public OrdersJobTests()
         {
-            System.Net.ServicePointManager.MaxServicePointIdleTime = 0; //DBGX
             Screens.Login("admin");
         }
 
@@ -114,20 +113,31 @@ namespace Tests
             Assert.Equal(7, Directory<OrderPositionsView>.Get(Proxy.Instance, new Condition("_orderId", Comparison.Equal, found.Id)).Single().Count);
 
             WorkItem summary = Screens.Create("SummaryOrderWorkItem", (byte)1, (short)2032, Budget.Regional);
-            summary.Presenter.HandleException += ex => Console.WriteLine("DBG4 " + ex);
-            Console.WriteLine("DBG3 " + Directory<SummaryOrder>.Get(Proxy.Instance).Count + " " + Directory<SummaryOrderPosition>.Get(Proxy.Instance).Count);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(summary);
             FieldInfo positions = summary.Presenter.GetType().GetField("_positions", BindingFlags.Instance | BindingFlags.NonPublic);
             Screens.Pump(() => positions.GetValue(summary.Presenter) != null);
-            for (int i = 0; i < 12 && positions.GetValue(summary.Presenter) == null; i++) Screens.Pump(() => positions.GetValue(summary.Presenter) != null);
-            Console.WriteLine("DBG5 " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
             SummaryOrderPosition position = ((List<SummaryOrderPosition>)positions.GetValue(summary.Presenter)).Single();
             Assert.Equal(new object[] { 7, "Городская поликлиника № 1", "Метформин таб. 500 мг №60" }, new object[] { position.Count, position.HcuName, position.GroupName });
 
-            Purchase purchase = NewPurchase(2032, "С-1");
-            purchase.SummaryOrderId = ((SummaryOrder)summary.Presenter.Entity).Id;
-            purchase.Save(false);
-            Assert.Equal(10, Directory<FactCountInPurchase>.Get(Proxy.Instance, new Condition("_summaryOrderId", Comparison.Equal, purchase.SummaryOrderId)).Single().Count);
+            object group = ((System.Collections.IDictionary)summary.Presenter.GetType().GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary.Presenter))[2];
+            group.GetType().GetProperty("CountToPurchases").SetValue(group, 5m);
+            group.GetType().GetProperty("Selected").SetValue(group, true);
+            Timer pick = new Timer { Interval = 100 };
+            pick.Tick += delegate
+            {
+                foreach (PurchaseTypeSelector selector in Application.OpenForms.OfType<PurchaseTypeSelector>().ToList())
+                {
+                    selector.Value = 2;
+                    selector.DialogResult = DialogResult.OK;
+                }
+            };
+            pick.Start();
+            Assert.Empty(Run(summary, "TypedView_CreatePurchase", false));
+            pick.Dispose();
+            int? summaryId = ((SummaryOrder)summary.Presenter.Entity).Id;
+            Assert.Equal(5, Directory<FactCountInPurchase>.Get(Proxy.Instance, new Condition("_summaryOrderId", Comparison.Equal, summaryId)).Single().Count);
+            Assert.Equal("Запрос котировок", Directory<PurchaseView>.Get(Proxy.Instance, new Condition("_summaryOrderId", Comparison.Equal, summaryId)).Single().PurchaseType);
+            Assert.Equal(5m, group.GetType().GetProperty("CountInPurchases").GetValue(group));
         }
 
         [Fact]

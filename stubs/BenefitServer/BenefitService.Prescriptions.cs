@@ -11,8 +11,8 @@ namespace BenefitServer
 {
     public partial class BenefitService
     {
-        /// <summary>The stock lines each released prescription took and how many of each, given back when its release is undone.</summary>
-        static readonly Dictionary<Guid, List<KeyValuePair<WarehouseDrugs, int>>> _released = new Dictionary<Guid, List<KeyValuePair<WarehouseDrugs, int>>>();
+        /// <summary>The stock moves (documents area) each released prescription made, taken back when its release is undone.</summary>
+        static readonly Dictionary<Guid, List<Move>> _released = new Dictionary<Guid, List<Move>>();
 
         static FaultException<string> Refused(string message)
         {
@@ -106,7 +106,7 @@ namespace BenefitServer
             Disease d = ById<Disease>(pr.DiseaseId);
             Employee doctor = ById<Employee>(pr.WriteOutDoctor);
             Employee releaser = ById<Employee>(Store.Get(pr, "_releaseEmployeeId"));
-            List<KeyValuePair<WarehouseDrugs, int>> released;
+            List<Move> released;
             _released.TryGetValue(pr.Id.Value, out released);
             return View<T>(pr, "_patientId", p == null ? null : p.Id, "_personFio", p == null ? null : p.PersonFio, "_personDateOfBirth", p == null ? null : p.PersonBirthDate,
                 "_personSnils", p == null ? null : p.PersonSnils, "_insurancePolicy", p == null ? null : p.PolicyNumber,
@@ -118,8 +118,8 @@ namespace BenefitServer
                 "_employeeNumber", doctor == null ? null : Store.Get(doctor, "_employeeNo"), "_releaseFio", releaser == null ? null : Store.Get(releaser, "_fio"),
                 "_hcuId", pr.WriteOutInstitutionId, "_writeOutDrugDosage", pr.Dosage, "_writeOutDrugPacking", pr.Packing ?? 0,
                 "_writeOutDrugCount", pr.WriteOutDrugCount, "_releaseDrugId", pr.ReleaseDrugId ?? 0,
-                "_releaseDrugCount", released == null ? null : (object)(decimal)released.Sum(r => r.Value),
-                "_releasePriceSum", released == null ? null : (object)released.Sum(r => r.Value * r.Key.Price));
+                "_releaseDrugCount", released == null ? null : (object)(decimal)released.Sum(r => r.Count),
+                "_releasePriceSum", released == null ? null : (object)released.Sum(r => r.Count * r.Position.Price));
         }
 
         public static IEnumerable<Directory> PrescriptionViews()
@@ -216,28 +216,28 @@ namespace BenefitServer
 
         static void ReturnToStock(Prescription prescription)
         {
-            List<KeyValuePair<WarehouseDrugs, int>> lines;
-            if (!_released.TryGetValue(prescription.Id.Value, out lines)) return;
-            foreach (KeyValuePair<WarehouseDrugs, int> line in lines)
-                Store.Field(typeof(WarehouseDrugs), "_count").SetValue(line.Key, line.Key.Count + line.Value);
+            List<Move> moves;
+            if (!_released.TryGetValue(prescription.Id.Value, out moves)) return;
+            foreach (Move move in moves)
+                Apply(move, true);
             _released.Remove(prescription.Id.Value);
         }
 
-        /// <summary>Takes each line's count off the pharmacy's stock line of that drug, series and price; more than the line holds is refused.</summary>
+        /// <summary>Takes each line's count off the pharmacy's stock line of that drug, series and price as the documents move stock; more than the line holds is refused.</summary>
         public void ReleasePrescription(Prescription prescription, List<DrugsToRelease> drugs, Guid userId)
         {
             lock (Store.Sync)
             {
                 Prescription stored = Stored(prescription);
                 ReturnToStock(stored);
-                List<KeyValuePair<WarehouseDrugs, int>> lines = drugs.Select(d => new KeyValuePair<WarehouseDrugs, int>(Stock(prescription.PharmacyId ?? Guid.Empty)
-                    .FirstOrDefault(w => w.DrugId == d.DrugId && w.Series == d.Series && w.Price == d.Price && w.Count >= d.ReleaseCount), d.ReleaseCount)).ToList();
-                int missing = lines.FindIndex(l => l.Key == null);
+                List<Move> moves = drugs.Select(d => new Move { Position = Stock(prescription.PharmacyId ?? Guid.Empty)
+                    .FirstOrDefault(w => w.DrugId == d.DrugId && w.Series == d.Series && w.Price == d.Price && w.Count >= d.ReleaseCount), From = Org(prescription.PharmacyId), Count = d.ReleaseCount }).ToList();
+                int missing = moves.FindIndex(m => m.Position == null);
                 if (missing >= 0)
                     throw Refused("В аптеке нет столько " + drugs[missing].Name + " серии " + drugs[missing].Series);
-                foreach (KeyValuePair<WarehouseDrugs, int> line in lines)
-                    Store.Field(typeof(WarehouseDrugs), "_count").SetValue(line.Key, line.Key.Count - line.Value);
-                _released[stored.Id.Value] = lines;
+                foreach (Move move in moves)
+                    Apply(move, false);
+                _released[stored.Id.Value] = moves;
                 Store.Field(typeof(Prescription), "_releaseDrugId").SetValue(prescription, drugs[0].DrugId);
                 Store.Field(typeof(Prescription), "_releaseEmployeeId").SetValue(prescription, Store.Get(ById<Account>(userId), "_employeeID"));
                 SetState(prescription, PrescriptionState.Released);

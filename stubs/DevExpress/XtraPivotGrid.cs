@@ -219,13 +219,13 @@ namespace DevExpress.XtraPivotGrid
             rowKeys = DistinctKeys(rowFields); colKeys = DistinctKeys(colFields);
             var current = Grid.CurrentCell == null ? Point.Empty : new Point(Grid.CurrentCell.ColumnIndex, Grid.CurrentCell.RowIndex);
             Grid.Rows.Clear(); Grid.Columns.Clear();
-            foreach (var f in rowFields) Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = f.Caption, Width = f.Width, ReadOnly = true, SortMode = DataGridViewColumnSortMode.NotSortable });
+            foreach (var f in rowFields) Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = f.Caption, Width = Math.Max(5, f.Width), ReadOnly = true, SortMode = DataGridViewColumnSortMode.NotSortable });
             foreach (var ck in colKeys)
                 foreach (var df in dataFields)
                 {
                     string head = string.Join(" / ", ck.Select(v => v?.ToString() ?? ""));
                     if (dataFields.Count > 1 || head == "") head += (head == "" ? "" : "\n") + df.Caption;
-                    Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = head, Width = df.Width, ReadOnly = df.FieldEdit == null || df.Options.ReadOnly, SortMode = DataGridViewColumnSortMode.NotSortable });
+                    Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = head, Width = Math.Max(5, df.Width), ReadOnly = df.FieldEdit == null || df.Options.ReadOnly, SortMode = DataGridViewColumnSortMode.NotSortable });
                 }
             foreach (var rk in Grid.ColumnCount == 0 ? new List<object[]>() : rowKeys)
             {
