@@ -19,6 +19,7 @@ namespace Tests
 
         public DocumentsJobTests()
         {
+            System.Net.ServicePointManager.DefaultConnectionLimit = 64; //DBGKA
             Screens.Login("warehouse");
         }
 

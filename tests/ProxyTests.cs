@@ -21,7 +21,12 @@ namespace Tests
         public ServerFixture()
         {
             if (_hosts == null)
+            {
+                // The client and the server share this process: a kept-alive connection that Mono's listener has
+                // dropped would stall the next call until its timeout, so idle connections are not reused.
+                System.Net.ServicePointManager.MaxServicePointIdleTime = 0;
                 _hosts = BenefitServer.Program.Start(Address);
+            }
             Proxy.Instance.ReOpen(Address);
             BasicProxy.Instance.ReOpen(Address);
         }

@@ -43,7 +43,6 @@ namespace Client
         /// </summary>
         public static void Presenter_ShowErrors(Exception ex, WorkItem wi)
         {
-            System.Console.WriteLine("DBGEX " + ex);
             if (ex is BusinessLogicException)
                 SmartApplication.Instance.ShowErrors(wi, "Невозможно выполнить операцию по следующим причинам:", ((BusinessLogicException)ex).ValidationResults);
             else if (ex is ProgramLogicException)

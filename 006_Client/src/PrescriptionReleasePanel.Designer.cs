@@ -328,7 +328,7 @@ namespace Client
             this.groupBox10.Text = "Выписано";
             Caption(this.groupBox10, this.label32, "Препарат", 6, 22);
             Put(this.groupBox10, this._writeOutDrugNameWithCountLookUpEdit, 110, 19, 300);
-            SetLookUp(this._writeOutDrugNameWithCountLookUpEdit, this._pharmacyDrugViewsBindingSource, "Name", "Id", new LookUpColumnInfo("Name", "Препарат"));
+            SetLookUp(this._writeOutDrugNameWithCountLookUpEdit, this._drugNameWithCountBindingSource, "Name", "Id", new LookUpColumnInfo("Name", "Препарат"));
             this._writeOutDrugNameWithCountLookUpEdit.ParseEditValue += new ConvertEditValueEventHandler(this.DrugItem_ParseEditValue);
             Caption(this.groupBox10, this.label33, "Лат. наим.", 420, 22);
             Put(this.groupBox10, this._latinNameInPharmacyTextBox, 490, 19, 150);
@@ -366,7 +366,7 @@ namespace Client
             this.groupBox3.Text = "Отпуск";
             Caption(this.groupBox3, this.label6, "Препарат", 6, 22);
             Put(this.groupBox3, this._releasedDrug, 110, 19, 300);
-            SetLookUp(this._releasedDrug, this._drugNameWithCountBindingSource, "Name", "GroupId", new LookUpColumnInfo("Name", 250, "Препарат"), new LookUpColumnInfo("FederalCount", 60, "Фед."), new LookUpColumnInfo("RegionalCount", 60, "Рег."));
+            SetLookUp(this._releasedDrug, this._pharmacyDrugViewsBindingSource, "Name", "GroupId", new LookUpColumnInfo("Name", 250, "Препарат"), new LookUpColumnInfo("FederalCount", 60, "Фед."), new LookUpColumnInfo("RegionalCount", 60, "Рег."));
             this._releasedDrug.EditValueChanged += new System.EventHandler(this.ReleasedDrug_EditValueChanged);
             Caption(this.groupBox3, this.label4, "Лат. наим.", 420, 22);
             Put(this.groupBox3, this._releasedLatinDrugNameTextBox, 490, 19, 150);

@@ -221,9 +221,11 @@ namespace BenefitServer
             foreach (Move move in moves)
                 Apply(move, true);
             _released.Remove(prescription.Id.Value);
+            Store.Remove(typeof(DocumentDrugs), r => ((DocumentDrugs)r).DocumentId == prescription.DocumentId);
         }
 
-        /// <summary>Takes each line's count off the pharmacy's stock line of that drug, series and price as the documents move stock; more than the line holds is refused.</summary>
+        /// <summary>Takes each line's count off the pharmacy's stock line of that drug, series and price as the documents move stock (more than
+        /// the line holds is refused) and keeps the lines released as the prescription's document (negative ids: never a warehouse document's).</summary>
         public void ReleasePrescription(Prescription prescription, List<DrugsToRelease> drugs, Guid userId)
         {
             lock (Store.Sync)
@@ -238,6 +240,17 @@ namespace BenefitServer
                 foreach (Move move in moves)
                     Apply(move, false);
                 _released[stored.Id.Value] = moves;
+                int documentId = stored.DocumentId ?? All<Prescription>(p => p.DocumentId != null).Select(p => p.DocumentId.Value).DefaultIfEmpty(0).Min() - 1;
+                foreach (Move move in moves)
+                {
+                    DocumentDrugs line = Copy(move.Position, new DocumentDrugs());
+                    Set(line, "_documentId", documentId);
+                    Set(line, "_count", move.Count);
+                    Set(line, "_decimalCount", (decimal)move.Count);
+                    Set(line, "_sumPrice", move.Position.Price * move.Count);
+                    Store.Save(line);
+                }
+                Set(prescription, "_documentId", documentId);
                 Store.Field(typeof(Prescription), "_releaseDrugId").SetValue(prescription, drugs[0].DrugId);
                 Store.Field(typeof(Prescription), "_releaseEmployeeId").SetValue(prescription, Store.Get(ById<Account>(userId), "_employeeID"));
                 SetState(prescription, PrescriptionState.Released);

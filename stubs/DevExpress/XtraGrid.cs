@@ -246,6 +246,7 @@ namespace DevExpress.XtraGrid
             var v = View;
             int h = RowHandleAt(e.RowIndex);
             var c = ColumnAt(e.ColumnIndex);
+            if (h == NewItemRowHandle) h = pendingNewRow;
             if (v == null || c == null || !v.IsDataRow(h)) return;
             try
             {
@@ -283,7 +284,8 @@ namespace DevExpress.XtraGrid
             int h = RowHandleAt(e.RowIndex);
             var c = ColumnAt(e.ColumnIndex);
             if (v == null || c == null || v.IsGroupRow(h)) { e.Cancel = true; return; }
-            var item = h == NewItemRowHandle ? null : v.RaiseCustomRowCellEditForEditing(h, c);
+            if (h == NewItemRowHandle) h = pendingNewRow;
+            var item = h == InvalidRowHandle ? null : v.RaiseCustomRowCellEditForEditing(h, c);
             if (item == null || Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
             e.Cancel = true;
             var editor = item.CreateEditor();

@@ -202,7 +202,7 @@ namespace UpdateManager
 
                 Process.Start(
                     new ProcessStartInfo(
-                        UPDATE_UTILITY_NAME,
+                        Path.Combine(_path, UPDATE_UTILITY_NAME),
                         arguments.ToString())
                     {
                         WorkingDirectory = _path,
