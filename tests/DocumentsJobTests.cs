@@ -19,7 +19,7 @@ namespace Tests
 
         public DocumentsJobTests()
         {
-            System.Net.ServicePointManager.DefaultConnectionLimit = 64; //DBGKA
+            System.Net.ServicePointManager.FindServicePoint(new Uri(ServerFixture.Address)).ConnectionLeaseTimeout = 0; //DBGKA
             Screens.Login("warehouse");
         }
 
