@@ -129,11 +129,12 @@ namespace Tests
             File.WriteAllText(Path.Combine(folder, "VersionInfo", "admin-test.htm"), "<p>новое</p>");
             WorkItem upload = Show("FileUpdateWorkItem");
             Find<Control>(upload, "_folderButtonEdit").Text = folder;
-            Screens.ClosingMessageBoxes(() =>
+            Control navigator = Find<Control>(upload, "_journalDataNavigator");
+            Assert.Equal(1, Screens.ClosingMessageBoxes(() =>
             {
                 Find<Button>(upload, "_uploadButton").PerformClick();
-                Screens.Pump(() => FileEntity.GetFiles(BasicProxy.Instance).Any(f => f.Name == "VersionInfo\\admin-test.htm" && !f.Deleted));
-            });
+                Screens.Pump(() => navigator.Enabled);
+            }));
             string hash = FileEntity.GetFileHash(Path.Combine(folder, "VersionInfo", "admin-test.htm"));
             Assert.Contains(FileEntity.GetFiles(BasicProxy.Instance), f => f.Name == "VersionInfo\\admin-test.htm" && f.FileVersion == hash);
             FileEntity.Update("VersionInfo\\admin-test.htm", true, null, BasicProxy.Instance);

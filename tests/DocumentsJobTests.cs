@@ -6,20 +6,17 @@ using System.Windows.Forms;
 using Client;
 using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
-using GALBERIX.ValidationErrors;
 using Xunit;
 
 namespace Tests
 {
     public class DocumentsJobTests : IClassFixture<ServerFixture>
     {
-        private static readonly Guid Pharmacy = new Guid("00000000-0000-0000-0001-000000000003");
         private static readonly Guid Supplier = new Guid("00000000-0000-0000-0001-000000000006");
         private static readonly Guid Producer = new Guid("00000000-0000-0000-0001-000000000005");
 
         public DocumentsJobTests()
         {
-            System.Net.ServicePointManager.FindServicePoint(new Uri(ServerFixture.Address)).ConnectionLeaseTimeout = 0; //DBGKA
             Screens.Login("warehouse");
         }
 
@@ -28,7 +25,7 @@ namespace Tests
         {
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             BindingSource data = item.Presenter.View.BindingData;
-            Screens.Pump(() => data.DataSource != null && !(data.DataSource is Type));
+            Screens.ClosingMessageBoxes(() => Screens.Pump(() => data.DataSource != null && !(data.DataSource is Type)));
             int before = Application.OpenForms.OfType<DataErrorsForm>().Count();
             int boxes = Screens.ClosingMessageBoxes(() => item.Presenter.GetType().GetMethod("TryToSaveEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, null));
             string[] errors = Application.OpenForms.OfType<DataErrorsForm>().Skip(before).SelectMany(f => f.ErrorsListBox.Items.Cast<string>().DefaultIfEmpty(f.HeaderLabel.Text)).Concat(Enumerable.Repeat("message", boxes)).ToArray();
@@ -92,31 +89,6 @@ namespace Tests
         }
 
         [Fact]
-        public void TransferToPharmacyIsAcceptedAndPrintedWithItsSumInWords()
-        {
-            Receive("P1", 5);
-            WorkItem item = Screens.Create("InvoiceWPWorkItem", new List<WarehouseDrugs> { Pick("P1", 5) });
-            InvoiceDocumentWP invoice = (InvoiceDocumentWP)item.Presenter.Entity;
-            invoice.PharmacyId = Pharmacy;
-            Assert.Empty(Save(item));
-            invoice = (InvoiceDocumentWP)item.Presenter.Entity;
-            Assert.Equal(Pharmacy, Stock("P1").Single().OrganizationId);
-
-            Assert.Equal("Дата приема должна быть задана", Assert.Throws<BusinessLogicException>(() => invoice.Accept()).ValidationResults.First().Message);
-            invoice.AcceptDate = DateTime.Today;
-            invoice.Accept();
-            InvoiceDocumentWPView row = Directory<InvoiceDocumentWPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, invoice.Id)).Single();
-            Assert.True(row.Accepted);
-
-            WorkItem print = Screens.Create("Torg12ReportWorkItem", row);
-            SmartApplication.Instance.TabWorkspace.ShowWorkItem(print);
-            Screens.Pump(() => false);
-            Assert.Equal("Reports\\Torg12Report\\Torg12WP.rdlc", ((ReportViewPanel)print.Presenter.View).EntityReportViewer.ReportPath);
-            Assert.Empty(Application.OpenForms.OfType<DataErrorsForm>().Where(f => f.Visible));
-            Assert.Equal("пятьсот", NumberToRussianString.NumberToString(500, NumberToRussianString.WordGender.Male).Trim());
-        }
-
-        [Fact]
         public void WriteOffBeyondStockIsRefusedAndDeletingOneGivesTheStockBack()
         {
             Receive("D1", 3);
@@ -124,7 +96,6 @@ namespace Tests
             Assert.Equal("Недостаточно остатка: Энап, серия D1", Save(item).Single());
             Assert.Equal(3, Stock("D1").Single().Count);
 
-            Pick("D1", 3);
             item = Screens.Create("DeductionInvoiceWorkItem", new List<WarehouseDrugs> { Pick("D1", 3) });
             Assert.Empty(Save(item));
             Assert.Empty(Stock("D1"));

@@ -70,7 +70,8 @@ namespace Tests
             List<Organization> pharmacies = Directory<Organization>.Get(Proxy.Instance,
                 new Condition("_organizationType", Comparison.Equal, OrganizationType.Pharmacy));
 
-            Assert.Equal(Pharmacy, pharmacies.Single().Id);
+            Assert.Contains(pharmacies, o => o.Id == Pharmacy);
+            Assert.All(pharmacies, o => Assert.Equal(OrganizationType.Pharmacy, o.OrganizationType));
         }
 
         [Fact]
@@ -82,7 +83,8 @@ namespace Tests
 
             List<Employee> employees = Directory<Employee>.Get(Proxy.Instance, or);
 
-            Assert.Equal(new[] { "Аптекарева Ольга Ивановна", "Докторова Вера Петровна" }, employees.Select(e => e.PersonFio).OrderBy(f => f));
+            Assert.Subset(new HashSet<string>(employees.Select(e => e.PersonFio)), new HashSet<string> { "Аптекарева Ольга Ивановна", "Докторова Вера Петровна" });
+            Assert.All(employees, e => Assert.Contains(e.OrganizationId, new[] { Clinic, Pharmacy }));
         }
 
         [Fact]

@@ -27,6 +27,8 @@ namespace GALBERIX.DrugBenefit.ClientProxy
 
         public static void Apply(ServiceEndpoint endpoint)
         {
+            endpoint.Behaviors.Remove<SynchronizationContextBehavior>();
+            endpoint.Behaviors.Add(new SynchronizationContextBehavior());
             foreach (OperationDescription operation in endpoint.Contract.Operations)
             {
                 operation.Behaviors.Remove<DataContractSerializerOperationBehavior>();

@@ -26,6 +26,8 @@ namespace Client
         public InvoiceWPPanel()
         {
             InitializeComponent();
+            // Mono drops a DataMember set before the parent source has its list: set again once it has.
+            _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs";
             // Added after InitializeComponent, so it sits at the back of the z-order until
             // ShowProgress calls BringToFront.
             Controls.Add(_progresPanel);
@@ -201,7 +203,6 @@ namespace Client
             {
                 // The count column is unbound. Reads and writes go straight to
                 // WarehouseDrugs.DecimalCount, so the summed footer reflects the rounded value.
-                System.Console.WriteLine("DBG " + e.RowHandle + " " + _documentGridView.GetRow(e.RowHandle) + " " + e.Row);
                 WarehouseDrugs t = (WarehouseDrugs)_documentGridView.GetRow(e.RowHandle);
 
                 e.Value = t.DecimalCount;

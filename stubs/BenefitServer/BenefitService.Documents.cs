@@ -60,7 +60,8 @@ namespace BenefitServer
         /// <summary>Copies the data fields of the same name (and kind) from one entity to another.</summary>
         static T Copy<T>(object from, T to)
         {
-            foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(f => f.IsDefined(typeof(DataMemberAttribute), false)))
+            for (Type t = to.GetType(); t != null; t = t.BaseType)
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly).Where(f => f.IsDefined(typeof(DataMemberAttribute), false)))
             {
                 FieldInfo source = Store.Field(from.GetType(), f.Name);
                 object value = source == null ? null : source.GetValue(from);

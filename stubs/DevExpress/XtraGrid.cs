@@ -246,6 +246,7 @@ namespace DevExpress.XtraGrid
             var v = View;
             int h = RowHandleAt(e.RowIndex);
             var c = ColumnAt(e.ColumnIndex);
+            if (h == NewItemRowHandle && pendingNewRow == InvalidRowHandle) OnNewRowNeeded(sender, null);
             if (h == NewItemRowHandle) h = pendingNewRow;
             if (v == null || c == null || !v.IsDataRow(h)) return;
             try
@@ -311,7 +312,7 @@ namespace DevExpress.XtraGrid
         void OnNewRowNeeded(object sender, DataGridViewRowEventArgs e)
         {
             var v = View;
-            if (v == null || v.CreateNewRow() == null) return;
+            if (v == null || pendingNewRow != InvalidRowHandle || v.CreateNewRow() == null) return;
             pendingNewRow = v.DataRowCount - 1;
             v.RaiseInitNewRow(pendingNewRow);
         }
