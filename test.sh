@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
 # Installs what is missing, builds the solution and runs all tests under Mono (windows under Xvfb).
+# Each test class runs in a process of its own, so each starts from the server stand-in's seed data.
 set -uo pipefail
 cd "$(dirname "$0")"
 if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
@@ -9,14 +10,20 @@ dotnet build Client.sln -nologo -v q || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
-log=$(mktemp)
-timeout 1500 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none 2>&1 | tee "$log"
-rc=${PIPESTATUS[0]}
-summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
-if [ -z "$summary" ]; then
-  echo "0 passed, 1 failed"
-  exit 1
-fi
-read -r total errors failed skipped < <(echo "$summary" | sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/')
-echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
-[ "$rc" -eq 0 ] && [ $((failed + errors)) -eq 0 ]
+passed=0 failed=0 skipped=0
+for class in $(sed -nE 's/^\s*public class (\w+Tests)\b.*/\1/p' tests/*.cs | sort); do
+  log=$(mktemp)
+  timeout 600 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -class "Tests.$class" 2>&1 | tee "$log"
+  summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
+  if [ -z "$summary" ]; then
+    echo "$class: no result"
+    failed=$((failed + 1))
+    continue
+  fi
+  read -r total errors fails skips < <(echo "$summary" | sed -E 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/')
+  passed=$((passed + total - fails - errors - skips))
+  failed=$((failed + fails + errors))
+  skipped=$((skipped + skips))
+done
+echo "$passed passed, $failed failed, $skipped skipped"
+[ "$failed" -eq 0 ] && [ "$passed" -gt 0 ]
