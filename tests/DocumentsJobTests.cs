@@ -49,7 +49,7 @@ namespace Tests
             invoice.InputDocNum = "СФ-" + series;
             invoice.InputDocDate = DateTime.Today;
             invoice.Budget = 1;
-            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 1, DrugProducerId = Producer, Count = count, DrugPrice = 100, Series = series, ExpirationDate = DateTime.Today.AddYears(2), InvoicePositionState = (byte)InvoicePositionState.Active };
+            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = count, DrugPrice = 100, Series = series, ExpirationDate = DateTime.Today.AddYears(2), InvoicePositionState = (byte)InvoicePositionState.Active };
             invoice.DocumentDrugItems.Add(position);
             Assert.Empty(Save(item));
             return (InvoiceDocumentCW)item.Presenter.Entity;
@@ -93,7 +93,7 @@ namespace Tests
         {
             Receive("D1", 3);
             WorkItem item = Screens.Create("DeductionInvoiceWorkItem", new List<WarehouseDrugs> { Pick("D1", 5) });
-            Assert.Equal("Недостаточно остатка: Энап, серия D1", Save(item).Single());
+            Assert.Equal("Недостаточно остатка: Сиофор, серия D1", Save(item).Single());
             Assert.Equal(3, Stock("D1").Single().Count);
 
             item = Screens.Create("DeductionInvoiceWorkItem", new List<WarehouseDrugs> { Pick("D1", 3) });
