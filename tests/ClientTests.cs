@@ -35,6 +35,7 @@ namespace Tests
         {
             WorkItem card = Screens.Create("DrugNameWorkItem", true);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(card);
+            Screens.Pump(() => card.Presenter.View.BindingData.Count > 0);
 
             bool closed = true;
             Assert.Equal(1, Screens.ClosingMessageBoxes(() => closed = SmartApplication.Instance.CloseApplication()));
