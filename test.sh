@@ -8,12 +8,15 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 dotnet build Client.sln -nologo -v q || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The runner runs beside the tests with their configuration and no test domain of its own: Mono can hang unloading one.
+bin=tests/bin/Debug/net48
+cp -n "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$bin"/
+cp "$bin/Tests.dll.config" "$bin/xunit.console.exe.config"
 export MONO_IOMAP=all
 passed=0 failed=0 skipped=0
 for class in $(sed -nE 's/^\s*public class (\w+Tests)\b.*/\1/p' tests/*.cs | sort); do
   log=$(mktemp)
-  timeout 600 xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noshadow -parallel none -class "Tests.$class" 2>&1 | tee "$log"
+  timeout 600 xvfb-run -a mono "$bin/xunit.console.exe" "$bin/Tests.dll" -noshadow -appdomains denied -parallel none -class "Tests.$class" 2>&1 | tee "$log"
   summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
   if [ -z "$summary" ]; then
     echo "$class: no result"

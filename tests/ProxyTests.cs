@@ -13,7 +13,7 @@ namespace Tests
     /// Starts the server stand-in once for the whole run, at the test configuration's address (a loopback port of its
     /// own), and points the client's proxies at it; a proxy rebuilt from the configuration reaches the same server.
     /// </summary>
-    public class ServerFixture : IDisposable
+    public class ServerFixture
     {
         public static readonly string Address = System.Configuration.ConfigurationManager.AppSettings["address"];
         private static ServiceHost[] _hosts;
@@ -29,14 +29,6 @@ namespace Tests
             }
             Proxy.Instance.ReOpen(Address);
             BasicProxy.Instance.ReOpen(Address);
-        }
-
-        /// <summary>Closes the hosts at the end of a class: listener threads left running keep the runner from unloading the tests.</summary>
-        public void Dispose()
-        {
-            foreach (ServiceHost host in _hosts)
-                host.Abort();
-            _hosts = null;
         }
     }
 
