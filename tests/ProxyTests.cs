@@ -23,8 +23,9 @@ namespace Tests
             if (_hosts == null)
             {
                 // The client and the server share this process: a kept-alive connection that Mono's listener has
-                // dropped would stall the next call until its timeout, so idle connections are not reused.
-                System.Net.ServicePointManager.MaxServicePointIdleTime = 0;
+                // dropped after idling would stall the next call until its timeout, so idle connections are
+                // closed sooner; at 0 Mono disposes the service point under a starting call.
+                System.Net.ServicePointManager.MaxServicePointIdleTime = 5000;
                 _hosts = BenefitServer.Program.Start(Address);
             }
             Proxy.Instance.ReOpen(Address);
