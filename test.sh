@@ -6,6 +6,8 @@ cd "$(dirname "$0")"
 if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth >/dev/null || exit 1
 fi
+# One X server (Xvfb) for the whole run: starting one for each class raced with the last one's exit.
+[ -n "${XVFB_RUNNING:-}" ] || XVFB_RUNNING=1 exec xvfb-run -a bash "$PWD/test.sh" "$@"
 dotnet build Client.sln -nologo -v q || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 # The runner runs beside the tests with their configuration and no test domain of its own: Mono can hang unloading one.
@@ -16,7 +18,7 @@ export MONO_IOMAP=all
 passed=0 failed=0 skipped=0
 for class in $(sed -nE 's/^\s*public class (\w+Tests)\b.*/\1/p' tests/*.cs | sort); do
   log=$(mktemp)
-  timeout 600 xvfb-run -a mono "$bin/xunit.console.exe" "$bin/Tests.dll" -noshadow -appdomains denied -parallel none -class "Tests.$class" 2>&1 | tee "$log"
+  timeout 600 mono "$bin/xunit.console.exe" "$bin/Tests.dll" -noshadow -appdomains denied -parallel none -class "Tests.$class" 2>&1 | tee "$log"
   summary=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
   if [ -z "$summary" ]; then
     echo "$class: no result"

@@ -55,6 +55,27 @@ namespace Tests
             return roles;
         }
 
+        private static int _answered;
+
+        /// <summary>Runs the action while each message box the code shows is answered; returns how many were answered.</summary>
+        private static int Answering(DialogResult answer, System.Action action)
+        {
+            _answered = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    box.DialogResult = answer;
+                    _answered++;
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return _answered;
+        }
+
         private static Role NewRole(string name, params ActionCode[] actions)
         {
             Role role = new Role(Proxy.Instance) { Name = name };
@@ -186,6 +207,81 @@ namespace Tests
             Proxy.Instance.SaveNotImportedPrescription(kept, User.Instance.UserId);
             Assert.Empty(Directory<NotImportedPrescription>.Get(Proxy.Instance, number));
             Assert.Equal(PrescriptionState.Written, Directory<Prescription>.Get(Proxy.Instance, number).Single().State);
+        }
+
+        [Fact]
+        public void EmployeeToRoleEditorGivesTheEmployeeTheRolesChosen()
+        {
+            Role role = NewRole("Статистик", ActionCode.ShowPatientJournal);
+            Employee feldsher = Directory<Employee>.Get(Proxy.Instance, new Condition("_employeeNo", Comparison.Equal, "5"))[0];
+            WorkItem editor = Show("EmployeeToRoleWorkItem");
+            Find<Controls.PatientControl>(editor, "_employeeControl").Employee = feldsher;
+            ((BindingSource)Find<DevExpress.XtraGrid.GridControl>(editor, "_roleGridControl").DataSource).Add(new Role { Id = role.Id });
+            Find<Button>(editor, "_applyButton").PerformClick();
+
+            Assert.True(feldsher.Saved);
+            Assert.Equal(new[] { "Статистик" }, Proxy.Instance.GetEmployeeRoles(feldsher, User.Instance.UserId).Select(r => r.Name));
+            SmartApplication.Instance.CloseApplication();
+        }
+
+        [Fact]
+        public void AccountSavedWithoutANewPasswordClosesAndStillSignsIn()
+        {
+            Account account = Directory<Account>.Get(Proxy.Instance, new Condition("_userLogin", Comparison.Equal, "warehouse"))[0];
+            WorkItem card = Screens.Create("AccountEditorWorkItem", account);
+            Timer apply = new Timer { Interval = 200 };
+            apply.Tick += delegate
+            {
+                if (!(((BindingSource)Find<DevExpress.XtraGrid.GridControl>(card, "_roleGridControl").DataSource).DataSource is List<Role>)) return;
+                apply.Stop();
+                Find<Button>(card, "_applyButton").PerformClick();
+            };
+            apply.Start();
+
+            // The card is a modal window: the question "Данные не сохранены!" would be answered No.
+            Assert.Equal(0, Answering(DialogResult.No, () => SmartApplication.Instance.WindowWorkspace.ShowWorkItem(card)));
+            apply.Dispose();
+            Assert.Equal(account.Id, BasicProxy.Instance.Authenticate("warehouse", "warehouse")[0]);
+        }
+
+        [Fact]
+        public void MergingPatientsMovesTheBenefitsAndWarnsOfADoubleOne()
+        {
+            Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Двойников", "555-000-444 55"), NewPerson("Двойников", "555-000-444 66") }, User.Instance.UserId);
+            Patient kept = Directory<Patient>.Get(Proxy.Instance, new Condition("_snils", Comparison.Equal, "555-000-444 55")).Single();
+            Patient twin = Directory<Patient>.Get(Proxy.Instance, new Condition("_snils", Comparison.Equal, "555-000-444 66")).Single();
+            WorkItem merge = Show("MergePatientsWorkItem");
+            Find<Controls.PatientControl>(merge, "_patientControl").Patient = kept;
+            Find<Controls.PatientControl>(merge, "_delPatientControl").Patient = twin;
+
+            Assert.Equal(2, Answering(DialogResult.Yes, () =>
+            {
+                Find<Button>(merge, "_mergeButton").PerformClick();
+                Screens.Pump(() => _answered == 2);
+            }));
+            Assert.Empty(Directory<Patient>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, twin.Id)));
+            Assert.Equal(2, Directory<Benefit>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equal, kept.Id)).Count);
+            SmartApplication.Instance.CloseApplication();
+        }
+
+        [Fact]
+        public void MergeWithoutASecondPatientIsRefused()
+        {
+            WorkItem merge = Show("MergePatientsWorkItem");
+            Assert.Contains("В одном из полей не задан пациент", Errors(() => Find<Button>(merge, "_mergeButton").PerformClick()));
+            SmartApplication.Instance.CloseApplication();
+        }
+
+        [Fact]
+        public void NotImportedPrescriptionIsCancelledThroughItsJournalRow()
+        {
+            Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Отменов", "555-000-555 66") }, User.Instance.UserId);
+            Proxy.Instance.AddEfarmaPrescriptions(new List<Imported.Prescription> { new Imported.Prescription { Snils = "555-000-555 66", HcuOGRN = "1027700000002",
+                DoctorLastName = "Неизвестная", DrugId = 1, DiseaseCode = "I10", BenefitCode = "081", PrescriptionSeries = "77-А", PrescriptionNumber = "900002", Count = 1, WriteOutDate = DateTime.Today } }, User.Instance.UserId);
+            Condition number = new Condition("_prescriptionNumber", Comparison.Equal, "900002");
+
+            ((NotImportedPrescription)Directory<NotImportedPrescriptionView>.Get(Proxy.Instance, number).Single().GetExtendEntity()).Cancel();
+            Assert.Equal(PrescriptionState.Canceled, Directory<NotImportedPrescriptionView>.Get(Proxy.Instance, number).Single().State);
         }
 
         [Fact]

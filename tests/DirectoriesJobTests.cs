@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using Client;
@@ -31,8 +32,21 @@ namespace Tests
             return Screens.ClosingMessageBoxes(delegate
             {
                 Press(card.View, "Сохранить");
-                Screens.Pump(() => card.View.Parent == null);
+                Screens.Pump(() => !IsOpen(card));
             });
+        }
+
+        /// <summary>The name the card composes from its editors, as its «Составить» button does.</summary>
+        static string DrugNameOnScreen(WorkItem card)
+        {
+            card.Presenter.View.BindingData.ResetBindings(false);
+            return (string)card.View.GetType().GetMethod("GetDrugName").Invoke(card.View, null);
+        }
+
+        /// <summary>Whether the screen's tab is still in the workspace.</summary>
+        static bool IsOpen(WorkItem item)
+        {
+            return item.View.Parent != null && item.View.Parent.Parent != null;
         }
 
         static WorkItem Open(string workItem, params object[] args)
@@ -78,6 +92,7 @@ namespace Tests
             foreach (Control c in view.Controls)
             {
                 if (c is Button && c.Text == text) ((Button)c).PerformClick();
+                else if (c is ToolStrip) ((ToolStrip)c).Items.Cast<ToolStripItem>().Where(i => i.Text == text).ToList().ForEach(i => i.PerformClick());
                 else Press(c, text);
             }
         }
@@ -141,6 +156,118 @@ namespace Tests
         }
 
         [Fact]
+        public void OrganizationEditedInItsCardShowsItsAddressInTheJournalAndIsDeletedFromIt()
+        {
+            WorkItem journal = Open("OrganizationJournalWorkItem"), card = null;
+            try
+            {
+                Controls.Journal list = ((JournalPanel)journal.View).Journal;
+                ((Control)list.JournalSearch).Controls.OfType<TextEdit>().First().Text = "Прочая";
+                Press(journal.View, "Найти");
+                BindingSource rows = list.JournalBindingSource;
+                Screens.Pump(() => rows.Count > 0);
+                OrganizationView other = (OrganizationView)rows.Cast<object>().Single();
+                card = Screens.Create("OrganizationWorkItem", other);
+                Assert.Equal(0, Save(card, delegate
+                {
+                    card.View.Controls.OfType<TextEdit>().First(e => e.DataBindings[0].BindingMemberInfo.BindingField == "City").Text = "Тверь";
+                }));
+                Assert.Equal("Тверь", ((OrganizationView)list.GetSelected()).LegalAddress);
+
+                Answering("OK", () => Press(journal.View, "Удалить"));
+                Assert.Equal(0, rows.Count);
+            }
+            finally { Close(card, journal); }
+            Directory<Organization>.ClearCache();
+            Assert.True(Directory<Organization>.Get(Proxy.Instance, new Condition("_code", Comparison.Equal, "901")).Single().Deleted);
+        }
+
+        /// <summary>Runs the action while a timer answers each message box the code shows with this button.</summary>
+        static void Answering(string answer, System.Action action)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    Press(box, answer);
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void DrugSavedFromItsCardIsFoundInTheDrugDirectory()
+        {
+            WorkItem card = Screens.Create("DrugWorkItem");
+            try
+            {
+                Assert.Equal(0, Save(card, delegate
+                {
+                    Drug drug = (Drug)card.Presenter.Entity;
+                    drug.NameId = 3;
+                    drug.DosageFormID = 2;
+                    drug.Dosage = "5 мг";
+                    drug.Packing = 30;
+                    drug.Code = "0777";
+                    drug.Name = DrugNameOnScreen(card);
+                }));
+            }
+            finally { Close(card); }
+            Directory<DrugView>.ClearCache();
+            Assert.Equal("Энап капсулы 5 мг №30", Directory<DrugView>.Get(Proxy.Instance, new Condition("_code", Comparison.Equal, "0777")).Single().Name);
+        }
+
+        [Fact]
+        public void ADrugWithoutPackingIsRefusedWithItsOwnMessage()
+        {
+            Drug drug = new Drug(Proxy.Instance) { NameId = 3, Name = "Энап", PackingNameId = 1, Packing = 0 };
+            GALBERIX.ValidationErrors.BusinessLogicException refused = Assert.Throws<GALBERIX.ValidationErrors.BusinessLogicException>(() => drug.Save());
+            Assert.Equal(new[] { "Фасовка должна быть больше 0" }, refused.ValidationResults.Select(r => r.Message));
+            Assert.Null(drug.Id);
+        }
+
+        [Fact]
+        public void MnnGroupSavedFromItsCardIsFoundAgain()
+        {
+            WorkItem card = Screens.Create("MnnGroupWorkItem");
+            try
+            {
+                Assert.Equal(0, Save(card, delegate
+                {
+                    DrugGroup group = (DrugGroup)card.Presenter.Entity;
+                    group.MnnId = 2;
+                    group.DosageFormID = 1;
+                    group.Dosage = "850 мг";
+                    group.Packing = 60;
+                    group.MeasureUnitId = 1;
+                    group.Name = DrugNameOnScreen(card);
+                }));
+            }
+            finally { Close(card); }
+            Directory<DrugGroup>.ClearCache();
+            DrugGroup saved = Directory<DrugGroup>.Get(Proxy.Instance, new Condition("_dosage", Comparison.Equal, "850 мг")).Single();
+            Assert.Equal(new[] { "Метформин таблетки 850 мг №60 блистер", "Метформин", "таблетки", "блистер" }, new[] { saved.Name, saved.MNN, saved.DosageFormName, saved.MeasureUnit });
+        }
+
+        [Fact]
+        public void AnUnchangedCardClosesWithoutAskingToSave()
+        {
+            WorkItem card = Open("DrugNameWorkItem", Directory<DrugName>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, 1)).Single());
+            try
+            {
+                Screens.Pump(() => card.Presenter.View.BindingData.DataSource is Entity);
+                Assert.Equal(0, Screens.ClosingMessageBoxes(delegate
+                {
+                    Press(card.View, "Закрыть");
+                    Screens.Pump(() => !IsOpen(card));
+                }));
+                Assert.False(IsOpen(card));
+            }
+            finally { Close(card); }
+        }
+
+        [Fact]
         public void CertificateSavedFromItsCardIsFoundAgainAndANumberIsRequired()
         {
             WorkItem card = Screens.Create("CertificateWorkItem");
@@ -152,11 +279,13 @@ namespace Tests
                     certificate = (Certificate)card.Presenter.View.BindingData.DataSource;
                     certificate.Number = "РОСС RU.0001";
                     certificate.RegisterOrganizationId = new Guid("00000000-0000-0000-0001-000000000001");
+                    certificate.DeclaratorId = new Guid("00000000-0000-0000-0001-000000000007");
                 }));
             }
             finally { Close(card); }
             Directory<CertificateView>.ClearCache();
-            Assert.Equal(certificate.Id, Directory<CertificateView>.Get(Proxy.Instance, new Condition("_number", Comparison.Equal, "РОСС RU.0001")).Single().Id);
+            CertificateView saved = Directory<CertificateView>.Get(Proxy.Instance, new Condition("_number", Comparison.Equal, "РОСС RU.0001")).Single();
+            Assert.Equal(new object[] { certificate.Id, "Региональный фонд (заявитель)", "Департамент здравоохранения" }, new object[] { saved.Id, saved.DeclaratorId, saved.RegisterOrganizationName });
 
             Certificate blank = new Certificate(Proxy.Instance) { RegisterOrganizationId = certificate.RegisterOrganizationId };
             GALBERIX.ValidationErrors.BusinessLogicException refused = Assert.Throws<GALBERIX.ValidationErrors.BusinessLogicException>(() => blank.Save());

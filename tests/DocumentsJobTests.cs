@@ -14,6 +14,10 @@ namespace Tests
     {
         private static readonly Guid Supplier = new Guid("00000000-0000-0000-0001-000000000006");
         private static readonly Guid Producer = new Guid("00000000-0000-0000-0001-000000000005");
+        private static readonly Guid Pharmacy = new Guid("00000000-0000-0000-0001-000000000003");
+        private static readonly Guid Lpu = new Guid("00000000-0000-0000-0001-000000000002");
+        private static readonly Guid Pharmacy12 = new Guid("00000000-0000-0000-0001-000000000011");
+        private static readonly Guid Lpu2 = new Guid("00000000-0000-0000-0001-000000000012");
 
         public DocumentsJobTests()
         {
@@ -21,17 +25,64 @@ namespace Tests
         }
 
         /// <summary>Opens the work item in a tab, waits until its presenter has bound what it loaded, saves it as the Save button does; returns the errors shown.</summary>
-        private static string[] Save(WorkItem item)
+        private static string[] Save(WorkItem item, Action<WorkItem> fill = null, bool close = true)
+        {
+            Open(item);
+            if (fill != null) fill(item);
+            int before = Application.OpenForms.OfType<DataErrorsForm>().Count();
+            int boxes = Screens.ClosingMessageBoxes(() =>
+            {
+                item.Presenter.GetType().GetMethod("TryToSaveEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, null);
+                Screens.Pump(() => Loaded(item));
+            });
+            string[] errors = Application.OpenForms.OfType<DataErrorsForm>().Skip(before).SelectMany(f => f.ErrorsListBox.Items.Cast<string>().DefaultIfEmpty(f.HeaderLabel.Text)).Concat(Enumerable.Repeat("message", boxes)).ToArray();
+            if (close)
+            {
+                item.Presenter.Entity.Saved = true;
+                item.Close();
+            }
+            return errors;
+        }
+
+        private static void Open(WorkItem item)
         {
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             BindingSource data = item.Presenter.View.BindingData;
-            Screens.ClosingMessageBoxes(() => Screens.Pump(() => data.DataSource != null && !(data.DataSource is Type)));
-            int before = Application.OpenForms.OfType<DataErrorsForm>().Count();
-            int boxes = Screens.ClosingMessageBoxes(() => item.Presenter.GetType().GetMethod("TryToSaveEntity", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, null));
-            string[] errors = Application.OpenForms.OfType<DataErrorsForm>().Skip(before).SelectMany(f => f.ErrorsListBox.Items.Cast<string>().DefaultIfEmpty(f.HeaderLabel.Text)).Concat(Enumerable.Repeat("message", boxes)).ToArray();
-            item.Presenter.Entity.Saved = true;
-            item.Close();
-            return errors;
+            Screens.ClosingMessageBoxes(() => Screens.Pump(() => data.DataSource != null && !(data.DataSource is Type) && Loaded(item)));
+        }
+
+        private static bool Loaded(WorkItem item)
+        {
+            return !((Control)item.Presenter.View).Controls.OfType<global::Controls.ProgressPanel>().Any(p => p.Visible);
+        }
+
+        private static int Click(WorkItem item, string handler)
+        {
+            return Screens.ClosingMessageBoxes(() => item.Presenter.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, new object[] { null, EventArgs.Empty }));
+        }
+
+        /// <summary>The rows of each data set of the report on the active tab (the stand-in viewer lists them under their names); closes the tab.</summary>
+        private static Dictionary<string, List<string[]>> Printed()
+        {
+            WorkItem report = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
+            List<Control> items = ((IReportView)report.Presenter.View).EntityReportViewer.ReportViewer.Controls.OfType<Panel>().First().Controls.Cast<Control>().Reverse().ToList();
+            report.Close();
+            return Enumerable.Range(0, items.Count - 1).Where(i => items[i + 1] is ListView).ToDictionary(i => items[i].Text,
+                i => ((ListView)items[i + 1]).Items.Cast<ListViewItem>().Select(r => r.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToList());
+        }
+
+        /// <summary>Runs the action answering Yes to the question it asks.</summary>
+        private static void Confirming(System.Action action)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
         }
 
         private static List<WarehouseDrugs> Stock(string series)
@@ -55,16 +106,6 @@ namespace Tests
             return (InvoiceDocumentCW)item.Presenter.Entity;
         }
 
-        [Fact]
-        public void ReceiptPutsPositionsOnStockOfItsDivision()
-        {
-            InvoiceDocumentCW invoice = Receive("R1", 10);
-            WarehouseDrugs stock = Stock("R1").Single();
-            Assert.Equal(10, stock.Count);
-            Assert.Equal(1, stock.WarehouseDivision_ID);
-            Assert.NotNull(invoice.Id);
-        }
-
         private static WarehouseDrugs Pick(string series, int count)
         {
             WarehouseDrugs stock = Stock(series).Single();
@@ -72,20 +113,260 @@ namespace Tests
             return stock;
         }
 
-        [Fact]
-        public void TransferMovesStockBetweenDivisionsAndIsFoundInTheDocumentJournal()
+        private static int Id(WorkItem item)
         {
-            Receive("W1", 10);
-            WorkItem item = Screens.Create("InvoiceWWWorkItem", new List<WarehouseDrugs> { Pick("W1", 4) });
-            InvoiceDocumentWW invoice = (InvoiceDocumentWW)item.Presenter.Entity;
-            invoice.WarehouseDivisionToId = 2;
-            Assert.Empty(Save(item));
-            invoice = (InvoiceDocumentWW)item.Presenter.Entity;
+            return Convert.ToInt32(item.Presenter.Entity.GetType().GetProperty("Id").GetValue(item.Presenter.Entity));
+        }
 
-            Assert.Equal(new[] { "1:6", "2:4" }, Stock("W1").Select(s => s.WarehouseDivision_ID + ":" + s.Count).OrderBy(s => s));
-            InvoiceDocumentWWView row = Directory<InvoiceDocumentWWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, invoice.Id)).Single();
-            Assert.Equal("Основной склад", row.WarehouseDivisionFrom);
-            Assert.Equal(400m, row.DocSumm);
+        private static string[] Places(string series)
+        {
+            return Stock(series).Select(s => (s.WarehouseDivision_ID != null ? s.WarehouseDivision_ID.ToString() : s.OrganizationId == Pharmacy ? "аптека" : s.OrganizationId == Pharmacy12 ? "аптека 12" : s.OrganizationId == Lpu ? "ЛПУ" : "?") + (s.LpuId == Lpu2 ? " для ЛПУ 2" : "") + ":" + s.Count).OrderBy(s => s, StringComparer.Ordinal).ToArray();
+        }
+
+        /// <summary>Receives the series and moves it to the pharmacy (Перемещение ЛС в аптеку), for the LPU.</summary>
+        private static int ToPharmacy(string series, int count, Guid pharmacy, Guid lpu)
+        {
+            Receive(series, count);
+            WorkItem item = Screens.Create("InvoiceWPWorkItem", new List<WarehouseDrugs> { Pick(series, count) });
+            ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = pharmacy;
+            Assert.Empty(Save(item, i => ((InvoiceDocumentWP)i.Presenter.Entity).WarehouseDrugs[0].LpuId = lpu));
+            return Id(item);
+        }
+
+        [Fact]
+        public void TransferToPharmacyNeedsTheLpuOfEachPositionAndIsAcceptedByThePharmacy()
+        {
+            Receive("P1", 10);
+            WorkItem item = Screens.Create("InvoiceWPWorkItem", new List<WarehouseDrugs> { Pick("P1", 4) });
+            ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = Pharmacy;
+            Assert.Equal("В позиции № 1 не указано ЛПУ, для которой предназначается ЛС", Save(item).Single());
+
+            int id = ToPharmacy("P2", 4, Pharmacy, Lpu);
+            Screens.Login("pharmacy");
+            item = Screens.Create("InvoiceWPWorkItem", Directory<InvoiceDocumentWPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
+            Open(item);
+            Click(item, "TypedView_Accept");
+            Click(item, "TypedView_Print");
+            for (int i = 0; i < 3; i++)
+                Assert.Equal("400", Printed()["GT_DrugBenefit_Entities_DocumentDrugs"].Single().Last());
+            item.Close();
+            Assert.True(Directory<InvoiceDocumentWPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single().Accepted);
+            Assert.Equal(new[] { "аптека:4" }, Places("P2"));
+        }
+
+        [Fact]
+        public void ReturnFromPharmacyIsSavedByThePharmacyAndAcceptedByTheWarehouse()
+        {
+            ToPharmacy("B1", 5, Pharmacy, Lpu);
+            Screens.Login("pharmacy");
+            WorkItem item = Screens.Create("InvoicePWWorkItem", new List<WarehouseDrugs> { Pick("B1", 2) });
+            ((InvoiceDocumentPW)item.Presenter.Entity).WarehouseDivisionId = 1;
+            Assert.Empty(Save(item));
+            int id = Id(item);
+            Assert.Equal(new[] { "1:2", "аптека:3" }, Places("B1"));
+
+            Screens.Login("warehouse");
+            item = Screens.Create("InvoicePWWorkItem", Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
+            Open(item);
+            Click(item, "TypedView_Accept");
+            item.Close();
+            Assert.True(Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single().Accepted);
+        }
+
+        [Fact]
+        public void PharmacyHandsDrugsToTheLpuAndWritesOffTheRest()
+        {
+            ToPharmacy("L1", 5, Pharmacy, Lpu);
+            Screens.Login("pharmacy");
+            WorkItem item = Screens.Create("InvoicePLPUWorkItem", new List<WarehouseDrugs> { Pick("L1", 2) }, (Guid?)Lpu);
+            ((InvoiceDocumentPLPU)item.Presenter.Entity).DestinationHcuId = Lpu2;
+            Assert.Empty(Save(item));
+            WarehouseDrugs rest = Stock("L1").Single(s => s.LpuId == Lpu);
+            rest.CountToReplace = 1;
+            Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest })));
+            Assert.Equal(new[] { "аптека для ЛПУ 2:2", "аптека:2" }, Places("L1"));
+        }
+
+        [Fact]
+        public void PharmacyToPharmacyTransferIsAcceptedByTheReceivingPharmacy()
+        {
+            ToPharmacy("A1", 5, Pharmacy12, Lpu2);
+            WorkItem item = Screens.Create("InvoicePPWorkItem", new List<WarehouseDrugs> { Pick("A1", 5) }, (Guid?)Lpu2);
+            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationPharmacyId = Pharmacy;
+            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationHcuId = Lpu;
+            Assert.Empty(Save(item));
+            int id = Id(item);
+            Assert.Equal(new[] { "аптека:5" }, Places("A1"));
+
+            Screens.Login("pharmacy");
+            item = Screens.Create("InvoicePPWorkItem", Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
+            Open(item);
+            Click(item, "TypedView_Accept");
+            item.Close();
+            Assert.True(Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single().Accepted);
+        }
+
+        [Fact]
+        public void ReturnToSupplierAndTransferToLpuTakeStockOffTheWarehouse()
+        {
+            Receive("C1", 5);
+            WorkItem item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 2) });
+            Assert.Equal("Не указан поставщик", Save(item).Single());
+            item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 2) }, (Guid?)Supplier);
+            Assert.Empty(Save(item));
+            item = Screens.Create("InvoiceWHCUWorkItem", new List<WarehouseDrugs> { Pick("C1", 1) });
+            ((InvoiceDocumentWHCU)item.Presenter.Entity).HcuId = Lpu;
+            Assert.Empty(Save(item));
+            Assert.Equal(new[] { "1:2", "ЛПУ:1" }, Places("C1"));
+            Assert.Equal(200m, Directory<InvoiceDocumentWCView>.Get(Proxy.Instance).Single(v => v.DocSumm == 200m).DocSumm);
+        }
+
+        [Fact]
+        public void InitialStockIsEnteredOnTheDivisionAndPrinted()
+        {
+            WorkItem item = Screens.Create("InputOldDrugDocumentWorkItem");
+            Assert.Empty(Save(item, i =>
+            {
+                InputOldDrugDocument document = (InputOldDrugDocument)i.Presenter.Entity;
+                document.WarehouseDivisionId = 2;
+                document.ContractorId = Supplier;
+                document.Budget = 2;
+                document.DocumentDrugItems.Add(new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = 7, DrugPrice = 50, Series = "O1", ExpirationDate = DateTime.Today.AddYears(1) });
+            }, false));
+            Assert.Equal(new[] { "2:7" }, Places("O1"));
+            Click(item, "typedView_Print");
+            Assert.Equal("O1", Printed()["GT_DrugBenefit_Entities_InvoiceCWDrugItem"].Single().Single(c => c == "O1"));
+            item.Close();
+        }
+
+        [Fact]
+        public void InventoryCountsTheStockItsSurplusIsReceivedAndItIsKeptWhileItsDocumentsExist()
+        {
+            Receive("I1", 10);
+            WorkItem item = Screens.Create("InventoryWorkItem");
+            Open(item);
+            InventoryDocument inventory = (InventoryDocument)item.Presenter.Entity;
+            List<Control> buttons = (List<Control>)item.Presenter.View.GetType().GetMethod("GetControls").Invoke(item.Presenter.View, null);
+            ((Button)buttons[6]).PerformClick();
+            Screens.Pump(() => inventory.InventoryPositions.Count > 0);
+            Click(item, "TypedView_CopyCount");
+            InventoryPosition counted = inventory.InventoryPositions.Single(p => p.InvoicePositionId == Stock("I1").Single().InvoicePositionId);
+            Assert.Equal(10m, counted.ExpectedCount);
+            counted.RealCount = 12;
+            ((Button)buttons[5]).PerformClick();
+            Assert.NotNull(inventory.Id);
+            item.Presenter.GetType().GetMethod("TypedView_Print", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, new object[] { false });
+            WorkItem report = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
+            Screens.Pump(() => report.Presenter.View.BindingData.DataSource is System.Collections.IList);
+            Assert.Contains(((List<InventoryPositionView>)report.Presenter.View.BindingData.DataSource), p => p.RealCount == 12m);
+            report.Close();
+            item.Close();
+
+            Assert.Empty(Save(Screens.Create("InvoiceSurplusWorkItem", new List<InventoryPosition> { counted }, inventory)));
+            Assert.Equal(12, Stock("I1").Single().Count);
+            Assert.Throws<System.ServiceModel.FaultException<string>>(() => inventory.Delete());
+        }
+
+        [Fact]
+        public void TransferBetweenDivisionsIsFoundInTheDocumentJournalByTypeAndNumberReopenedAndDeleted()
+        {
+            Receive("J1", 6);
+            WorkItem item = Screens.Create("InvoiceWWWorkItem", new List<WarehouseDrugs> { Pick("J1", 2) });
+            ((InvoiceDocumentWW)item.Presenter.Entity).WarehouseDivisionToId = 2;
+            Assert.Empty(Save(item));
+            string number = ((InvoiceDocumentWW)item.Presenter.Entity).DocNumber;
+            Assert.Equal(new[] { "1:4", "2:2" }, Places("J1"));
+
+            WorkItem journal = Screens.Create("DocumentJournalWorkItem");
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(journal);
+            global::Controls.Journal list = ((IJournalView)journal.Presenter.View).Journal;
+            DocumentSearchPanel search = (DocumentSearchPanel)list.JournalSearch;
+            search.DoctypesId = (byte)DocumentType.InvoiceWW;
+            search.Controls.Find("_documentNumberTextEdit", true).Single().Text = number;
+            search.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Button>()).Concat(search.Controls.OfType<Button>()).First(b => b.Text == "Найти").PerformClick();
+            Screens.Pump(() => list.JournalBindingSource.Count > 0);
+            Assert.Equal(200m, list.JournalBindingSource.Cast<InvoiceDocumentWWView>().Single().DocSumm);
+
+            Click(journal, "Journal_JournalDoubleClick");
+            WorkItem opened = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
+            Open(opened);
+            Assert.Equal(2, ((InvoiceDocumentWW)opened.Presenter.Entity).WarehouseDrugs.Single().Count);
+            opened.Close();
+            Confirming(() => Click(journal, "TypedView_Delete"));
+            journal.Close();
+            Assert.Equal(new[] { "1:6" }, Places("J1"));
+        }
+
+        [Fact]
+        public void ReceiptOpenForEditingIsLockedAgainstOtherUsersUntilClosed()
+        {
+            InvoiceDocumentCW invoice = Receive("K1", 3);
+            WorkItem item = Screens.Create("InvoiceWorkItem", Directory<InvoiceCWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, invoice.Id)).Single());
+            Open(item);
+            Screens.Login("admin");
+            Assert.Equal("Приходная накладная редактируется другим пользователем", Assert.Throws<System.ServiceModel.FaultException<string>>(() => invoice.Save()).Detail);
+            Screens.Login("warehouse");
+            Click(item, "TypedView_Closing");
+            Screens.Login("admin");
+            invoice.Save();
+        }
+
+        [Theory]
+        [InlineData("DrugItemJournalWorkItem", "G1", "G1")]
+        [InlineData("NeoJournalWorkItem", "G2", "G2")]
+        [InlineData("RegistryDocWorkItem", "G3", "СФ-G3")]
+        [InlineData("DrugItemJournalInPharmaciesWorkItem", "G4", "G4")]
+        [InlineData("ArrivalListWorkItem", "G5", "Аптека № 5")]
+        public void JournalShowsWhatTheDocumentsMoved(string journal, string series, string shown)
+        {
+            if (journal.Contains("Pharmacies") || journal.StartsWith("Arrival"))
+                ToPharmacy(series, 5, Pharmacy, Lpu);
+            else
+                Receive(series, 5);
+            WorkItem item = Screens.Create(journal);
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            Control view = (Control)item.Presenter.View;
+            Screens.Pump(() => Loaded(item));
+            All(view).OfType<Button>().First(b => b.Text == "Найти" || b.Text == "Сформировать").PerformClick();
+            DevExpress.XtraGrid.Views.Base.ColumnView grid = (DevExpress.XtraGrid.Views.Base.ColumnView)All(view).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+            Screens.Pump(() => Loaded(item) && grid.RowCount > 0);
+            Assert.Contains(Enumerable.Range(0, grid.RowCount), r => grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => grid.GetRowCellDisplayText(r, c) == shown));
+            item.Close();
+        }
+
+        static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+        [Fact]
+        public void ReceiptPositionSplitIntoPartsArrivesAsPositionsOfTheirOwn()
+        {
+            WorkItem item = Screens.Create("InvoiceWorkItem");
+            InvoiceDocumentCW invoice = (InvoiceDocumentCW)item.Presenter.Entity;
+            invoice.ContractorId = Supplier;
+            invoice.WarehouseDivisionId = 1;
+            invoice.Budget = 1;
+            invoice.DocNumber = invoice.InputDocNum = "U1";
+            invoice.InputDocDate = DateTime.Today;
+            invoice.DocumentDrugItems.Add(new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = 10, DrugPrice = 100, SummTotal = 1000, Series = "U1", ExpirationDate = DateTime.Today.AddYears(2) });
+            Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.OfType<BreakUpForm>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                ((Button)field(form, "_addButton")).PerformClick();
+                System.ComponentModel.BindingList<InvoiceCWDrugItem> parts = (System.ComponentModel.BindingList<InvoiceCWDrugItem>)field(form, "_parts");
+                parts[0].Count = 4;
+                parts[1].Count = 6;
+                ((Button)field(form, "_okButton")).PerformClick();
+            };
+            Assert.Empty(Save(item, i =>
+            {
+                timer.Start();
+                i.View.GetType().GetMethod("_breakUpCurentPositionButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(i.View, new object[] { null, EventArgs.Empty });
+                timer.Dispose();
+            }));
+            Assert.Equal(new[] { "1:4", "1:6" }, Places("U1"));
         }
 
         [Fact]
@@ -97,8 +378,13 @@ namespace Tests
             Assert.Equal(3, Stock("D1").Single().Count);
 
             item = Screens.Create("DeductionInvoiceWorkItem", new List<WarehouseDrugs> { Pick("D1", 3) });
-            Assert.Empty(Save(item));
+            Assert.Empty(Save(item, null, false));
             Assert.Empty(Stock("D1"));
+            Click(item, "TypedView_Print");
+            Control act = (Control)((IReportView)SmartApplication.Instance.TabWorkspace.GetActiveWorkItem().Presenter.View).JournalSearch;
+            Screens.ClosingMessageBoxes(() => All(act).OfType<Button>().Single(b => b.Text == "Сформировать").PerformClick());
+            Assert.Equal("D1", Printed()["GT_DrugBenefit_Entities_DocumentDrugs"].Single().Single(c => c == "D1"));
+            item.Close();
             ((DeductionInvoice)item.Presenter.Entity).DeleteDocument();
             Assert.Equal(3, Stock("D1").Single().Count);
         }

@@ -44,6 +44,32 @@ namespace Tests
             return Application.OpenForms.OfType<DataErrorsForm>().Skip(before).SelectMany(f => f.ErrorsListBox.Items.Cast<string>()).ToArray();
         }
 
+        /// <summary>The lists the report viewer shows by dataset name: rows of cell texts.</summary>
+        private static Dictionary<string, List<string[]>> Printed(WorkItem report)
+        {
+            Dictionary<string, List<string[]>> result = new Dictionary<string, List<string[]>>();
+            Control viewer = ((IReportView)report.Presenter.View).EntityReportViewer.ReportViewer;
+            Screens.Pump(() =>
+            {
+                List<Control> items = viewer.Controls.OfType<Panel>().First().Controls.Cast<Control>().Reverse().ToList();
+                for (int i = 0; i + 1 < items.Count; i++)
+                    if (items[i + 1] is ListView)
+                        result[items[i].Text] = ((ListView)items[i + 1]).Items.Cast<ListViewItem>().Select(r => r.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text).ToArray()).ToList();
+                return result.Count > 0;
+            });
+            return result;
+        }
+
+        /// <summary>A new order of the clinic with one position, saved through its screen.</summary>
+        private static Order SavedOrder(short year, byte halfYear, int count)
+        {
+            Order order = new Order(Proxy.Instance) { LpuId = Clinic, Year = year, HalfYear = halfYear, Budget = (byte)Budget.Regional };
+            order.OrderPositions = new List<OrderPosition> { new OrderPosition { DrugGroupId = 2, PharmGroup665Id = 1, Count = count } };
+            WorkItem item = Open(Screens.Create("OrderWorkItem", order));
+            Assert.Empty(Run(item, "TypedView_Save", null, EventArgs.Empty));
+            return (Order)item.Presenter.Entity;
+        }
+
         private static Purchase NewPurchase(short year, string number)
         {
             WorkItem item = Open(Screens.Create("PurchaseWorkItem", (byte)1, (int)year));
@@ -74,6 +100,8 @@ namespace Tests
             Purchase purchase = (Purchase)reopened.Presenter.Entity;
             Assert.Equal(saved.Id, purchase.Id);
             Assert.Equal(new int?[] { 10 }, purchase.Positions.Select(p => p.Count));
+            Run(reopened, "TypedView_Print", null, EventArgs.Empty);
+            Assert.Equal("А-17", Printed(SmartApplication.Instance.TabWorkspace.GetActiveWorkItem())["GT_DrugBenefit_Entities_Purchase"].Single()[2]);
         }
 
         [Fact]
@@ -118,6 +146,8 @@ namespace Tests
             Screens.Pump(() => positions.GetValue(summary.Presenter) != null);
             SummaryOrderPosition position = ((List<SummaryOrderPosition>)positions.GetValue(summary.Presenter)).Single();
             Assert.Equal(new object[] { 7, "Городская поликлиника № 1", "Метформин таб. 500 мг №60" }, new object[] { position.Count, position.HcuName, position.GroupName });
+            Run(summary, "TypedView_Print", null, EventArgs.Empty);
+            Assert.Equal("7", Printed(SmartApplication.Instance.TabWorkspace.GetActiveWorkItem())["GT_DrugBenefit_Entities_SummaryOrderPosition"].Single()[3]);
 
             object group = ((System.Collections.IDictionary)summary.Presenter.GetType().GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary.Presenter))[2];
             group.GetType().GetProperty("CountToPurchases").SetValue(group, 5m);
@@ -141,13 +171,63 @@ namespace Tests
         }
 
         [Fact]
+        public void OrdersJournalFindsTheOrderWhichReopensWithItsPositionsAndPrints()
+        {
+            SavedOrder(2034, 1, 9);
+            WorkItem journal = Open(Screens.Create("AllOrdersJournalWorkItem"));
+            OrderSearchPanel search = (OrderSearchPanel)((IJournalView)journal.Presenter.View).Journal.JournalSearch;
+            Screens.Pump(() => search.OrganizationBindingSource.DataSource is List<Organization>);
+            ((DevExpress.XtraEditors.TextEdit)search.Controls.Find("_yearTextEdit", true)[0]).EditValue = new DateTime(2034, 1, 1);
+            ((Button)search.Controls.Find("_searchButton", true)[0]).PerformClick();
+            BindingSource rows = ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource;
+            Screens.Pump(() => rows.Count > 0);
+            Order row = rows.Cast<Order>().Single();
+            Assert.Equal(new object[] { "Городская поликлиника № 1", "Изменена" }, new object[] { row.LpuName, row.OrderState });
+
+            WorkItem reopened = Open(Screens.Create("OrderWorkItem", row));
+            Assert.Equal(new[] { 9 }, ((OrderPanel)reopened.Presenter.View).OrderPositionsBindingSource.Cast<OrderPosition>().Select(p => p.Count));
+            Run(reopened, "TypedView_Print", null, EventArgs.Empty);
+            WorkItem report = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
+            Assert.Equal("Метформин таб. 500 мг №60 9", string.Join(" ", Printed(report)["GT_DrugBenefit_Entities_OrderPositionsView"].Single().Where((c, i) => i == 0 || i == 3)));
+        }
+
+        [Fact]
+        public void WarehouseScreenListsThePositionsOfAcceptedOrdersOnly()
+        {
+            SavedOrder(2035, 2, 4);
+            Order accepted = SavedOrder(2035, 2, 6);
+            accepted.AcceptOrder();
+            WorkItem item = Open(Screens.Create("OrderPositionsWorkItem"));
+            OrderPositionsPanel view = (OrderPositionsPanel)item.Presenter.View;
+            Screens.Pump(() => view.Quarter.Items.Count > 0);
+            view.Year.EditValue = 2035;
+            view.Quarter.SelectedIndex = 1;
+            Run(item, "TypedView_Find", null, EventArgs.Empty);
+            Screens.Pump(() => view.BindingData.DataSource is List<OrderPositionsView>);
+            Assert.Equal(new[] { 6 }, view.BindingData.Cast<OrderPositionsView>().Select(p => p.Count));
+        }
+
+        [Fact]
+        public void OrderIsNotCreatedWithoutATemplateForItsPeriod()
+        {
+            WorkItem editor = Screens.Create("OrderEditorWorkItem", new object[] { null });
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(editor);
+            Order header = (Order)editor.Presenter.Entity;
+            header.LpuId = Clinic;
+            header.Year = 2036;
+            MethodInfo save = editor.Presenter.GetType().GetMethod("TypedView_Save", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal(1, Screens.ClosingMessageBoxes(() => save.Invoke(editor.Presenter, new object[] { null, EventArgs.Empty })));
+            Assert.Same(editor, SmartApplication.Instance.TabWorkspace.GetActiveWorkItem());
+        }
+
+        [Fact]
         public void OrderWithAPositionWithoutDrugIsRefused()
         {
             Order order = new Order(Proxy.Instance) { LpuId = Clinic, Year = 2033 };
             order.OrderPositions = new List<OrderPosition> { new OrderPosition { PharmGroup665Id = 1 } };
             WorkItem item = Open(Screens.Create("OrderWorkItem", order));
             Assert.Equal(new[] { "В одной из позиций не задано ЛС" }, Run(item, "TypedView_Save", null, EventArgs.Empty));
-            Assert.Null(order.Id);
+            Assert.Null(((Order)item.Presenter.Entity).Id);
         }
     }
 }

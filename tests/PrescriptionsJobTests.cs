@@ -96,28 +96,63 @@ namespace Tests
         }
 
         [Fact]
-        public void ReleaseTakesTheDrugOffThePharmacyStockAndCancelGivesItBack()
+        public void ReleaseInThePharmacyScreenTakesTheDrugOffItsStockAndCancelGivesItBack()
         {
             Prescription prescription = Written(3);
             Func<decimal> stock = () => PharmacyDrugsView.Get(Proxy.Instance, Pharmacy).Single(v => v.GroupId == 1).RegionalCount;
             decimal before = stock();
-            List<DrugsToRelease> lines = Prescription.GetDrugsToRelease(Proxy.Instance, prescription.Id.Value, 1, 1, Pharmacy, Clinic);
-            lines[0].ReleaseCount = 3;
-            prescription.PharmacyId = Pharmacy;
-            prescription.ReleaseDate = DateTime.Now;
-            prescription.ReleaseEmployee = new Guid("00000000-0000-0000-0003-000000000003");
-            prescription.ReleaseApplicationMethod = prescription.ApplicationMethod;
-            prescription.DrugsToRelease = lines;
-            prescription.Release();
+            Screens.Login("pharmacy");
+            PrescriptionWorkItem item = new PrescriptionWorkItem(Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, Pharmacy))[0]);
+            item.EditPrescription(View(prescription));
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            BindingSource lines = (BindingSource)Field(item.Presenter.View, "_drugsToReleaseBindingSource");
+            Screens.Pump(() => lines.Count > 0);
+            ((DrugsToRelease)lines[0]).ReleaseCount = 3;
+            Prescription released = (Prescription)item.Presenter.Entity;
+            released.ReleaseEmployee = new Guid("00000000-0000-0000-0003-000000000003");
+            Screens.ClosingMessageBoxes(() => ((Button)Field(item.Presenter.View, "_releaseButton")).PerformClick());
             Assert.Equal(before - 3, stock());
             Assert.Equal(PrescriptionState.Released, View(prescription).State);
 
-            lines[0].ReleaseCount = (int)before + 1;
-            Assert.Throws<FaultException<string>>(() => Proxy.Instance.ReleasePrescription(prescription, lines, User.Instance.UserId));
+            released.DrugsToRelease[0].ReleaseCount = (int)before + 1;
+            Assert.Throws<FaultException<string>>(() => Proxy.Instance.ReleasePrescription(released, released.DrugsToRelease, User.Instance.UserId));
+            Assert.Equal(before - 3, stock());
 
             prescription.Cancel();
             Assert.Equal(before, stock());
             Assert.Equal(PrescriptionState.Canceled, View(prescription).State);
+        }
+
+        [Fact]
+        public void PrescriptionEditedInTheClinicScreenShowsItsPatientAndKeepsTheNewCount()
+        {
+            Prescription prescription = Written(1);
+            PrescriptionWorkItem item = new PrescriptionWorkItem(Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, Clinic))[0]);
+            item.EditPrescription(View(prescription));
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            Screens.Pump(() => item.Presenter.Entity is Prescription);
+            Assert.Equal(SeedPatient, ((PatientControl)Field(item.Presenter.View, "personControl1")).Patient.Id);
+            Screens.Pump(() => !(Field(item.Presenter, "_patientPrescriptionLoad") as System.ComponentModel.BackgroundWorker ?? new System.ComponentModel.BackgroundWorker()).IsBusy);
+            ((Prescription)item.Presenter.Entity).WriteOutDrugCount = 5;
+            Screens.ClosingMessageBoxes(() => ((Button)Field(item.Presenter.View, "_saveButton")).PerformClick());
+            Assert.Equal(5, View(prescription).WriteOutDrugCount);
+            SmartApplication.Instance.CloseApplication();
+        }
+
+        [Fact]
+        public void DeletedPrescriptionRestoredFromItsJournalIsWrittenAgain()
+        {
+            Prescription prescription = Written(1);
+            prescription.Cancel();
+            PrescriptionJournalWorkItem item = new PrescriptionJournalWorkItem(PrescriptionState.Canceled);
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            Journal journal = ((IJournalView)item.Presenter.View).Journal;
+            journal.SetData(new List<PrescriptionView> { View(prescription) });
+            ((Delegate)Field(item.Presenter.View, "changePrescriptionState")).DynamicInvoke(Activator.CreateInstance(typeof(ChangePrescriptionStateEventArgs),
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { PrescriptionState.Written }, null));
+            Assert.Equal(PrescriptionState.Written, View(prescription).State);
+            Assert.Equal(0, journal.JournalBindingSource.Count);
+            SmartApplication.Instance.CloseApplication();
         }
 
         [Fact]
@@ -130,25 +165,47 @@ namespace Tests
         }
 
         [Fact]
-        public void BenefitAddedToANewPatientCountsInThePatientJournalUntilRemoved()
+        public void BenefitSetUpInItsScreenCountsForThePatientUntilRemovedWithAReason()
         {
+            Screens.Login("doctor");
             Patient patient = new Patient(Proxy.Instance) { LastName = "Кузнецова", FirstName = "Анна", SecondName = "Ивановна", PersonBirthDate = new DateTime(1960, 5, 1) };
             patient.Save();
-            Benefit benefit = new Benefit(patient, Proxy.Instance)
-            {
-                BenefitCategoryId = new Guid("00000000-0000-0000-0006-000000000003"), DiseaseId = new Guid("00000000-0000-0000-0007-000000000002"),
-                SetupDoctorId = Doctor, DocumentTypeId = new Guid("00000000-0000-0000-0008-000000000001"), SetupDate = DateTime.Today,
-                DocumentSeries = "МСЭ", DocumentNumber = "654321"
-            };
-            benefit.AddBenefit();
-            Assert.Equal(1, Directory<PatientView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, patient.Id)).Single().RegionalBenefitsCount);
+            BenefitWorkItem add = new BenefitWorkItem(patient, Proxy.Instance);
+            Screens.Pump(() => Field(add.Presenter, "_editableBenefit") != null);
+            Benefit benefit = (Benefit)add.Presenter.Entity;
+            benefit.BenefitCategoryId = new Guid("00000000-0000-0000-0006-000000000003");
+            benefit.DiseaseId = new Guid("00000000-0000-0000-0007-000000000002");
+            benefit.SetupDoctorId = Doctor;
+            benefit.DocumentTypeId = new Guid("00000000-0000-0000-0008-000000000001");
+            benefit.DocumentSeries = "МСЭ";
+            benefit.DocumentNumber = "654321";
+            Screens.ClosingMessageBoxes(() => ((Button)Field(add.Presenter.View, "_saveButton")).PerformClick());
+            // The client keeps patient rows per query (the screen's patient field asked by id), so each count is read by a query of its own.
+            Assert.Equal(1, Directory<PatientView>.Get(Proxy.Instance, new Condition("_lastName", Comparison.Equal, "Кузнецова")).Single().RegionalBenefitsCount);
 
-            benefit.CancelDate = DateTime.Today.AddDays(-1);
-            benefit.CancelDoctorId = Doctor;
-            benefit.CancelReasonId = new Guid("00000000-0000-0000-0009-000000000002");
-            benefit.RemoveBenefit();
-            // The patient journal's rows are kept in the client's cache per query, so the count is read by another query.
-            Assert.Equal(0, Directory<PatientView>.Get(Proxy.Instance, new Condition("_lastName", Comparison.Equal, "Кузнецова")).Single().BenefitsCount);
+            BenefitWorkItem remove = new BenefitWorkItem(true, benefit);
+            Screens.Pump(() => ((BenefitRemovePanel)remove.Presenter.View).BenefitId != null);
+            ((DevExpress.XtraEditors.LookUpEdit)Field(remove.Presenter.View, "_cancelReasonLookUpEdit")).EditValue = new Guid("00000000-0000-0000-0009-000000000002");
+            ((DevExpress.XtraEditors.LookUpEdit)Field(remove.Presenter.View, "_doctorLookUpEdit")).EditValue = Doctor;
+            Screens.ClosingMessageBoxes(() => ((Button)Field(remove.Presenter.View, "_removeButton")).PerformClick());
+            Assert.Equal(0, Directory<PatientView>.Get(Proxy.Instance, new Condition("_birthDate", Comparison.Equal, new DateTime(1960, 5, 1))).Single().BenefitsCount);
+        }
+
+        [Fact]
+        public void StampTypedInItsWindowIsPrintedOnThePrescriptionUntilAutomaticAgain()
+        {
+            Prescription prescription = Written(1);
+            StampPanel panel = (StampPanel)new StampWorkItem().Presenter.View;
+            panel.Auto = false;
+            panel.Stamp = "Поликлиника № 1, ул. Ленина, 1";
+            ((Button)Field(panel, "_applyButton")).PerformClick();
+            Assert.Equal("Поликлиника № 1, ул. Ленина, 1", View(prescription).Stamp);
+
+            panel = (StampPanel)new StampWorkItem().Presenter.View;
+            Assert.Equal("Поликлиника № 1, ул. Ленина, 1", panel.Stamp);
+            panel.Auto = true;
+            ((Button)Field(panel, "_applyButton")).PerformClick();
+            Assert.StartsWith(View(prescription).HcuName, View(prescription).Stamp);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Client;
 using Controls;
@@ -35,18 +37,28 @@ namespace Tests
             interval.EndDate = End;
         }
 
-        /// <summary>Opens the report in a tab, sets its parameters, builds it; gives the rows of each list the viewer shows, or the errors shown.</summary>
-        static Dictionary<string, List<string[]>> Build(string workItem, Action<Control> set)
+        /// <summary>True once the screen's presenter has no load running.</summary>
+        static Func<bool> Idle(WorkItem item)
         {
-            WorkItem item = Screens.Create(workItem);
+            BackgroundWorker loader = (BackgroundWorker)typeof(Presenter).GetField("_loadEntityBck", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item.Presenter);
+            return () => !loader.IsBusy;
+        }
+
+        /// <summary>Opens the report in a tab, sets its parameters, builds it; gives the rows of each list the viewer shows, or the errors shown.</summary>
+        static Dictionary<string, List<string[]>> Build(string workItem, Action<Control> set, params object[] args)
+        {
+            WorkItem item = Screens.Create(workItem, args);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             IReportView view = (IReportView)item.Presenter.View;
             Dictionary<string, List<string[]>> result = new Dictionary<string, List<string[]>>();
             Screens.ClosingMessageBoxes(() =>
             {
-                Screens.Pump(() => ((Control)view).Controls.OfType<ProgressPanel>().All(p => !p.Visible));
-                set((Control)view.JournalSearch);
-                Find<Button>((Control)view.JournalSearch, "_searchButton").PerformClick();
+                Screens.Pump(Idle(item));
+                if (set != null)
+                {
+                    set((Control)view.JournalSearch);
+                    Find<Button>((Control)view.JournalSearch, "_searchButton").PerformClick();
+                }
                 Screens.Pump(() => Lists(view, result) > 0 || Application.OpenForms.OfType<DataErrorsForm>().Any());
             });
             foreach (DataErrorsForm errors in Application.OpenForms.OfType<DataErrorsForm>().ToList())
@@ -115,19 +127,80 @@ namespace Tests
                 lists["GT_DrugBenefit_Entities_PrReportByBenefit"].Select(r => string.Join(" ", r)).OrderBy(r => r));
         }
 
-        /// <summary>Opens a stock screen in a tab, picks the pharmacy (and the drug), builds it; gives the view once its progress is hidden.</summary>
-        static Control BuildStock(string workItem, int? drug)
+        [Theory]
+        [InlineData("DoctorDloReportWorkItem")]
+        [InlineData("LpuDloReportWorkItem")]
+        public void DoctorListsShowTheDoctorsWhoMayWriteOutPrescriptions(string workItem)
+        {
+            var lists = Build(workItem, null);
+
+            Assert.Contains("Городская поликлиника № 1", lists["GT_DrugBenefit_Entities_DoctorPermission"].Single());
+        }
+
+        [Fact]
+        public void BenefitListShowsTheActiveBenefitsOfTheBudget()
+        {
+            var lists = Build("BenefitReportWorkItem", c => Find<LookUpEdit>(c, "_budgetLookUpEdit").EditValue = (byte)Budget.Federal);
+
+            Assert.Equal("Сидорова Анна Ивановна 081", string.Join(" ", lists["GT_DrugBenefit_Entities_BenefitView"].Single().Where((v, i) => i == 0 || i == 3)));
+        }
+
+        [Fact]
+        public void PrescriptionCountsByCategoryGroupTheReleasesByAgeCodeAndSex()
+        {
+            var lists = Build("PrReportByCatWorkItem", Period);
+
+            Assert.Equal(new[] { "081 Ж 68 1 1 250", "125 М 76 1 2 360" }, lists["GT_DrugBenefit_Entities_DrugReportByCat"].Select(r => string.Join(" ", r.Take(6))));
+        }
+
+        [Fact]
+        public void BuhReportListsThePrescriptionsReleasedInTheMonthWithTheirSums()
+        {
+            var lists = Build("BuhReportWorkItem", c => { Find<ComboBox>(c, "_monthComboBox").SelectedIndex = 2; Find<TextEdit>(c, "_yearTextEdit").EditValue = 2026; }, 1);
+
+            List<string[]> released = lists["GT_DrugBenefit_Entities_PrescriptionView"];
+            Assert.Equal(new[] { "000101 2 360", "000103 1 250" }, released.Select(r => string.Join(" ", r[1], r[10], r[11])).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void Form039PuListsTheDoctorsReleasedPrescriptionsOfTheQuarter()
+        {
+            Screens.Login("doctor");
+            var lists = Build("PuReportWorkItem", c =>
+            {
+                Find<TextEdit>(c, "_yearTextEdit").EditValue = "2026";
+                LookUpEdit doctor = Find<LookUpEdit>(c, "_employeeLookUpEdit");
+                doctor.EditValue = ((IEnumerable<DoctorPermission>)((BindingSource)doctor.Properties.DataSource).DataSource).Single().Id;
+            });
+
+            Assert.Equal(610m, lists["GT_DrugBenefit_Entities_Prescription039View"].Sum(r => decimal.Parse(r[9])));
+            Assert.Equal("Докторова Вера Петровна", lists["GT_DrugBenefit_Entities_DoctorView"].Single()[0]);
+        }
+
+        [Fact]
+        public void Form039RuListsThePharmacysReleasesOfThePeriod()
+        {
+            Screens.Login("pharmacy");
+            var lists = Build("RuReportWorkItem", c => { IntervalDateTime i = Find<IntervalDateTime>(c, "_interval"); i.Date = new DateTime(2026, 3, 1); i.EndDate = new DateTime(2026, 3, 10); });
+
+            Assert.Equal("000101 2 360", string.Join(" ", lists["GT_DrugBenefit_Entities_PrescriptionView"].Single().Where((v, i) => i == 1 || i > 6)));
+        }
+
+        static readonly Action<Control> Enap = c => Find<LookUpEdit>(c, "_drugLookUpEdit").EditValue = 1;
+
+        /// <summary>Opens a stock screen in a tab, picks the pharmacy (or the organization given) and sets the rest, builds it; gives the view once loaded.</summary>
+        static Control BuildStock(string workItem, Action<Control> set, Guid? organization = null, string button = "_refreshButton")
         {
             WorkItem item = Screens.Create(workItem);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             Control view = (Control)item.Presenter.View;
-            Func<bool> idle = () => view.Controls.OfType<ProgressPanel>().All(p => !p.Visible);
-            Screens.Pump(idle);
-            Find<LookUpEdit>(view, "_organizationLookUpEdit").EditValue = Pharmacy;
-            if (drug != null)
-                Find<LookUpEdit>(view, "_drugLookUpEdit").EditValue = drug;
-            Find<Button>(view, "_refreshButton").PerformClick();
-            Screens.Pump(idle);
+            Screens.Pump(Idle(item));
+            foreach (LookUpEdit place in view.Controls.Find("_organizationLookUpEdit", true))
+                place.EditValue = organization ?? Pharmacy;
+            if (set != null)
+                set(view);
+            Find<Button>(view, button).PerformClick();
+            Screens.Pump(Idle(item));
             Assert.Empty(Application.OpenForms.OfType<DataErrorsForm>());
             return view;
         }
@@ -145,36 +218,106 @@ namespace Tests
         [Fact]
         public void ProductCardTotalsTheStockOfTheDrugWhateverTheDivision()
         {
-            ProductRegCardPanel view = (ProductRegCardPanel)BuildStock("ProductRegCardWorkItem", 1);
+            ProductRegCardPanel view = (ProductRegCardPanel)BuildStock("ProductRegCardWorkItem", Enap);
 
             Assert.Equal(30, ((CustomizableRemains)view.BindingData.DataSource).FinishCount);
             Assert.Empty((List<InputOutputView>)view.PharmacyInputOutputViewBindingSource1.DataSource);
             Assert.True(SmartApplication.Instance.CloseApplication());
         }
 
-        [Fact]
-        public void RemainsReportGroupsTheStockByDrug()
+        static readonly Lazy<int> Receipt = new Lazy<int>(() => Proxy.Instance.SaveInvoiceCW(new InvoiceDocumentCW { WarehouseDivisionId = 1, DocNumber = "Отчеты-1", Budget = 1 },
+            new List<InvoiceCWDrugItem> { new InvoiceCWDrugItem { DrugId = 2, Count = 4, DrugPrice = 100, Series = "ОТЧ" } }, User.Instance.UserId));
+
+        [Theory]
+        [InlineData("ProductsMovingReportWorkItem")]
+        [InlineData("ProductsMovingAndRemainsWorkItem")]
+        public void MovingReportsShowWhatADocumentBroughtIntoTheWarehouseToday(string workItem)
         {
-            List<CustomReportGrouping> grouping = new List<CustomReportGrouping> { CustomReportGrouping.Drug };
-            var filters = new Dictionary<CustomReportFilters, object> { { CustomReportFilters.StartDate, Start }, { CustomReportFilters.EndDate, End } };
+            Assert.True(Receipt.Value > 0);
+            Control view = BuildStock(workItem, null, new Guid("385a213d-d21d-4023-bbc6-048412748d1d"), "_applySimpleButton");
 
-            RemainsCustomReport enap = RemainsCustomReport.GetRemains(Proxy.Instance, grouping, CustomReportGrouping.None, filters, User.Instance.UserId).Single(r => r.Drug == "Энап");
-
-            Assert.Equal(30, enap.FinishCount);
-            Assert.Equal(7500, enap.FinishSumPrice);
+            List<RemainsCustomReport> rows = Rows<RemainsCustomReport>(view, "_reportGridControl");
+            Assert.Equal("4 400", string.Join(" ", rows.Sum(r => r.InputCount), rows.Sum(r => r.InputSumPrice)));
+            Assert.True(SmartApplication.Instance.CloseApplication());
         }
 
         [Fact]
-        public void PrescriptionRegisterGroupsByCategoryWithTheReleasedSums()
+        public void ReleaseShowsItsSumInAppendix2AndAsTheProductCardsOutput()
         {
-            List<CustomReportGrouping> grouping = new List<CustomReportGrouping> { CustomReportGrouping.BenefitCategoryCode };
-            var filters = new Dictionary<CustomReportFilters, object> { { CustomReportFilters.WriteOutStartDate, Start }, { CustomReportFilters.WriteOutEndDate, End },
-                { CustomReportFilters.Budget, (byte)Budget.Regional } };
+            Guid clinic = new Guid("00000000-0000-0000-0001-000000000002");
+            Prescription prescription = new Prescription(Proxy.Instance)
+            {
+                FinanceSource = (byte)Budget.Regional, WriteOutInstitutionId = clinic, WriteOutDoctor = new Guid("00000000-0000-0000-0003-000000000002"), WriteOutDrugId = 1,
+                WriteOutDrugCount = 3, ApplicationMethod = "по 1 таб.", DiseaseId = new Guid("00000000-0000-0000-0007-000000000002"), WriteOutDate = new DateTime(2025, 6, 2),
+                Benefit = Directory<Benefit>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, new Guid("00000000-0000-0000-0012-000000000001")))[0],
+                PrescriptionSeries = PrescriptionSeries.GetSeries(Proxy.Instance, 1), ExpirationDateId = ConstDirectory.Inst.ExpirationDate[0].Id.Value
+            };
+            prescription.WriteOut();
+            List<DrugsToRelease> lines = Prescription.GetDrugsToRelease(Proxy.Instance, prescription.Id.Value, 1, 1, Pharmacy, clinic);
+            lines[0].ReleaseCount = 3;
+            prescription.PharmacyId = Pharmacy;
+            prescription.ReleaseDate = new DateTime(2025, 6, 10);
+            prescription.ReleaseEmployee = new Guid("00000000-0000-0000-0003-000000000003");
+            prescription.ReleaseApplicationMethod = prescription.ApplicationMethod;
+            prescription.DrugsToRelease = lines;
+            prescription.Release();
+            try
+            {
+                var lists = Build("BuhReportWorkItem", c => { Find<ComboBox>(c, "_monthComboBox").SelectedIndex = 5; Find<TextEdit>(c, "_yearTextEdit").EditValue = 2025; }, 1);
+                Assert.Equal("3 750", string.Join(" ", lists["GT_DrugBenefit_Entities_PrescriptionView"].Single().Skip(10)));
 
-            List<PrescriptionsCustomReport> rows = PrescriptionsCustomReport.GetPrescriptions(Proxy.Instance, grouping, CustomReportGrouping.None, filters, User.Instance.UserId);
+                ProductRegCardPanel card = (ProductRegCardPanel)BuildStock("ProductRegCardWorkItem", c => { Enap(c); Find<IntervalDateTime>(c, "_periodIntervalDateTime").Date = new DateTime(2025, 1, 1); });
+                InputOutputView output = ((List<InputOutputView>)card.PharmacyInputOutputViewBindingSource2.DataSource).Single();
+                Assert.Equal("№ " + prescription.PrescriptionNumber + " от 10.06.2025 3 750", string.Join(" ", output.DocumentText, output.OutputCount, output.OutputSumPrice));
+                Assert.True(SmartApplication.Instance.CloseApplication());
+            }
+            finally
+            {
+                prescription.Cancel();
+            }
+        }
 
-            Assert.Equal(new[] { 1m, 1m }, rows.Select(r => r.PrescritionsCount));
-            Assert.Equal(610m, rows.Sum(r => r.DrugSumPrice));
+        static void Check(Control panel, string list, Func<MyListBoxItem, bool> which)
+        {
+            foreach (MyListBoxItem item in Find<OrderedCheckedListBox>(panel, list).Items)
+                if (which(item))
+                    item.CheckState = CheckState.Checked;
+        }
+
+        static List<T> Rows<T>(Control view, string grid = "_gridControl")
+        {
+            return (List<T>)((BindingSource)Find<DevExpress.XtraGrid.GridControl>(view, grid).DataSource).DataSource;
+        }
+
+        [Fact]
+        public void RemainsReportTotalsTheStockOfEachDrugAtThePeriodsEnd()
+        {
+            Control view = BuildStock("CustomRemainsReportWorkItem", c =>
+            {
+                IntervalDateTime period = Find<IntervalDateTime>(c, "_periodIntervalDateTime");
+                period.Date = Start;
+                period.EndDate = End;
+                Check(c, "_fieldsListBox", i => i.CustomReportGrouping == CustomReportGrouping.Organization);
+                Check(c, "_totalsListBox", i => true);
+            }, null, "_applySimpleButton");
+
+            RemainsCustomReport enap = Rows<RemainsCustomReport>(view).Single(r => r.GroupText == "Энап");
+            Assert.Equal("30 7500", string.Join(" ", enap.FinishCount, enap.FinishSumPrice));
+            Assert.True(SmartApplication.Instance.CloseApplication());
+        }
+
+        [Fact]
+        public void PrescriptionRegisterCountsThePrescriptionsOfEachDrugWithTheReleasedSums()
+        {
+            Control view = BuildStock("CustomPrescriptionReportWorkItem", c =>
+            {
+                Period(c);
+                Check(c, "_fieldsListBox", i => i.CustomReportGrouping == CustomReportGrouping.Patient);
+                Check(c, "_totalsListBox", i => true);
+            }, null, "_applySimpleButton");
+
+            Assert.Equal(new[] { "Сиофор 1 360", "Энап 2 250" }, Rows<PrescriptionsCustomReport>(view).Select(r => string.Join(" ", r.GroupText, r.PrescritionsCount, r.DrugSumPrice)).OrderBy(r => r));
+            Assert.True(SmartApplication.Instance.CloseApplication());
         }
     }
 }

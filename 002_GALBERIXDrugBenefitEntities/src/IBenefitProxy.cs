@@ -81,6 +81,7 @@ namespace GALBERIX.DrugBenefit.Entities
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.PharmacologicalGroup))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.PharmTerGroup))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.Prescription))]
+    [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.NotImportedPrescription))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.PrescriptionSeries))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.PrescriptionState))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.PrescriptionView))]

@@ -214,6 +214,8 @@ namespace GALBERIX.DrugBenefit.Entities
                     DocumentDate = (Nullable<DateTime>)result.Id;
                     break;
                 case CustomReportGrouping.DocumentText:
+                case CustomReportGrouping.SchetMain:
+                case CustomReportGrouping.Sort:
                     DocumentText = result.Text;
                     break;
                 case CustomReportGrouping.Organization:

@@ -53,6 +53,7 @@ namespace Client
             // hides it afterwards.
             drugName.Deleted = true;
             drugName.Save(Proxy.Instance);
+            Directory<DrugName>.ClearCache();
             // The row is removed locally rather than reloaded, so no round trip to the service is
             // needed.
             RefreshDrugName(drugName, EntityAction.DELETE);

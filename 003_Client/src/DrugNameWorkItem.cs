@@ -10,6 +10,8 @@ namespace Client
         /// </summary>
         public DrugNameWorkItem(DrugName drugName)
         {
+            // A stored name arrives from the server unmarked: marked saved, it keeps its kind (МНН or trade name).
+            drugName.Saved = true;
             Presenter = new DrugNamePresenter();
             Presenter.Entity = drugName;
             IView view = new DrugNamePanel();

@@ -69,12 +69,30 @@ namespace Client
             editor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             if (dataMember != null)
             {
-                // An emptied editor writes null, not DBNull, back to the entity. Values are written as they are
-                // edited, so validating the editors when the window closes does not mark a saved entity changed.
-                Binding binding = new Binding("EditValue", _bindingSource, dataMember, true, DataSourceUpdateMode.OnPropertyChanged);
+                // An emptied editor writes null, not DBNull, back to the entity. Values are written as they are edited (so
+                // validating the editors when the window closes does not mark a saved entity changed), and only when they differ
+                // from the entity's: Mono's binding would also write back each value it has just shown. A member of a member
+                // (LegalAddress.City) is bound through a source of its own that follows the entity, as Mono's binding context
+                // keeps no current item for such a path.
+                int dot = dataMember.LastIndexOf('.');
+                BindingSource source = _bindingSource;
+                if (dot > 0)
+                {
+                    BindingSource member = source = new BindingSource();
+                    string path = dataMember.Substring(0, dot);
+                    _bindingSource.CurrentChanged += delegate { member.DataSource = _bindingSource.Current == null ? null : ListBindingHelper.GetList(_bindingSource.Current, path); };
+                }
+                Binding binding = new Binding("EditValue", source, dataMember.Substring(dot + 1), true, DataSourceUpdateMode.Never);
                 binding.DataSourceNullValue = null;
                 binding.Parse += delegate(object sender, ConvertEventArgs e) { if (e.Value is DBNull) e.Value = null; };
                 editor.DataBindings.Add(binding);
+                BaseEdit edit = (BaseEdit)editor;
+                edit.EditValueChanged += delegate
+                {
+                    BindingManagerBase m = binding.BindingManagerBase;
+                    if (m != null && m.Position >= 0 && !Equals(edit.EditValue, m.GetItemProperties().Find(binding.BindingMemberInfo.BindingField, true).GetValue(m.Current)))
+                        binding.WriteValue();
+                };
             }
             Controls.Add(label);
             Controls.Add(editor);

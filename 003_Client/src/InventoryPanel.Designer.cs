@@ -58,8 +58,7 @@ namespace Client
             // binding sources
             // 
             this._bindingData.DataSource = typeof(GALBERIX.DrugBenefit.Entities.InventoryDocument);
-            this._inventoryPositionBindingSource.DataSource = this._bindingData;
-            this._inventoryPositionBindingSource.DataMember = "InventoryPositions";
+            this._inventoryPositionBindingSource.DataSource = typeof(GALBERIX.DrugBenefit.Entities.InventoryPosition);
             this._warehouseDivisionsBindingSource.DataSource = typeof(GALBERIX.DrugBenefit.Entities.WarehouseDivision);
             this._warehouseDivisionsBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this._warehouseDivisionsBindingSource_ListChanged);
             this._producersBindingSource.DataSource = typeof(GALBERIX.DrugBenefit.Entities.Organization);

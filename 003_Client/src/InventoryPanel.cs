@@ -16,6 +16,13 @@ namespace Client
         public InventoryPanel()
         {
             InitializeComponent();
+            // The positions follow the document's list (Mono loses the document's row under a source that follows it by DataMember).
+            _bindingData.ListChanged += delegate
+            {
+                InventoryDocument document = _bindingData.DataSource as InventoryDocument;
+                if (document != null && _inventoryPositionBindingSource.DataSource != document.InventoryPositions)
+                    _inventoryPositionBindingSource.DataSource = document.InventoryPositions;
+            };
             Controls.Add(_progressPanel);
             _progressPanel.Dock = DockStyle.Fill;
         }

@@ -22,6 +22,8 @@ namespace Client
         public InvoicePLPUPanel()
         {
             InitializeComponent();
+            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
+            _invoiceDocumentPLPUBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
             Controls.Add(_progresPanel);
             _progresPanel.Dock = DockStyle.Fill;
         }

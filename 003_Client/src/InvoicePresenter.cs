@@ -674,6 +674,9 @@ namespace Client
                 // printed.
                 _editableObject.Current.Saved = true;
                 this.TypedView.EnablePrintButton = true;
+                // Held while the invoice is open here; TypedView_Closing releases it.
+                try { _editableObject.Current.Lock(); }
+                catch (Exception exc) { OnException(exc); }
                 // On load, deduction is enabled when not every position is certified. After a save
                 // it is enabled in the opposite case, see TryToSaveEntity.
                 if (!_editableObject.Current.AllPositionCertified)

@@ -26,8 +26,8 @@ namespace Client
         public InvoiceWPPanel()
         {
             InitializeComponent();
-            // Mono drops a DataMember set before the parent source has its list: set again once it has.
-            _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs";
+            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
+            _invoiceDocumentWPBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
             // Added after InitializeComponent, so it sits at the back of the z-order until
             // ShowProgress calls BringToFront.
             Controls.Add(_progresPanel);

@@ -29,6 +29,8 @@ namespace Client
         public InvoiceWWPanel()
         {
             InitializeComponent();
+            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
+            _invoiceDocumentWWBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
 
             Controls.Add(_progresPanel);
             _progresPanel.Dock = DockStyle.Fill;

@@ -75,8 +75,7 @@ namespace Client
             // 
             // _orderPositionsBindingSource
             // 
-            this._orderPositionsBindingSource.DataMember = "OrderPositions";
-            this._orderPositionsBindingSource.DataSource = this._orderBindingSource;
+            this._orderPositionsBindingSource.DataSource = typeof(GALBERIX.DrugBenefit.Entities.OrderPosition);
             // 
             // _drugGroupBindingSource
             // 

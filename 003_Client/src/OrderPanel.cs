@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Controls;
 using DevExpress.XtraGrid.Views.Base;
+using GALBERIX.DrugBenefit.Entities;
 
 namespace Client
 {
@@ -16,6 +17,13 @@ namespace Client
         public OrderPanel()
         {
             InitializeComponent();
+            // The positions are bound to the order's list itself: Mono loses a DataMember of a parent source that gets its entity later.
+            _orderBindingSource.DataSourceChanged += delegate
+            {
+                Order order = _orderBindingSource.DataSource as Order;
+                if (order != null)
+                    _orderPositionsBindingSource.DataSource = order.OrderPositions;
+            };
             _progressPanel.Dock = DockStyle.Fill;
             Controls.Add(_progressPanel);
         }
@@ -56,8 +64,10 @@ namespace Client
             set
             {
                 _positionsGridView.OptionsBehavior.Editable = !value;
+                _positionsGridView.RefreshData();
                 _saveButton.Enabled = !value;
                 _acceptButton.Enabled = !value;
+                _orderBindingSource.ResetBindings(false);
             }
         }
 

@@ -208,7 +208,7 @@ namespace Client
                     {
                         restartArgs.AppendFormat("{0} ", arg);
                     }
-                    Process.Start(Process.GetCurrentProcess().MainModule.FileName, restartArgs.ToString());
+                    Process.Start(Application.ExecutablePath, restartArgs.ToString());
                 }
                 catch (Exception ex1)
                 {

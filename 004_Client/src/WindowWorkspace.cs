@@ -100,8 +100,9 @@ namespace Client
                 if (window.Controls[0] == workItem.View)
                 {
                     _windows.Remove(window);
-                    window.Close();
+                    // Removed before closing, so the window's FormClosing does not ask the closed work item again.
                     _workItems.Remove(workItem);
+                    window.Close();
                     return;
                 }
         }

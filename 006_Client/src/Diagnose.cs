@@ -17,7 +17,7 @@ namespace Client
 
         public Diagnose()
         {
-            _diseaseLookUpEdit.Dock = DockStyle.Fill;
+            _diseaseLookUpEdit.Dock = DockStyle.Top;
             _diseaseLookUpEdit.Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             _diseaseLookUpEdit.Properties.Columns.AddRange(new LookUpColumnInfo[] {
                 new LookUpColumnInfo("Code", 60, "Код"),
@@ -40,6 +40,12 @@ namespace Client
             base.OnLoad(e);
             if (!DesignMode && _diseaseBindingSource.DataSource == null)
                 _diseaseBindingSource.DataSource = Directory<Disease>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
+        }
+
+        /// <summary>One editor line high, also in auto-sized table rows.</summary>
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size proposedSize)
+        {
+            return new System.Drawing.Size(Width, _diseaseLookUpEdit.Height);
         }
 
         public event EventHandler DiseaseIdChanged;

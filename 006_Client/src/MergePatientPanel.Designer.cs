@@ -35,6 +35,8 @@ namespace Client
             this._fieldsPanel.Dock = DockStyle.Fill;
             this._fieldsPanel.Name = "_fieldsPanel";
             this._fieldsPanel.Padding = new Padding(4);
+            this._patientControl.Name = "_patientControl";
+            this._delPatientControl.Name = "_delPatientControl";
             BenefitPanel.AddField(this._fieldsPanel, "Оставить пациента", this._patientControl);
             BenefitPanel.AddField(this._fieldsPanel, "Удалить двойника", this._delPatientControl);
             // 

@@ -553,7 +553,9 @@ namespace Client
                     TypedView.ReleasedPartCount = drs[0].PartCount == null ? "" : drs[0].PartCount.Value.ToString();
             }
 
-            TypedView.ReleaseDrugsGridSource = releasedDtr;
+            // The stock lines loaded by the preselected drug stay unless lines were released.
+            if (releasedDtr.Count > 0 || TypedView.ReleaseDrugsGridSource == null)
+                TypedView.ReleaseDrugsGridSource = releasedDtr;
             TypedView.HCUName = "Выписан в " + _hcuName;
             // Saved is set last, so the changes made while initialising do not count as user
             // edits.

@@ -363,6 +363,7 @@ namespace Client
             // groupBox3: отпуск
             // 
             this.groupBox3.Dock = DockStyle.Fill;
+            this.groupBox3.Size = new Size(646, 300);
             this.groupBox3.Text = "Отпуск";
             Caption(this.groupBox3, this.label6, "Препарат", 6, 22);
             Put(this.groupBox3, this._releasedDrug, 110, 19, 300);
@@ -558,7 +559,7 @@ namespace Client
         }
 
         /// <summary>
-        /// The lists hang on the bound prescription; the pharmacy page shows its benefit and patient.
+        /// The lists hang on the bound prescription; a saved one shows its patient (the pharmacy page: its benefit and patient).
         /// </summary>
         private void PrescriptionBindingSource_DataSourceChanged(object sender, System.EventArgs e)
         {
@@ -567,6 +568,8 @@ namespace Client
                 return;
             this._expirationDateBindingSource.DataSource = prescription.ExpirationDate;
             this._financeSourceListBindingSource.DataSource = prescription.FinanceSourceList;
+            if (prescription.BenefitId != null)
+                this.personControl1.Patient = prescription.Patient;
             GALBERIX.DrugBenefit.Entities.Benefit benefit = this.xtraTabPage4.PageVisible ? prescription.Benefit : null;
             if (benefit != null)
             {

@@ -28,9 +28,13 @@ namespace BenefitServer
 
         static T New<T>(params object[] fields) where T : Directory, new()
         {
-            T entity = new T();
+            return New(new T(), fields);
+        }
+
+        static T New<T>(T entity, params object[] fields) where T : Directory
+        {
             for (int i = 0; i < fields.Length; i += 2)
-                Store.Field(typeof(T), (string)fields[i]).SetValue(entity, fields[i + 1]);
+                Store.Field(entity.GetType(), (string)fields[i]).SetValue(entity, fields[i + 1]);
             return entity;
         }
 
@@ -56,6 +60,19 @@ namespace BenefitServer
                 return All<Patient>(p => Same(Store.Get(p, "_snils"), snils));
             return All<Patient>(p => Same(Fio(Store.Get(p, "_lastName"), Store.Get(p, "_firstName"), Store.Get(p, "_secondName")), fio)
                 && birthDate.Date.Equals(((DateTime?)Store.Get(p, "_birthDate"))?.Date));
+        }
+
+        /// <summary>Accounts leave the server without their password; saving one with an empty password keeps the stored one.</summary>
+        static List<Directory> WithoutPasswords(List<Directory> rows)
+        {
+            return rows.Select(r => r is Account ? New(Copy(r, new Account()), "_password", "", "_checkPassword", "") : r).ToList();
+        }
+
+        static void KeepPassword(Account account)
+        {
+            Account stored = Find<Account>(a => a.Id.HasValue && a.Id.Equals(account.Id));
+            if (stored != null && string.IsNullOrEmpty((string)Store.Get(account, "_password")))
+                New(account, "_password", Store.Get(stored, "_password"));
         }
 
         /// <summary>The ActionCodes of the roles of the account's employee.</summary>
@@ -236,6 +253,7 @@ namespace BenefitServer
                 Drug drug = Find<Drug>(d => r.DrugId.Equals(Store.Get(d, "_id")));
                 Disease disease = Find<Disease>(d => Same(Store.Get(d, "_code"), r.DiseaseCode));
                 BenefitCategory category = Find<BenefitCategory>(c => Same(Store.Get(c, "_code"), r.BenefitCode));
+                Benefit benefit = patient == null || category == null ? null : Find<Benefit>(b => b.PatientId == patient.Id && b.BenefitCategoryId == category.Id);
                 Imported.ImportResult result = patient == null ? Imported.ImportResult.PersonNotFound
                     : hcu == null ? Imported.ImportResult.OrganizationNotFound
                     : doctor == null ? Imported.ImportResult.DoctorNotFound
@@ -252,12 +270,20 @@ namespace BenefitServer
                     new object[] { "_writeOutDrugCount", r.Count }, new object[] { "_applicationMethod", r.ApplicationMethod },
                     new object[] { "_dosage", r.DrugDosage }, new object[] { "_insurancePolicyId", patient == null ? Guid.Empty : patient.InsurancePolicyId },
                     new object[] { "_writeOutInstitutionId", hcu == null ? Guid.Empty : hcu.Id }, new object[] { "_writeOutDoctorId", doctor == null ? Guid.Empty : doctor.Id },
-                    new object[] { "_writeOutDrugId", drug == null ? null : (int?)r.DrugId }, new object[] { "_diseaseId", disease == null ? Guid.Empty : disease.Id.Value } })
+                    new object[] { "_writeOutDrugId", drug == null ? null : (int?)r.DrugId }, new object[] { "_diseaseId", disease == null ? Guid.Empty : disease.Id.Value },
+                    new object[] { "_benefitId", benefit == null ? null : benefit.Id },
+                    new object[] { "_financeSource", (byte)(benefit == null ? Budget.NotSet : CategoryType(benefit) == "Федеральная" ? Budget.Federal : Budget.Regional) } })
                     Store.Field(typeof(Prescription), (string)f[0]).SetValue(prescription, f[1]);
                 Store.Save(prescription);
                 results.Add(result);
             }
             return results;
+        }
+
+        /// <summary>The not-imported prescriptions with their patient, doctor and disease, as the journal shows them.</summary>
+        public static IEnumerable<Directory> NotImportedPrescriptionViews()
+        {
+            return All<NotImportedPrescription>(p => true).Select(p => Copy(PrescriptionRow<PrescriptionView>(p), new NotImportedPrescriptionView()));
         }
 
         /// <summary>The corrected prescription is stored as a written prescription and leaves the not-imported ones.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the program's server (not part of this code): operations of the documents area. Stock is kept as
-// WarehouseDrugs rows per receipt position and place (a warehouse division with its organization, or a pharmacy/LPU);
+// WarehouseDrugs rows per receipt position and place (a warehouse division with its organization, or a pharmacy/LPU,
+// in a pharmacy per LPU the drugs are meant for);
 // each document moves its positions between places as its type says and records its moves, so an edit or a
 // delete first takes them back. Document ids are shared by all document types (positions refer to them by id).
 using System;
@@ -19,6 +20,7 @@ namespace BenefitServer
         {
             public int? Division;
             public Guid? Organization;
+            public Guid? Lpu;
         }
 
         class Move
@@ -47,9 +49,9 @@ namespace BenefitServer
             return new FaultException<string>(message, message);
         }
 
-        static Place Org(Guid? id)
+        static Place Org(Guid? id, Guid? lpu = null)
         {
-            return id == null ? null : new Place { Organization = id };
+            return id == null ? null : new Place { Organization = id, Lpu = lpu };
         }
 
         static bool At(WarehouseDrugs row, Place place)
@@ -77,10 +79,16 @@ namespace BenefitServer
             Store.Field(entity.GetType(), field).SetValue(entity, value);
         }
 
+        /// <summary>The LPU a position's stock at the place is meant for: the place's, else (in a pharmacy) the position's own.</summary>
+        static Guid? Lpu(Place place, WarehouseDrugs position)
+        {
+            return place.Lpu ?? (place.Division == null ? position.LpuId : null);
+        }
+
         static WarehouseDrugs StockRow(WarehouseDrugs position, Place place)
         {
             return (WarehouseDrugs)Store.Query(typeof(WarehouseDrugs), null, 0)
-                .FirstOrDefault(r => ((WarehouseDrugs)r).InvoicePositionId == position.InvoicePositionId && At((WarehouseDrugs)r, place));
+                .FirstOrDefault(r => ((WarehouseDrugs)r).InvoicePositionId == position.InvoicePositionId && At((WarehouseDrugs)r, place) && Equals(((WarehouseDrugs)r).LpuId, Lpu(place, position)));
         }
 
         /// <summary>Takes the count off the source place (refused when it holds less) and adds it to the destination.</summary>
@@ -107,6 +115,9 @@ namespace BenefitServer
                 Set(target, "_warehouseDivision_ID", to.Division);
                 Set(target, "_warehouseDivisionName", division == null ? null : division.Name);
                 Set(target, "_organizationId", to.Organization);
+                Guid? lpu = Lpu(to, move.Position);
+                Set(target, "_lpuId", lpu);
+                Set(target, "_lpuName", Store.Get(Find<Organization>(o => lpu.Equals(o.Id)) ?? (object)target, "_fullName"));
                 Set(target, "_organizationName", organization == null ? null : Store.Get(organization, "_fullName"));
                 Set(target, "_organizationTypeId", organization == null ? null : Store.Get(organization, "_organizationType"));
                 Set(target, "_count", 0);
@@ -149,7 +160,7 @@ namespace BenefitServer
                 Set(line, "_count", move.Count);
                 Set(line, "_decimalCount", (decimal)move.Count);
                 Set(line, "_sumPrice", move.Position.Price * move.Count);
-                Set(line, "_toLpuId", move.To == null ? null : move.To.Organization);
+                Set(line, "_toLpuId", move.To == null ? null : move.To.Lpu ?? move.To.Organization);
                 Store.Save(line);
             }
         }
@@ -168,13 +179,14 @@ namespace BenefitServer
             }
         }
 
-        static int Transfer(WarehouseDocument document, IEnumerable<WarehouseDrugs> positions, Place from, Place to)
+        /// <summary>Moves the positions' counts: DecimalCount, which most document screens fill, or Count where the screen fills that (whole).</summary>
+        static int Transfer(WarehouseDocument document, IEnumerable<WarehouseDrugs> positions, Func<WarehouseDrugs, Place> from, Func<WarehouseDrugs, Place> to, bool whole = false)
         {
             lock (Store.Sync)
             {
                 bool isNew = document.Id == null;
                 int id = SaveDocument(document);
-                try { Replace(id, positions.Where(p => p.Count > 0).Select(p => new Move { Position = p, From = from, To = to, Count = p.Count }).ToList()); }
+                try { Replace(id, positions.Select(p => new Move { Position = p, From = from(p), To = to(p), Count = whole ? p.Count : (int)p.DecimalCount }).Where(m => m.Count > 0).ToList()); }
                 catch
                 {
                     if (isNew) Store.Delete(document.GetType(), id);
@@ -206,6 +218,7 @@ namespace BenefitServer
                     Set(position, "_price", Store.Get(item, "_drugPrice"));
                     Set(position, "_producer", Store.Get(item, "_producerName"));
                     Set(position, "_producerId", Store.Get(item, "_drugProducerId"));
+                    Set(position, "_contractor", Store.Get(Find<Organization>(o => o.Id.Equals(Store.Get(document, "_contractorId"))) ?? (object)position, "_fullName"));
                     Set(position, "_documentId", id);
                     Set(position, "_documentNumber", Store.Get(document, "_docNumber"));
                     Set(position, "_invoiceCreatedDate", Convert.ToDateTime(Store.Get(document, "_docDate") ?? Store.Get(document, "_createdDate")));
@@ -274,25 +287,35 @@ namespace BenefitServer
             }
         }
 
+        /// <summary>The user editing each receipt (LockInvoiceCW): another may neither open it for editing nor save it.</summary>
+        static readonly Dictionary<int, Guid> _locks = new Dictionary<int, Guid>();
+
         public int SaveInvoiceCW(InvoiceDocumentCW invoice, List<InvoiceCWDrugItem> drugItems, Guid userId)
         {
+            Lock(invoice, userId, null);
             return Receive(invoice, drugItems, i => Division(invoice.WarehouseDivisionId));
         }
 
-        public void LockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { Lock(invoice, true); }
-        public void UnLockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { Lock(invoice, false); }
+        public void LockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { Lock(invoice, userId, true); }
+        public void UnLockInvoiceCW(InvoiceDocumentCW invoice, Guid userId) { Lock(invoice, userId, false); }
 
-        static void Lock(InvoiceDocumentCW invoice, bool locked)
+        /// <summary>Takes (true), releases (false) or only checks (null) the user's lock on the receipt.</summary>
+        static void Lock(InvoiceDocumentCW invoice, Guid userId, bool? locked)
         {
-            Directory stored = Store.Query(typeof(InvoiceDocumentCW), null, 0).FirstOrDefault(d => ((InvoiceDocumentCW)d).Id == invoice.Id);
-            if (stored == null) throw Refusal("Документ не найден");
-            Set(stored, "_isLock", locked);
-            Store.Save(stored);
+            lock (_locks)
+            {
+                Guid holder;
+                if (invoice.Id == null || !_locks.TryGetValue(invoice.Id.Value, out holder)) holder = userId;
+                if (holder != userId)
+                    throw Refusal("Приходная накладная редактируется другим пользователем");
+                if (locked == true) _locks[invoice.Id.Value] = userId;
+                else if (locked == false) _locks.Remove(invoice.Id.Value);
+            }
         }
 
         public int SaveInputOldDrugDocument(InputOldDrugDocument invoice, List<InvoiceCWDrugItem> drugItems, Guid userId)
         {
-            return Receive(invoice, drugItems, i => Division((int?)Store.Get(i, "_warehouseDivisionId")) ?? Org((Guid?)Store.Get(invoice, "_organizationId")));
+            return Receive(invoice, drugItems, i => Division(i.WarehouseDivisionId ?? invoice.WarehouseDivisionId) ?? Org(invoice.OrganizationId));
         }
 
         public int SaveInvoiceSurplus(InvoiceDocumentSurplus invoice, List<InvoiceCWDrugItem> drugItems, Guid userId)
@@ -304,47 +327,48 @@ namespace BenefitServer
 
         public int SaveWriteOff(DeductionInvoice deductionInvoice, List<WarehouseDrugs> writeOffPositions, Guid userId)
         {
-            return Transfer(deductionInvoice, writeOffPositions, Division((int?)Store.Get(deductionInvoice, "_warehouseDivisionId")), null);
+            return Transfer(deductionInvoice, writeOffPositions, p => Division((int?)Store.Get(deductionInvoice, "_warehouseDivisionId")), p => null, true);
         }
 
         public int SaveWriteOffInPharmacy(WriteOffInPharmacy document, List<WarehouseDrugs> writeOffPositions, Guid userId)
         {
-            return Transfer(document, writeOffPositions, Org(document.PharmacyId), null);
+            return Transfer(document, writeOffPositions, p => Org(document.PharmacyId, p.LpuId), p => null);
         }
 
         public int SaveInvoiceWW(InvoiceDocumentWW invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, Division((int?)Store.Get(invoice, "_warehouseDivisionFromId")), Division((int?)Store.Get(invoice, "_warehouseDivisionToId")));
+            return Transfer(invoice, drugItems, p => Division((int?)Store.Get(invoice, "_warehouseDivisionFromId")), p => Division((int?)Store.Get(invoice, "_warehouseDivisionToId")), true);
         }
 
         public int SaveInvoiceWP(InvoiceDocumentWP invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, Division(invoice.WarehouseDivisionId), Org(invoice.PharmacyId));
+            return Transfer(invoice, drugItems, p => Division(invoice.WarehouseDivisionId), p => Org(invoice.PharmacyId, p.LpuId));
         }
 
         public int SaveInvoicePW(InvoiceDocumentPW invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, Org((Guid?)Store.Get(invoice, "_pharmacyId")), Division((int?)Store.Get(invoice, "_warehouseDivisionId")));
+            return Transfer(invoice, drugItems, p => Org((Guid?)Store.Get(invoice, "_pharmacyId"), p.LpuId), p => Division((int?)Store.Get(invoice, "_warehouseDivisionId")));
         }
 
         public int SaveInvoicePP(InvoiceDocumentPP invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, Org((Guid?)Store.Get(invoice, "_sourcePharmacyId")), Org((Guid?)Store.Get(invoice, "_destinationPharmacyId")));
+            return Transfer(invoice, drugItems, p => Org(invoice.SourcePharmacyId, invoice.SourceHcuId ?? p.LpuId), p => Org(invoice.DestinationPharmacyId, invoice.DestinationHcuId));
         }
 
         public int SaveInvoiceWC(InvoiceDocumentWC invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, Division((int?)Store.Get(invoice, "_warehouseDivisionId")), null);
+            return Transfer(invoice, drugItems, p => Division((int?)Store.Get(invoice, "_warehouseDivisionId")), p => null);
         }
 
         public int SaveInvoiceWHCU(InvoiceDocumentWHCU invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, Division((int?)Store.Get(invoice, "_warehouseDivisionId")), Org((Guid?)Store.Get(invoice, "_hcuId")));
+            return Transfer(invoice, drugItems, p => Division((int?)Store.Get(invoice, "_warehouseDivisionId")), p => Org(invoice.HcuId));
         }
 
+        /// <summary>Within the pharmacy: the drugs meant for one LPU are given over to another.</summary>
         public int SaveInvoicePLPU(InvoiceDocumentPLPU invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, Org((Guid?)Store.Get(invoice, "_pharmacyId")), Org((Guid?)Store.Get(invoice, "_destinationHcuId")));
+            return Transfer(invoice, drugItems, p => Org(invoice.PharmacyId, invoice.SourceHcuId ?? p.LpuId), p => Org(invoice.PharmacyId, invoice.DestinationHcuId));
         }
 
         public void AcceptInvoiceWP(InvoiceDocumentWP invoice, Guid userId) { Accept(invoice, userId); }

@@ -43,7 +43,7 @@ namespace BenefitServer
 
         static bool InForce(Benefit b)
         {
-            return b.Active && (b.CancelDate == null || b.CancelDate >= DateTime.Today);
+            return b.Active && (b.CancelDate == null || b.CancelDate > DateTime.Today);
         }
 
         static string CategoryType(Benefit b)
@@ -63,6 +63,16 @@ namespace BenefitServer
                     "_benefitsCount", types.Count, "_federalBenefitsCount", types.Count(t => t == "федеральная"),
                     "_regionalBenefitsCount", types.Count(t => t == "региональная"));
             }
+        }
+
+        /// <summary>A patient row per clinic whose doctors set up a benefit in force, per budget of those benefits and for all budgets.</summary>
+        public static IEnumerable<Directory> PatientViewsWithLpu()
+        {
+            foreach (PatientView p in PatientViews())
+                foreach (IGrouping<object, Benefit> lpu in All<Benefit>(b => p.Id.Equals(b.PatientId) && InForce(b))
+                    .GroupBy(b => { Employee d = ById<Employee>(Store.Get(b, "_setupDoctorId")); return d == null ? null : Store.Get(d, "_organizationId"); }))
+                    foreach (Budget budget in lpu.Select(b => string.Equals(CategoryType(b), "Федеральная", StringComparison.OrdinalIgnoreCase) ? Budget.Federal : Budget.Regional).Distinct().Concat(new[] { Budget.All }))
+                        yield return Copy(p, View<PatientViewWithLpu>(null, "_setupLpuId", lpu.Key, "_budget", budget));
         }
 
         public static IEnumerable<Directory> BenefitViews()
@@ -106,8 +116,6 @@ namespace BenefitServer
             Disease d = ById<Disease>(pr.DiseaseId);
             Employee doctor = ById<Employee>(pr.WriteOutDoctor);
             Employee releaser = ById<Employee>(Store.Get(pr, "_releaseEmployeeId"));
-            List<Move> released;
-            _released.TryGetValue(pr.Id.Value, out released);
             return View<T>(pr, "_patientId", p == null ? null : p.Id, "_personFio", p == null ? null : p.PersonFio, "_personDateOfBirth", p == null ? null : p.PersonBirthDate,
                 "_personSnils", p == null ? null : p.PersonSnils, "_insurancePolicy", p == null ? null : p.PolicyNumber,
                 "_patientCardNumber", p == null ? null : p.CardNumber, "_address", p == null ? null : p.RegistrationAddress,
@@ -116,10 +124,11 @@ namespace BenefitServer
                 "_diseaseCode", d == null ? null : d.Code, "_diseaseName", d == null ? null : d.Name,
                 "_writeOutDoctor", doctor == null ? null : Store.Get(doctor, "_fio"), "_doctorCode", doctor == null ? null : Store.Get(doctor, "_jobCode"),
                 "_employeeNumber", doctor == null ? null : Store.Get(doctor, "_employeeNo"), "_releaseFio", releaser == null ? null : Store.Get(releaser, "_fio"),
+                "_releaseInputDate", pr.ReleaseInputDate ?? (pr.State == PrescriptionState.Released ? pr.ReleaseDate : null),
                 "_hcuId", pr.WriteOutInstitutionId, "_writeOutDrugDosage", pr.Dosage, "_writeOutDrugPacking", pr.Packing ?? 0,
                 "_writeOutDrugCount", pr.WriteOutDrugCount, "_releaseDrugId", pr.ReleaseDrugId ?? 0,
-                "_releaseDrugCount", released == null ? null : (object)(decimal)released.Sum(r => r.Count),
-                "_releasePriceSum", released == null ? null : (object)released.Sum(r => r.Count * r.Position.Price));
+                "_releaseDrugCount", pr.State != PrescriptionState.Released ? null : (object)Released(pr)[0],
+                "_releasePriceSum", pr.State != PrescriptionState.Released ? null : (object)Released(pr)[1]);
         }
 
         public static IEnumerable<Directory> PrescriptionViews()
@@ -134,7 +143,7 @@ namespace BenefitServer
 
         static Prescription Stored(Prescription prescription)
         {
-            Prescription stored = ById<Prescription>(prescription.Id);
+            Prescription stored = ById<Prescription>(prescription.Id) ?? ById<NotImportedPrescription>(prescription.Id);
             if (stored == null)
                 throw Refused("Рецепт не найден");
             return stored;
@@ -225,18 +234,22 @@ namespace BenefitServer
         }
 
         /// <summary>Takes each line's count off the pharmacy's stock line of that drug, series and price as the documents move stock (more than
-        /// the line holds is refused) and keeps the lines released as the prescription's document (negative ids: never a warehouse document's).</summary>
+        /// the line holds with what the prescription took before is refused before anything moves) and keeps the lines released as the prescription's document (negative ids: never a warehouse document's).</summary>
         public void ReleasePrescription(Prescription prescription, List<DrugsToRelease> drugs, Guid userId)
         {
             lock (Store.Sync)
             {
                 Prescription stored = Stored(prescription);
-                ReturnToStock(stored);
-                List<Move> moves = drugs.Select(d => new Move { Position = Stock(prescription.PharmacyId ?? Guid.Empty)
-                    .FirstOrDefault(w => w.DrugId == d.DrugId && w.Series == d.Series && w.Price == d.Price && w.Count >= d.ReleaseCount), From = Org(prescription.PharmacyId), Count = d.ReleaseCount }).ToList();
-                int missing = moves.FindIndex(m => m.Position == null);
+                List<Move> held;
+                _released.TryGetValue(stored.Id.Value, out held);
+                Func<WarehouseDrugs, DrugsToRelease, bool> same = (w, d) => w.DrugId == d.DrugId && w.Series == d.Series && w.Price == d.Price;
+                int missing = drugs.FindIndex(d => d.ReleaseCount > Stock(prescription.PharmacyId ?? Guid.Empty).Where(w => same(w, d)).Select(w => w.Count).DefaultIfEmpty(0).Max()
+                    + (held ?? new List<Move>()).Where(m => same(m.Position, d)).Sum(m => m.Count));
                 if (missing >= 0)
                     throw Refused("В аптеке нет столько " + drugs[missing].Name + " серии " + drugs[missing].Series);
+                ReturnToStock(stored);
+                List<Move> moves = drugs.Select(d => new Move { Position = Stock(prescription.PharmacyId ?? Guid.Empty)
+                    .First(w => same(w, d) && w.Count >= d.ReleaseCount), From = Org(prescription.PharmacyId), Count = d.ReleaseCount }).ToList();
                 foreach (Move move in moves)
                     Apply(move, false);
                 _released[stored.Id.Value] = moves;
@@ -252,7 +265,8 @@ namespace BenefitServer
                 }
                 Set(prescription, "_documentId", documentId);
                 Store.Field(typeof(Prescription), "_releaseDrugId").SetValue(prescription, drugs[0].DrugId);
-                Store.Field(typeof(Prescription), "_releaseEmployeeId").SetValue(prescription, Store.Get(ById<Account>(userId), "_employeeID"));
+                Set(prescription, "_releaseEmployeeId", prescription.ReleaseEmployee ?? Store.Get(ById<Account>(userId), "_employeeID"));
+                Set(prescription, "_releaseInputDate", DateTime.Now);
                 SetState(prescription, PrescriptionState.Released);
             }
         }
@@ -308,7 +322,7 @@ namespace BenefitServer
             return patient;
         }
 
-        /// <summary>Moves the benefits of the deleted patient to the kept one and removes it; gives the number of benefits moved.</summary>
+        /// <summary>Moves the benefits of the deleted patient to the kept one and removes it; gives the number of categories the kept one now has twice in force.</summary>
         public int MergePatients(Guid patientId, Guid delPatientId, Guid userId)
         {
             lock (Store.Sync)
@@ -320,7 +334,7 @@ namespace BenefitServer
                     Store.Save(b);
                 }
                 Store.Delete(typeof(Patient), delPatientId);
-                return moved.Count;
+                return All<Benefit>(b => b.PatientId == patientId && InForce(b)).GroupBy(b => b.BenefitCategoryId).Count(g => g.Count() > 1);
             }
         }
 

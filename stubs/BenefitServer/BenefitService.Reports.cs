@@ -92,7 +92,7 @@ namespace BenefitServer
                 PrescriptionState state = (PrescriptionState)Store.Get(p, "_state");
                 DateTime? release = (DateTime?)Store.Get(p, "_releaseDate");
                 bool released = state == PrescriptionState.Released || release != null && state != PrescriptionState.Canceled;
-                decimal count = released ? (decimal)Store.Get(p, "_writeOutDrugCount") : 0;
+                decimal[] given = released ? Released(p) : new decimal[2];
                 list.Add(new Pr
                 {
                     P = p, Benefit = benefit, Drug = drug,
@@ -102,10 +102,20 @@ namespace BenefitServer
                     Budget = (byte)Store.Get(p, "_financeSource"),
                     Released = released, Release = released ? release : null,
                     WriteOut = (DateTime)Store.Get(p, "_writeOutDate"),
-                    Count = count, Sum = released ? (decimal)Store.Get(p, "_releasePrice") * Math.Max(count, 1) : 0
+                    Count = given[0], Sum = given[1]
                 });
             }
             return list;
+        }
+
+        /// <summary>Count and sum released: the stock lines the release took, else (a release entered with its price only) the count written out at the release price.</summary>
+        static decimal[] Released(Prescription p)
+        {
+            List<Move> moves;
+            if (_released.TryGetValue((Guid)Store.Get(p, "_id"), out moves))
+                return new[] { (decimal)moves.Sum(m => m.Count), moves.Sum(m => m.Count * m.Position.Price) };
+            decimal count = Convert.ToDecimal(Store.Get(p, "_writeOutDrugCount"));
+            return new[] { count, Convert.ToDecimal(Store.Get(p, "_releasePrice") ?? 0m) * Math.Max(count, 1) };
         }
 
         static bool In(DateTime? date, DateTime? start, DateTime? end)
@@ -289,7 +299,9 @@ namespace BenefitServer
                 case CustomReportGrouping.InputDocNum: return Key(f["_inputDocumentNumber"], null);
                 case CustomReportGrouping.DocumentType: return Key(null, Convert.ToString(DocType(f.Doc)));
                 case CustomReportGrouping.DocumentDate: return Key(f.Stock ? (DateTime?)f["_invoiceCreatedDate"] : f.Date, null);
-                case CustomReportGrouping.DocumentText: return Key(f.Stock ? "Остаток" : string.Format("№ {0} от {1:dd.MM.yyyy}", Of(f.Doc, "_docNumber"), f.Date), null);
+                case CustomReportGrouping.SchetMain:
+                case CustomReportGrouping.Sort:
+                case CustomReportGrouping.DocumentText: return Key(f.Stock ? "Остаток" : string.Format("№ {0} от {1:dd.MM.yyyy}", Of(f.Doc, "_docNumber") ?? Of(f.Doc, "_prescriptionNumber"), f.Date), null);
                 case CustomReportGrouping.DrugCode: return Key(null, int.TryParse(Convert.ToString(f["_drugCode"]), out number) ? number.ToString() : "0");
                 case CustomReportGrouping.PurchaseYear: return Key(null, f["_purchaseYear"]);
                 case CustomReportGrouping.PurchasePeriod: return Key(int.TryParse(Convert.ToString(f["_purchasePeriod"]), out number) ? number : 0, f["_purchasePeriod"]);
@@ -303,7 +315,7 @@ namespace BenefitServer
             }
         }
 
-        /// <summary>Stock and moves of the places and drugs the filters name: balance at the start, received and issued in the period by documents of the types named, balance at its end
+        /// <summary>Stock and moves (documents' and prescriptions' releases) of the places and drugs the filters name: balance at the start, received and issued in the period by documents of the types named, balance at its end
         /// (a place without divisions, a pharmacy, passes the division filter).</summary>
         public List<GroupingResult> GetRemainsCustomReport(List<CustomReportGrouping> grouping, Dictionary<CustomReportFilters, object> filters, Guid userId)
         {
@@ -322,6 +334,12 @@ namespace BenefitServer
                         if (m.To != null) facts.Add(new Fact { Pos = m.Position, Place = m.To, Other = m.From, Doc = doc, Date = date, Delta = m.Count });
                         if (m.From != null) facts.Add(new Fact { Pos = m.Position, Place = m.From, Other = m.To, Doc = doc, Date = date, Delta = -m.Count });
                     }
+                }
+                foreach (KeyValuePair<Guid, List<Move>> released in _released)
+                {
+                    Directory prescription = ById(typeof(Prescription), released.Key);
+                    DateTime date = ((DateTime?)Of(prescription, "_releaseDate") ?? DateTime.Today).Date;
+                    facts.AddRange(released.Value.Select(m => new Fact { Pos = m.Position, Place = m.From, Doc = prescription, Date = date, Delta = -m.Count }));
                 }
             }
             facts = facts.Where(f => Pass(filters, CustomReportFilters.OrganizationList, f.Place.Organization) && (f.Place.Division == null || Pass(filters, CustomReportFilters.WarehouseDivisionList, f.Place.Division))

@@ -119,13 +119,13 @@ namespace BenefitServer
 
         public List<Directory> GetDirectory(Directory entity, ICondition condition, int maxCount, Guid userId)
         {
-            return Store.Query(entity.GetType(), condition, maxCount);
+            return WithoutPasswords(Store.Query(entity.GetType(), condition, maxCount));
         }
 
         public byte[] GetDirectoryCompressed(string entityName, ICondition condition, int maxCount, Guid userId)
         {
             Type type = Type.GetType(entityName, true);
-            return CompressHelper.CompressList(Store.Query(type, condition, maxCount), new[] { type });
+            return CompressHelper.CompressList(WithoutPasswords(Store.Query(type, condition, maxCount)), new[] { type });
         }
 
         public List<int> SaveDrugNameList(List<DrugName> drugNames, Guid userId)
@@ -143,7 +143,6 @@ namespace BenefitServer
         public int? SavePackingName(PackingName packingName, Guid guid) { return (int)Store.Save(packingName); }
         public Guid SaveDisease(Disease disease, Guid userId) { return (Guid)Store.Save(disease); }
         public int? SavePurchaseType(PurchaseType purchaseType, Guid guid) { return (int)Store.Save(purchaseType); }
-        public int SaveDrugGroup(DrugGroup drugGroup, Guid userId) { return (int)Store.Save(drugGroup); }
         public int SaveRole(Role role, Guid userId) { return (int)Store.Save(role); }
         public void DeleteRole(Role role, Guid userId) { Store.Delete(typeof(Role), role.Id); }
         public void DeleteAccount(Account account, Guid userId) { Store.Delete(typeof(Account), account.Id); }
@@ -151,6 +150,7 @@ namespace BenefitServer
 
         public Guid SaveAccount(Account account, Guid userId)
         {
+            KeepPassword(account);
             Guid id = (Guid)Store.Save(account);
             lock (Store.Sync)
                 if (!Store.Actions.ContainsKey(id)) Store.Actions[id] = new List<ActionCode>();

@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
         internal CheckEdit(RepositoryItemCheckEdit item) : base(item)
         {
             box.Dock = DockStyle.Fill;
-            box.CheckedChanged += delegate { if (box.Checked != Checked) EditValue = box.Checked; };
+            box.CheckedChanged += delegate { if (box.Checked != Checked) SetEditValue(box.Checked, true); };
             box.KeyUp += delegate(object s, KeyEventArgs e) { OnKeyUp(e); };
             Controls.Add(box);
             SetEditValue(false, true);

@@ -88,7 +88,7 @@ namespace DevExpress.XtraEditors
             int index = FindItem(helper.Text, true, 0);
             if (index < 0) { if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play(); return; }
             searchText = helper.Text;
-            EditValue = Properties.GetKeyAt(index);
+            SetEditValue(Properties.GetKeyAt(index), true);
             string shown = MaskBox.Text;
             bool prefix = shown.StartsWith(searchText, StringComparison.OrdinalIgnoreCase);
             MaskBox.Select(prefix ? searchText.Length : 0, prefix ? shown.Length - searchText.Length : shown.Length);

@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors
             if (MaskBox.Visible) MaskBox.Focus(); else Focus();
         }
 
-        internal virtual void AcceptPopupValue(object value) { EditValue = value; }
+        internal virtual void AcceptPopupValue(object value) { SetEditValue(value, true); }
 
         internal override void OnButtonPressed(EditorButton button)
         {
@@ -146,7 +146,7 @@ namespace DevExpress.XtraEditors
         internal override void OnButtonPressed(EditorButton button)
         {
             if (!IsReadOnly && (button.Kind == ButtonPredefines.Up || button.Kind == ButtonPredefines.Down))
-                EditValue = Convert.ToDecimal(EditValue ?? 0m) + (button.Kind == ButtonPredefines.Up ? 1 : -1);
+                SetEditValue(Convert.ToDecimal(EditValue ?? 0m) + (button.Kind == ButtonPredefines.Up ? 1 : -1), true);
             base.OnButtonPressed(button);
         }
     }
@@ -197,8 +197,14 @@ namespace DevExpress.XtraEditors
 
         internal override void AcceptPopupValue(object value)
         {
-            EditValue = Properties.RaiseQueryResultValue(this, EditValue);
-            UpdateDisplay();
+            SetEditValue(Properties.RaiseQueryResultValue(this, EditValue), true);
+        }
+
+        /// <summary>While the popup is open, typed keys belong to it, not to the editor's text.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (IsPopupOpen) e.Handled = true;
         }
     }
 
@@ -333,7 +339,7 @@ namespace DevExpress.XtraEditors.Popup
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape) { owner.ClosePopup(false); e.Handled = true; }
-            else if (e.KeyCode == Keys.Enter && !(ActiveControl is TextBoxBase) && !(ActiveControl is ButtonBase)) { owner.ClosePopup(true); e.Handled = true; }
+            else if (e.KeyCode == Keys.Enter && !(owner is PopupContainerEdit) && !(ActiveControl is TextBoxBase) && !(ActiveControl is ButtonBase)) { owner.ClosePopup(true); e.Handled = true; }
             base.OnKeyDown(e);
         }
 

@@ -64,7 +64,7 @@ namespace DevExpress.XtraEditors
         public virtual object EditValue
         {
             get { return editValue; }
-            set { SetEditValue(value, true); }
+            set { SetEditValue(value, true, false); }
         }
 
         public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
@@ -73,12 +73,12 @@ namespace DevExpress.XtraEditors
 
         protected virtual void InitializeDefault() { }
 
-        internal bool SetEditValue(object value, bool refresh)
+        internal bool SetEditValue(object value, bool refresh, bool byUser = true)
         {
             if (value is DBNull) value = null;
             if (Equals(value, editValue)) { if (refresh) UpdateDisplay(); return true; }
             ChangingEventArgs e = new ChangingEventArgs(editValue, value);
-            properties.RaiseEditValueChanging(this, e);
+            if (byUser) properties.RaiseEditValueChanging(this, e);
             if (e.Cancel) { UpdateDisplay(); return false; }
             editValue = e.NewValue;
             if (refresh) UpdateDisplay();
@@ -131,7 +131,7 @@ namespace DevExpress.XtraEditors
     public partial class TextEdit : BaseEdit
     {
         readonly TextBoxMaskBox maskBox;
-        bool updating;
+        bool updating, byCode;
 
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
 
@@ -155,7 +155,7 @@ namespace DevExpress.XtraEditors
         public override string Text
         {
             get { return maskBox.Text; }
-            set { maskBox.Text = value; }
+            set { byCode = true; try { maskBox.Text = value; } finally { byCode = false; } }
         }
 
         internal virtual bool TextEditable { get { return !IsReadOnly; } }
@@ -189,7 +189,7 @@ namespace DevExpress.XtraEditors
 
         internal virtual void OnUserText(string text)
         {
-            SetEditValue(Properties.RaiseParseEditValue(this, ParseText(text)), false);
+            SetEditValue(Properties.RaiseParseEditValue(this, ParseText(text)), false, !byCode);
         }
 
         internal virtual object ParseText(string text)
@@ -246,8 +246,7 @@ namespace DevExpress.XtraEditors
                     e.Cancel = true;
                     return;
                 }
-                EditValue = null;
-                UpdateDisplay();
+                SetEditValue(null, true);
             }
             base.OnValidating(e);
         }

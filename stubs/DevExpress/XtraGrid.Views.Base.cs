@@ -247,6 +247,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         object GetListCellValue(int listIndex, GridColumn column)
         {
+            if (listIndex >= List.Count) return null; // a plain list shortened without notice
             object row = List[listIndex];
             if (column.UnboundType == UnboundColumnType.Bound)
                 return Property(column.FieldName)?.GetValue(row) ?? FieldPath(row, column.FieldName);

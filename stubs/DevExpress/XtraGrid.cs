@@ -27,6 +27,7 @@ namespace DevExpress.XtraGrid
         object dataSource;
         List<GridColumn> shownColumns = new List<GridColumn>();
         bool syncing, rowDirty;
+        XtraEditors.BaseEdit cellEditor;
         int pendingNewRow = InvalidRowHandle;
 
         public GridControl()
@@ -58,7 +59,13 @@ namespace DevExpress.XtraGrid
             Grid.Click += (s, e) => OnClick(e);
             Grid.KeyDown += (s, e) => { OnKeyDown(e); mainView?.RaiseKeyDown(e); };
             Grid.KeyUp += (s, e) => { OnKeyUp(e); mainView?.RaiseKeyUp(e); };
-            Grid.KeyPress += (s, e) => { OnKeyPress(e); mainView?.RaiseKeyPress(e); };
+            Grid.KeyPress += (s, e) =>
+            {
+                // The key that opened a cell editor reaches the grid after the editor took the focus: it is typed into the editor.
+                var typed = cellEditor as XtraEditors.TextEdit;
+                if (typed != null && typed.TextEditable && !char.IsControl(e.KeyChar)) { typed.ForwardKeyPress(e); if (!e.Handled) { typed.SelectAll(); typed.MaskBox.SelectedText = e.KeyChar.ToString(); } e.Handled = true; return; }
+                OnKeyPress(e); mainView?.RaiseKeyPress(e);
+            };
             Grid.MouseDown += (s, e) => OnMouseDown(Translate(e));
             Grid.MouseUp += (s, e) => OnMouseUp(Translate(e));
             Grid.MouseClick += (s, e) => OnMouseClick(Translate(e));
@@ -150,7 +157,7 @@ namespace DevExpress.XtraGrid
                 Grid.RowCount = 0;
                 if (v == null) { Grid.Columns.Clear(); shownColumns.Clear(); return; }
                 var cols = v.VisibleColumnsInOrder.ToList();
-                if (!cols.SequenceEqual(shownColumns) || Grid.Columns.Count != cols.Count)
+                if (!cols.SequenceEqual(shownColumns) || Grid.Columns.Count != cols.Count || cols.Where((c, i) => IsBool(v, c) != Grid.Columns[i] is DataGridViewCheckBoxColumn).Any())
                 {
                     Grid.Columns.Clear();
                     foreach (var c in cols)
@@ -266,8 +273,11 @@ namespace DevExpress.XtraGrid
         void OnCurrentCellChanged(object sender, EventArgs e)
         {
             var v = View;
+            if (cellEditor != null) Grid.Focus();
             if (syncing || v == null || Grid.CurrentCell == null) return;
             int h = RowHandleAt(Grid.CurrentCell.RowIndex);
+            // Mono raises no RowValidating for a row changed through the cell editors: the row left is validated here.
+            if (rowDirty && h != v.FocusedRowHandle && v.IsDataRow(v.FocusedRowHandle) && v.FocusedRowHandle != pendingNewRow && v.ValidateRowInternal(v.FocusedRowHandle)) rowDirty = false;
             v.FocusedColumn = ColumnAt(Grid.CurrentCell.ColumnIndex);
             if (h != NewItemRowHandle || pendingNewRow == InvalidRowHandle) v.FocusedRowHandle = h;
         }
@@ -285,11 +295,13 @@ namespace DevExpress.XtraGrid
             int h = RowHandleAt(e.RowIndex);
             var c = ColumnAt(e.ColumnIndex);
             if (v == null || c == null || v.IsGroupRow(h)) { e.Cancel = true; return; }
+            if (h == NewItemRowHandle && pendingNewRow == InvalidRowHandle && c.ColumnEdit != null) OnNewRowNeeded(sender, null);
             if (h == NewItemRowHandle) h = pendingNewRow;
             var item = h == InvalidRowHandle ? null : v.RaiseCustomRowCellEditForEditing(h, c);
             if (item == null || Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
             e.Cancel = true;
-            var editor = item.CreateEditor();
+            if (cellEditor != null) return;
+            var editor = cellEditor = item.CreateEditor();
             editor.Bounds = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             editor.EditValue = v.GetRowCellValue(h, c);
             bool closed = false;
@@ -297,14 +309,17 @@ namespace DevExpress.XtraGrid
             {
                 if (closed) return;
                 closed = true;
+                cellEditor = null;
                 object value = editor.EditValue;
                 Grid.Controls.Remove(editor);
                 BeginInvoke((Action)editor.Dispose);
                 if (!Equals(value, v.GetRowCellValue(h, c))) { v.SetRowCellValue(h, c, value); rowDirty = true; UpdateFooter(); }
+                // The grid holds the new row as its blank new-item line: the row is ended here and shown as a data row.
+                if (h == pendingNewRow && rowDirty) BeginInvoke((Action)(() => { var a = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex); OnRowValidating(Grid, a); if (!a.Cancel) SyncView(); }));
                 Grid.Focus();
             };
             editor.Leave += (s, a) => close();
-            editor.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter || a.KeyCode == Keys.Tab) close(); else if (a.KeyCode == Keys.Escape) { closed = true; Grid.Controls.Remove(editor); Grid.Focus(); } };
+            editor.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter || a.KeyCode == Keys.Tab) close(); else if (a.KeyCode == Keys.Escape) { closed = true; cellEditor = null; Grid.Controls.Remove(editor); Grid.Focus(); } };
             Grid.Controls.Add(editor);
             editor.Focus();
         }

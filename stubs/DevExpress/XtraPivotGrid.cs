@@ -27,7 +27,7 @@ namespace DevExpress.XtraPivotGrid
 
     public partial class PivotGridField : Component
     {
-        public PivotGridField() { Caption = ""; FieldName = ""; Width = 100; CustomTotals = new List<PivotGridCustomTotal>(); }
+        public PivotGridField() { Caption = ""; FieldName = ""; Width = 100; SummaryType = PivotSummaryType.Sum; CustomTotals = new List<PivotGridCustomTotal>(); }
         public string Name { get; set; }
         public string Caption { get; set; }
         public string FieldName { get; set; }
