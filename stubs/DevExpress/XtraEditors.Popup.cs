@@ -52,7 +52,8 @@ namespace DevExpress.XtraEditors
 
         internal override void OnButtonPressed(EditorButton button)
         {
-            if (button.Kind == ButtonPredefines.Combo)
+            // The first button opens the popup, whatever its kind (the callers' own handlers take the other buttons).
+            if (Properties.Buttons.IndexOf(button) == 0)
             {
                 if (IsPopupOpen) ClosePopup(false); else ShowPopup();
             }

@@ -200,7 +200,7 @@ namespace DevExpress.XtraGrid
             syncing = true;
             try
             {
-                if (row >= 0 && col < Grid.ColumnCount && (Grid.CurrentCell == null || Grid.CurrentCell.RowIndex != row || Grid.CurrentCell.ColumnIndex != col))
+                if (row >= 0 && row < Grid.RowCount && col < Grid.ColumnCount && (Grid.CurrentCell == null || Grid.CurrentCell.RowIndex != row || Grid.CurrentCell.ColumnIndex != col))
                     Grid.CurrentCell = Grid[col, row];
                 var bs = dataSource as BindingSource;
                 if (bs != null && v.IsDataRow(v.FocusedRowHandle) && bs.Position != v.GetDataSourceRowIndex(v.FocusedRowHandle))
