@@ -6,8 +6,8 @@ cd "$(dirname "$0")"
 if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth >/dev/null || exit 1
 fi
-# One X server (Xvfb) for the whole run: starting one for each class raced with the last one's exit.
-[ -n "${XVFB_RUNNING:-}" ] || XVFB_RUNNING=1 exec xvfb-run -a bash "$PWD/test.sh" "$@"
+# One X server (Xvfb) for the whole run, not reset between classes: a class starting while it reset found no display.
+[ -n "${XVFB_RUNNING:-}" ] || XVFB_RUNNING=1 exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash "$PWD/test.sh" "$@"
 dotnet build Client.sln -nologo -v q || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 # The runner runs beside the tests with their configuration and no test domain of its own: Mono can hang unloading one.

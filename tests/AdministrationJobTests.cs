@@ -221,6 +221,18 @@ namespace Tests
 
             Assert.True(feldsher.Saved);
             Assert.Equal(new[] { "Статистик" }, Proxy.Instance.GetEmployeeRoles(feldsher, User.Instance.UserId).Select(r => r.Name));
+
+            // The same role chosen again in the grid's new row is refused with the screen's message; the answer No drops the row.
+            DevExpress.XtraGrid.GridControl grid = Find<DevExpress.XtraGrid.GridControl>(editor, "_roleGridControl");
+            string refused = null;
+            ((DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView).InvalidRowException += (s, e) => refused = e.ErrorText;
+            DataGridView cells = grid.Controls.OfType<DataGridView>().Single();
+            cells.CurrentCell = cells[0, cells.RowCount - 1];
+            cells.BeginEdit(true);
+            cells.Controls.OfType<DevExpress.XtraEditors.BaseEdit>().Single().EditValue = role.Id;
+            Assert.Equal(1, Answering(DialogResult.No, () => { cells.Focus(); Screens.Pump(() => _answered == 1 && feldsher.Roles.Count == 1); }));
+            Assert.StartsWith("Обнаружено дублирование ролей", refused);
+            Assert.Single(feldsher.Roles);
             SmartApplication.Instance.CloseApplication();
         }
 

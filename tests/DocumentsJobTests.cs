@@ -164,6 +164,9 @@ namespace Tests
             Assert.Empty(Save(item));
             int id = Id(item);
             Assert.Equal(new[] { "1:2", "аптека:3" }, Places("B1"));
+            item = Screens.Create("InvoicePWWorkItem", Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
+            Assert.Empty(Save(item, i => ((InvoiceDocumentPW)i.Presenter.Entity).WarehouseDrugs[0].DecimalCount = 3));
+            Assert.Equal(new[] { "1:3", "аптека:2" }, Places("B1"));
 
             Screens.Login("warehouse");
             item = Screens.Create("InvoicePWWorkItem", Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
@@ -313,7 +316,7 @@ namespace Tests
 
         [Theory]
         [InlineData("DrugItemJournalWorkItem", "G1", "G1")]
-        [InlineData("NeoJournalWorkItem", "G2", "G2")]
+        [InlineData("NeoJournalWorkItem", "G2", "Сиофор")]
         [InlineData("RegistryDocWorkItem", "G3", "СФ-G3")]
         [InlineData("DrugItemJournalInPharmaciesWorkItem", "G4", "G4")]
         [InlineData("ArrivalListWorkItem", "G5", "Аптека № 5")]

@@ -182,6 +182,13 @@ namespace Tests
             Screens.ClosingMessageBoxes(() => ((Button)Field(add.Presenter.View, "_saveButton")).PerformClick());
             // The client keeps patient rows per query (the screen's patient field asked by id), so each count is read by a query of its own.
             Assert.Equal(1, Directory<PatientView>.Get(Proxy.Instance, new Condition("_lastName", Comparison.Equal, "Кузнецова")).Single().RegionalBenefitsCount);
+            BenefitWorkItem card = new BenefitWorkItem(benefit);
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(card);
+            Screens.Pump(() => Field(card.Presenter, "_editableBenefit") != null);
+            typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Field(card.Presenter.View, "_documentSeriesTextEdit"), new object[] { new System.ComponentModel.CancelEventArgs() });
+            Assert.True(card.Presenter.Entity.Saved);
+            Assert.True(SmartApplication.Instance.CloseApplication());
 
             BenefitWorkItem remove = new BenefitWorkItem(true, benefit);
             Screens.Pump(() => ((BenefitRemovePanel)remove.Presenter.View).BenefitId != null);

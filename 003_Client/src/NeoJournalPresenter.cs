@@ -31,6 +31,7 @@ namespace Client
             TypedView.WarehouseDivisionBindingSource.DataSource = Directory<WarehouseDivision>.Get(Proxy.Instance);
             TypedView.DrugItemStateBindingSource.DataSource = ConstDirectory.Inst.DrugItemState;
             TypedView.PositionStateBindingSource.DataSource = ConstDirectory.Inst.DrugStateToInvoiceCW;
+            ((NeoDrugJournaPanel)TypedView).AllDrugs = Directory<DrugView>.Get(Proxy.Instance);
 
             // Only search and print are wired here; the return, move and write-off handlers are
             // not subscribed in this method.

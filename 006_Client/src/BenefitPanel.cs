@@ -31,8 +31,13 @@ namespace Client
         public void DoNotEdit(bool canEdit)
         {
             foreach (Control control in _fieldsPanel.Controls)
+            {
                 if (control is DevExpress.XtraEditors.BaseEdit)
                     ((DevExpress.XtraEditors.BaseEdit)control).Properties.ReadOnly = !canEdit;
+                // Mono writes a bound value back whenever its editor validates, and each setter clears Saved.
+                foreach (Binding binding in control.DataBindings)
+                    binding.DataSourceUpdateMode = canEdit ? DataSourceUpdateMode.OnValidation : DataSourceUpdateMode.Never;
+            }
             _cancelDateEdit.Properties.ReadOnly = _cancelReasonLookUpEdit.Properties.ReadOnly = _cancelDoctorLookUpEdit.Properties.ReadOnly = true;
             _diagnose.ReadOnly = !canEdit;
             _patientControl.ReadOnly = !canEdit;

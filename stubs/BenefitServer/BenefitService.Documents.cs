@@ -127,7 +127,8 @@ namespace BenefitServer
             Set(target, "_decimalCount", (decimal)target.Count);
         }
 
-        /// <summary>Replaces the moves of the document: the old ones are taken back, the new ones made, all or none.</summary>
+        /// <summary>Replaces the moves of the document: the old ones are taken back, the new ones made, all or none.
+        /// Its lines keep the LPU of the pharmacy stock they came from (else the destination's) for a re-save.</summary>
         static void Replace(int id, List<Move> moves)
         {
             List<Move> old;
@@ -160,7 +161,7 @@ namespace BenefitServer
                 Set(line, "_count", move.Count);
                 Set(line, "_decimalCount", (decimal)move.Count);
                 Set(line, "_sumPrice", move.Position.Price * move.Count);
-                Set(line, "_toLpuId", move.To == null ? null : move.To.Lpu ?? move.To.Organization);
+                Set(line, "_toLpuId", (move.From == null ? null : Lpu(move.From, move.Position)) ?? (move.To == null ? null : move.To.Lpu ?? move.To.Organization));
                 Store.Save(line);
             }
         }

@@ -418,8 +418,9 @@ namespace DevExpress.XtraGrid.Views.Base
             switch (ex.ExceptionMode)
             {
                 case ExceptionMode.DisplayError:
-                    MessageBox.Show(ex.ErrorText + Environment.NewLine + Localization.GridLocalizer.Active.GetLocalizedString(Localization.GridStringId.ColumnViewExceptionMessage),
-                        ex.WindowCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // The answer No to "correct the value?" drops the new row being entered.
+                    if (MessageBox.Show(ex.ErrorText + Environment.NewLine + Localization.GridLocalizer.Active.GetLocalizedString(Localization.GridStringId.ColumnViewExceptionMessage),
+                        ex.WindowCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No) GridControl.OnCancelRowEdit(null, null);
                     return false;
                 case ExceptionMode.ThrowException: throw new WarningException(ex.ErrorText);
                 case ExceptionMode.Ignore: return true;

@@ -23,6 +23,8 @@ namespace DevExpress.XtraGrid
 
         internal readonly DataGridView Grid = new DataGridView();
         readonly Label footer = new Label { Dock = DockStyle.Bottom, AutoSize = false, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight };
+        // The embedded navigator: the callers hide every button but Remove, which deletes the focused row.
+        readonly Panel navigator = new Panel { Dock = DockStyle.Bottom, Height = 24, Visible = false };
         BaseView mainView;
         object dataSource;
         List<GridColumn> shownColumns = new List<GridColumn>();
@@ -71,6 +73,18 @@ namespace DevExpress.XtraGrid
             Grid.MouseClick += (s, e) => OnMouseClick(Translate(e));
             Controls.Add(Grid);
             Controls.Add(footer);
+            var remove = new Button { Text = "\u2212", Width = 24, Dock = DockStyle.Left };
+            remove.Click += delegate
+            {
+                var v = View;
+                int h = Grid.CurrentCell == null ? InvalidRowHandle : RowHandleAt(Grid.CurrentCell.RowIndex);
+                if (v == null || v.List == null || !v.IsDataRow(h)) return;
+                v.BeginUpdate();
+                v.List.Remove(v.GetRow(h));
+                v.EndUpdate();
+            };
+            navigator.Controls.Add(remove);
+            Controls.Add(navigator);
         }
 
         MouseEventArgs Translate(MouseEventArgs e)
@@ -83,7 +97,7 @@ namespace DevExpress.XtraGrid
         public List<RepositoryItem> RepositoryItems { get; private set; }
         public GridLevelNode LevelTree { get; private set; }
         public GridNavigator EmbeddedNavigator { get; private set; }
-        public bool UseEmbeddedNavigator { get; set; }
+        public bool UseEmbeddedNavigator { get { return navigator.Visible; } set { navigator.Visible = value; } }
         public bool ShowOnlyPredefinedDetails { get; set; }
         GridView View { get { return mainView as GridView; } }
 
@@ -332,7 +346,7 @@ namespace DevExpress.XtraGrid
             v.RaiseInitNewRow(pendingNewRow);
         }
 
-        void OnCancelRowEdit(object sender, QuestionEventArgs e)
+        internal void OnCancelRowEdit(object sender, QuestionEventArgs e)
         {
             var v = View;
             if (v == null || pendingNewRow == InvalidRowHandle) return;
