@@ -23,8 +23,7 @@ namespace Client
 		public DeductionInvoicePanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _deductionInvoiceBindingSource.DataSourceChanged += delegate { _deductionWarehouseDrugsBindingSource.DataMember = null; _deductionWarehouseDrugsBindingSource.DataMember = "WriteOffPositions"; };
+            BindingSources.FollowDataMember(_deductionInvoiceBindingSource, _deductionWarehouseDrugsBindingSource, "WriteOffPositions");
 
             
             // The progress panel fills the control and is hidden or brought to the front through

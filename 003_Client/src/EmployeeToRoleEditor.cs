@@ -15,8 +15,7 @@ namespace Client
             // The lookup list is loaded once, here, and maps each row's Id to the role name shown
             // in the grid.
             roleBindingSource.DataSource = Directory<Role>.Get(Proxy.Instance);
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            employeeBindingSource.DataSourceChanged += delegate { rolesBindingSource.DataMember = null; rolesBindingSource.DataMember = "Roles"; };
+            BindingSources.FollowDataMember(employeeBindingSource, rolesBindingSource, "Roles");
         }
 
 

@@ -22,8 +22,7 @@ namespace Client
         public InvoicePLPUPanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _invoiceDocumentPLPUBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
+            BindingSources.FollowDataMember(_invoiceDocumentPLPUBindingSource, _warehouseDrugsBindingSource, "WarehouseDrugs");
             Controls.Add(_progresPanel);
             _progresPanel.Dock = DockStyle.Fill;
         }

@@ -14,8 +14,7 @@ namespace Client
         public InvoicePPPanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _invoiceDocumentPPBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
+            BindingSources.FollowDataMember(_invoiceDocumentPPBindingSource, _warehouseDrugsBindingSource, "WarehouseDrugs");
             // The overlay is added after the designer's controls, so it sits at the back until
             // brought to the front.
             Controls.Add(_progresPanel);

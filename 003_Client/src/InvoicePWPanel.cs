@@ -12,8 +12,7 @@ namespace Client
         public InvoicePWPanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _invoiceDocumentPWBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
+            BindingSources.FollowDataMember(_invoiceDocumentPWBindingSource, _warehouseDrugsBindingSource, "WarehouseDrugs");
             // The budget and division editors sit inside budgetDivisionPanel1, so they are bound
             // only after InitializeComponent creates them.
             budgetDivisionPanel1.BudgetLookUp.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", _invoiceDocumentPWBindingSource, "Budget", true));

@@ -35,8 +35,7 @@ namespace Client
         public InvoiceWCPanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _invoiceDocumentWCBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
+            BindingSources.FollowDataMember(_invoiceDocumentWCBindingSource, _warehouseDrugsBindingSource, "WarehouseDrugs");
             // The progress panel is added after the designer controls and fills the whole panel.
             // It covers the form only once ShowProgress brings it to the front.
             Controls.Add(_progresPanel);

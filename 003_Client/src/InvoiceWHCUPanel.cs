@@ -32,8 +32,7 @@ namespace Client
         public InvoiceWHCUPanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _invoiceDocumentWHCUBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
+            BindingSources.FollowDataMember(_invoiceDocumentWHCUBindingSource, _warehouseDrugsBindingSource, "WarehouseDrugs");
             // The progress panel is added after the designer controls and fills the whole panel,
             // so it can cover them while data loads.
             Controls.Add(_progresPanel);

@@ -26,8 +26,7 @@ namespace Client
         public InvoiceWPPanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _invoiceDocumentWPBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
+            BindingSources.FollowDataMember(_invoiceDocumentWPBindingSource, _warehouseDrugsBindingSource, "WarehouseDrugs");
             // Added after InitializeComponent, so it sits at the back of the z-order until
             // ShowProgress calls BringToFront.
             Controls.Add(_progresPanel);

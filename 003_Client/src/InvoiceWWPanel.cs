@@ -29,8 +29,7 @@ namespace Client
         public InvoiceWWPanel()
         {
             InitializeComponent();
-            // Mono ignores a DataMember set before the parent source has its entity: set it again once it has.
-            _invoiceDocumentWWBindingSource.DataSourceChanged += delegate { _warehouseDrugsBindingSource.DataMember = null; _warehouseDrugsBindingSource.DataMember = "WarehouseDrugs"; };
+            BindingSources.FollowDataMember(_invoiceDocumentWWBindingSource, _warehouseDrugsBindingSource, "WarehouseDrugs");
 
             Controls.Add(_progresPanel);
             _progresPanel.Dock = DockStyle.Fill;
