@@ -171,7 +171,9 @@ namespace Tests
             Screens.Login("warehouse");
             item = Screens.Create("InvoicePWWorkItem", Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
             Open(item);
+            int errors = Application.OpenForms.OfType<DataErrorsForm>().Count();
             Click(item, "TypedView_Accept");
+            Assert.Equal(errors, Application.OpenForms.OfType<DataErrorsForm>().Count());
             item.Close();
             Assert.True(Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single().Accepted);
         }
@@ -206,7 +208,8 @@ namespace Tests
             Open(item);
             Click(item, "TypedView_Accept");
             item.Close();
-            Assert.True(Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single().Accepted);
+            InvoiceDocumentPPView accepted = Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single();
+            Assert.Equal("True Аптека № 12", accepted.Accepted + " " + accepted.PharmacyName);
         }
 
         [Fact]
@@ -221,7 +224,7 @@ namespace Tests
             ((InvoiceDocumentWHCU)item.Presenter.Entity).HcuId = Lpu;
             Assert.Empty(Save(item));
             Assert.Equal(new[] { "1:2", "ЛПУ:1" }, Places("C1"));
-            Assert.Equal(200m, Directory<InvoiceDocumentWCView>.Get(Proxy.Instance).Single(v => v.DocSumm == 200m).DocSumm);
+            Assert.Equal("Фармдистрибьютор", Directory<InvoiceDocumentWCView>.Get(Proxy.Instance).Single(v => v.DocSumm == 200m).ContractorName);
         }
 
         [Fact]
@@ -261,12 +264,17 @@ namespace Tests
             item.Presenter.GetType().GetMethod("TypedView_Print", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, new object[] { false });
             WorkItem report = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
             Screens.Pump(() => report.Presenter.View.BindingData.DataSource is System.Collections.IList);
-            Assert.Contains(((List<InventoryPositionView>)report.Presenter.View.BindingData.DataSource), p => p.RealCount == 12m);
+            InventoryPositionView printed = ((List<InventoryPositionView>)report.Presenter.View.BindingData.DataSource).Single(p => p.Series == "I1");
+            Assert.Equal("Сиофор Фармзавод " + DateTime.Today.AddYears(2).ToString("dd.MM.yyyy") + " 12 1200", string.Join(" ", printed.DrugName, printed.DrugProducer, printed.ExpirationDate, printed.RealCount, printed.RealSum));
             report.Close();
             item.Close();
 
-            Assert.Empty(Save(Screens.Create("InvoiceSurplusWorkItem", new List<InventoryPosition> { counted }, inventory)));
+            WorkItem surplus = Screens.Create("InvoiceSurplusWorkItem", new List<InventoryPosition> { counted }, inventory);
+            Assert.Empty(Save(surplus));
             Assert.Equal(12, Stock("I1").Single().Count);
+            WorkItem journal = Journal(DocumentType.InvoiceSurplus, ((InvoiceDocumentSurplus)surplus.Presenter.Entity).DocNumber);
+            Assert.Equal(1, ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource.Count);
+            journal.Close();
             Assert.Throws<System.ServiceModel.FaultException<string>>(() => inventory.Delete());
         }
 
@@ -280,15 +288,8 @@ namespace Tests
             string number = ((InvoiceDocumentWW)item.Presenter.Entity).DocNumber;
             Assert.Equal(new[] { "1:4", "2:2" }, Places("J1"));
 
-            WorkItem journal = Screens.Create("DocumentJournalWorkItem");
-            SmartApplication.Instance.TabWorkspace.ShowWorkItem(journal);
-            global::Controls.Journal list = ((IJournalView)journal.Presenter.View).Journal;
-            DocumentSearchPanel search = (DocumentSearchPanel)list.JournalSearch;
-            search.DoctypesId = (byte)DocumentType.InvoiceWW;
-            search.Controls.Find("_documentNumberTextEdit", true).Single().Text = number;
-            search.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Button>()).Concat(search.Controls.OfType<Button>()).First(b => b.Text == "Найти").PerformClick();
-            Screens.Pump(() => list.JournalBindingSource.Count > 0);
-            Assert.Equal(200m, list.JournalBindingSource.Cast<InvoiceDocumentWWView>().Single().DocSumm);
+            WorkItem journal = Journal(DocumentType.InvoiceWW, number);
+            Assert.Equal(200m, ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource.Cast<InvoiceDocumentWWView>().Single().DocSumm);
 
             Click(journal, "Journal_JournalDoubleClick");
             WorkItem opened = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
@@ -300,11 +301,27 @@ namespace Tests
             Assert.Equal(new[] { "1:6" }, Places("J1"));
         }
 
+        /// <summary>Opens «Журнал документов» and finds the documents of the type and number as «Найти» does.</summary>
+        private static WorkItem Journal(DocumentType type, string number)
+        {
+            WorkItem journal = Screens.Create("DocumentJournalWorkItem");
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(journal);
+            global::Controls.Journal list = ((IJournalView)journal.Presenter.View).Journal;
+            DocumentSearchPanel search = (DocumentSearchPanel)list.JournalSearch;
+            search.DoctypesId = (byte)type;
+            search.Controls.Find("_documentNumberTextEdit", true).Single().Text = number;
+            search.Controls.OfType<Control>().SelectMany(c => c.Controls.OfType<Button>()).Concat(search.Controls.OfType<Button>()).First(b => b.Text == "Найти").PerformClick();
+            Screens.Pump(() => list.JournalBindingSource.Count > 0);
+            return journal;
+        }
+
         [Fact]
         public void ReceiptOpenForEditingIsLockedAgainstOtherUsersUntilClosed()
         {
             InvoiceDocumentCW invoice = Receive("K1", 3);
-            WorkItem item = Screens.Create("InvoiceWorkItem", Directory<InvoiceCWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, invoice.Id)).Single());
+            InvoiceCWView view = Directory<InvoiceCWView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, invoice.Id)).Single();
+            Assert.Equal("СФ-K1", view.InputDocumentNumber);
+            WorkItem item = Screens.Create("InvoiceWorkItem", view);
             Open(item);
             Screens.Login("admin");
             Assert.Equal("Приходная накладная редактируется другим пользователем", Assert.Throws<System.ServiceModel.FaultException<string>>(() => invoice.Save()).Detail);

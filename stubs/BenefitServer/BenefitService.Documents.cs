@@ -252,7 +252,8 @@ namespace BenefitServer
             WarehouseDocument stored = (WarehouseDocument)Store.Query(document.GetType(), null, 0).FirstOrDefault(d => ((WarehouseDocument)d).Id == document.Id);
             if (stored == null) throw Refusal("Документ не найден");
             Set(stored, "_accepted", true);
-            Set(stored, "_acceptDate", (DateTime?)Store.Get(document, "_acceptDate") ?? DateTime.Today);
+            if (Store.Field(stored.GetType(), "_acceptDate") != null)
+                Set(stored, "_acceptDate", (DateTime?)Store.Get(document, "_acceptDate") ?? DateTime.Today);
             if (Store.Field(stored.GetType(), "_acceptedEmployee_ID") != null)
                 Set(stored, "_acceptedEmployee_ID", Store.Get(Find<Account>(a => a.Id == userId), "_employeeID"));
             Store.Save(stored);
@@ -263,13 +264,21 @@ namespace BenefitServer
             typeof(InvoiceDocumentPLPUView), typeof(InvoiceDocumentSurplusView), typeof(DeductionInvoiceView), typeof(InputOldDrugDocumentView),
             typeof(WriteOffInPharmacyView), typeof(InventoryView) };
 
-        /// <summary>A document journal's rows: the stored documents with number, date, sum of positions and the names of the places they refer to.</summary>
+        /// <summary>View fields that show a document's field of another name (the incoming invoice number, the sending pharmacy, the supplier of a return).</summary>
+        static readonly Dictionary<string, string[]> ViewFieldSources = new Dictionary<string, string[]>
+        {
+            { "_inputDocumentNumber", new[] { "_inputDocNum" } }, { "_pharmacyName", new[] { "_sourcePharmacyId", "_contractorId" } }
+        };
+
+        /// <summary>A document journal's rows: the stored documents with number, date, sum of positions and the names of the places they refer to;
+        /// a document of an inventory (a surplus) takes from it what it lacks (budget, division, organization).</summary>
         public static IEnumerable<Directory> DocumentViews(Type view)
         {
             Type source = ((IEntityView)Activator.CreateInstance(view)).GetExtendEntityType();
             foreach (Directory document in Store.Query(source, null, 0).Where(d => !Equals(Store.Get(d, "_deleted"), true)))
             {
-                Directory row = Copy(document, (Directory)Activator.CreateInstance(view));
+                InventoryDocument inventory = ById<InventoryDocument>(Store.Get(document, "_inventoryId"));
+                Directory row = Copy(document, inventory == null ? (Directory)Activator.CreateInstance(view) : Copy(inventory, (Directory)Activator.CreateInstance(view)));
                 int id = Convert.ToInt32(Store.Get(document, "_id"));
                 Set(row, "_documentNumber", Store.Get(document, "_docNumber"));
                 Set(row, "_createdDate", Store.Get(document, "_docDate") ?? Store.Get(document, "_createdDate"));
@@ -278,8 +287,11 @@ namespace BenefitServer
                 foreach (FieldInfo f in view.GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string) && f.GetValue(row) == null))
                 {
                     string name = f.Name.EndsWith("Name") ? f.Name.Substring(0, f.Name.Length - 4) : f.Name;
-                    object reference = new[] { name + "Id", name.Replace("From", "").Replace("To", "") + "Id" }.Select(n => Store.Get(document, n)).FirstOrDefault(v => v != null);
-                    if (reference is int)
+                    object reference = new[] { name + "Id", name.Replace("From", "").Replace("To", "") + "Id" }.Concat(ViewFieldSources.ContainsKey(f.Name) ? ViewFieldSources[f.Name] : new string[0])
+                        .Select(n => Store.Get(document, n)).FirstOrDefault(v => v != null);
+                    if (reference is string)
+                        f.SetValue(row, reference);
+                    else if (reference is int)
                         f.SetValue(row, Find<WarehouseDivision>(d => reference.Equals(d.Id))?.Name);
                     else if (reference is Guid)
                         f.SetValue(row, Store.Get(Find<Organization>(o => reference.Equals(o.Id)) ?? (object)row, "_fullName"));
@@ -398,6 +410,17 @@ namespace BenefitServer
                     Store.Save(position);
                 }
                 return inventory;
+            }
+        }
+
+        /// <summary>The inventories' positions (see Store.Query) with the drug, producer, series, expiry and price of the receipt position each counts.</summary>
+        internal static IEnumerable<Directory> InventoryPositionViews()
+        {
+            foreach (InventoryPosition position in All<InventoryPosition>(p => true))
+            {
+                InvoiceCWDrugItem item = Find<InvoiceCWDrugItem>(i => i.InvoicePositionId == position.InvoicePositionId);
+                yield return View<InventoryPositionView>(position, "_drugName", Of(item, "_drugName"), "_drugProducer", item?.ProducerName, "_series", item?.Series,
+                    "_expirationDate", item?.ExpirationDate?.ToString("dd.MM.yyyy"), "_price", item?.DrugPrice);
             }
         }
 
