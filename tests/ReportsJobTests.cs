@@ -17,7 +17,7 @@ namespace Tests
     public class ReportsJobTests : IClassFixture<ServerFixture>
     {
         static readonly DateTime Start = new DateTime(2026, 1, 1), End = new DateTime(2026, 12, 31);
-        static readonly Guid Pharmacy = new Guid("00000000-0000-0000-0001-000000000003");
+        static readonly Guid Pharmacy = new Guid("00000000-0000-0000-0001-000000000003"), Warehouse = new Guid("385a213d-d21d-4023-bbc6-048412748d1d");
 
         public ReportsJobTests()
         {
@@ -213,6 +213,11 @@ namespace Tests
             RemainsCustomReport enap = ((List<RemainsCustomReport>)((IView)view).BindingData.DataSource).Single();
             Assert.Equal("Энап 250 30 7500", string.Join(" ", enap.Drug, enap.Price, enap.FinishCount, enap.FinishSumPrice));
             Assert.True(SmartApplication.Instance.CloseApplication());
+
+            Assert.True(Receipt.Value > 0);
+            view = BuildStock("BalanceOfDrugWorkItem", c => Find<DateEdit>(c, "_reportDate").EditValue = DateTime.Today.AddDays(-1), Warehouse);
+            Assert.Empty((List<RemainsCustomReport>)((IView)view).BindingData.DataSource);
+            Assert.True(SmartApplication.Instance.CloseApplication());
         }
 
         [Fact]
@@ -234,10 +239,10 @@ namespace Tests
         public void MovingReportsShowWhatADocumentBroughtIntoTheWarehouseToday(string workItem)
         {
             Assert.True(Receipt.Value > 0);
-            Control view = BuildStock(workItem, null, new Guid("385a213d-d21d-4023-bbc6-048412748d1d"), "_applySimpleButton");
+            Control view = BuildStock(workItem, null, Warehouse, "_applySimpleButton");
 
-            List<RemainsCustomReport> rows = Rows<RemainsCustomReport>(view, "_reportGridControl");
-            Assert.Equal("4 400", string.Join(" ", rows.Sum(r => r.InputCount), rows.Sum(r => r.InputSumPrice)));
+            RemainsCustomReport row = Rows<RemainsCustomReport>(view, "_reportGridControl").Single();
+            Assert.Equal("0 4 400 4", string.Join(" ", row.StartCount, row.InputCount, row.InputSumPrice, row.FinishCount));
             Assert.True(SmartApplication.Instance.CloseApplication());
         }
 

@@ -284,8 +284,8 @@ namespace BenefitServer
             int number;
             switch (grouping)
             {
-                case CustomReportGrouping.Organization: return Key(f.Place.Organization ?? Guid.Empty, f.Pos.OrganizationName);
-                case CustomReportGrouping.WarehouseDivision: return Key(f.Place.Division ?? 0, f["_warehouseDivisionName"]);
+                case CustomReportGrouping.Organization: return Key(f.Place.Organization ?? Guid.Empty, Of(ById(typeof(Organization), f.Place.Organization), "_fullName"));
+                case CustomReportGrouping.WarehouseDivision: return Key(f.Place.Division ?? 0, Of(ById(typeof(WarehouseDivision), f.Place.Division), "_name"));
                 case CustomReportGrouping.Contractor: return Key((Guid?)f["_contractorId"] ?? Guid.Empty, f["_contractor"]);
                 case CustomReportGrouping.DrugMnn: return Key((int?)Of(Mnn(ById(typeof(DrugName), Of(f.Drug, "_nameId"))), "_id") ?? 0, null);
                 case CustomReportGrouping.DrugTrn: return Key((int?)Of(f.Drug, "_nameId") ?? 0, null);
@@ -316,10 +316,10 @@ namespace BenefitServer
         }
 
         /// <summary>Stock and moves (documents' and prescriptions' releases) of the places and drugs the filters name: balance at the start, received and issued in the period by documents of the types named, balance at its end
-        /// (a place without divisions, a pharmacy, passes the division filter).</summary>
+        /// (a place without divisions, a pharmacy, passes the division filter); with no end sent, the balance at the start date («Остаток на складе»).</summary>
         public List<GroupingResult> GetRemainsCustomReport(List<CustomReportGrouping> grouping, Dictionary<CustomReportFilters, object> filters, Guid userId)
         {
-            DateTime start = (Date(filters, CustomReportFilters.StartDate) ?? DateTime.MinValue).Date, end = (Date(filters, CustomReportFilters.EndDate) ?? DateTime.Today).Date;
+            DateTime start = (Date(filters, CustomReportFilters.StartDate) ?? DateTime.MinValue).Date, end = (Date(filters, CustomReportFilters.EndDate) ?? Date(filters, CustomReportFilters.StartDate) ?? DateTime.Today).Date;
             List<Fact> facts;
             lock (Store.Sync)
             {
