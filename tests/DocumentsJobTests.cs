@@ -373,6 +373,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ReceiptPositionIsGivenItsDeclarationInThePositionsGrid()
+        {
+            WorkItem item = Screens.Create("InvoiceWorkItem");
+            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = 1, DrugPrice = 100, Series = "V1", ExpirationDate = DateTime.Today.AddYears(2) };
+            ((InvoiceDocumentCW)item.Presenter.Entity).DocumentDrugItems.Add(position);
+            Open(item);
+            DataGridView grid = All(All((Control)item.Presenter.View).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "_documentTableGridControl")).OfType<DataGridView>().Single();
+            grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "№ декларации").Index];
+            grid.BeginEdit(true);
+            DevExpress.XtraEditors.PopupContainerEdit editor = grid.Controls.OfType<DevExpress.XtraEditors.PopupContainerEdit>().Single();
+            editor.ShowPopup();
+            global::Controls.Journal declarations = All(editor.Properties.PopupControl).OfType<global::Controls.Journal>().Single();
+            declarations.JournalBindingSource.Position = 0;
+            typeof(global::Controls.Journal).GetMethod("_gridControl_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(declarations, new object[] { null, new KeyEventArgs(Keys.Return) });
+            editor.ClosePopup();
+            grid.Focus();
+            Assert.Equal(1, position.CertificateId);
+            item.Presenter.Entity.Saved = true;
+            item.Close();
+        }
+
+        [Fact]
         public void WriteOffBeyondStockIsRefusedAndDeletingOneGivesTheStockBack()
         {
             Receive("D1", 3);

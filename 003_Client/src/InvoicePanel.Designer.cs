@@ -369,11 +369,11 @@ namespace Client
             _documentTableGridControl.Dock = System.Windows.Forms.DockStyle.Fill;
             _documentTableGridControl.MainView = _documentGridView;
             _documentTableGridControl.Name = "_documentTableGridControl";
-            _documentTableGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { _drugViewPopupContainerEdit, _drugProducersLookUpEdit, _effectiveDateEdit, _analysisDateEdit, _drugStateLookUpEdit, _countItemTextEdit, _inputCountTextEdit, _totalSummItemTextEdit, repositoryItemTextEdit1, _analysisCountTextEdit, _breakCountTextEdit, _otherWriteOffCountTextEdit, _surplusCountTextEdit, _deficitCountTextEdit, repositoryItemLookUpEdit3, _purchasePositionLookUpEdit });
+            _documentTableGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { _drugViewPopupContainerEdit, _certificatePopupContainerEdit, _drugProducersLookUpEdit, _effectiveDateEdit, _analysisDateEdit, _drugStateLookUpEdit, _countItemTextEdit, _inputCountTextEdit, _totalSummItemTextEdit, repositoryItemTextEdit1, _analysisCountTextEdit, _breakCountTextEdit, _otherWriteOffCountTextEdit, _surplusCountTextEdit, _deficitCountTextEdit, repositoryItemLookUpEdit3, _purchasePositionLookUpEdit });
             _documentTableGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { _documentGridView, gridView2 });
             // _documentGridView
             _documentGridView.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] { gridBand5, gridBand2, gridBand3, gridBand6, gridBand9 });
-            _documentGridView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { _numberColumn, _codeColumn, _drugNameColumn, _seriesColumn, _effectiveDateColumn, _releaseDateColumn, _producerColumn, _countColumn2, _countColumn, bandedGridColumn21, _priceColumn, _summColumn, _vatColumn, _totalSummColumn, _drugStateColumn, _analysisDateColumn, _analysisNumberColumn, _breakCountGridColumn, _analysisCountGridColumn, _otherWriteOffCountGridColumn, colSurplusCount, colDeficitCount, colComment, bandedGridColumn9 });
+            _documentGridView.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { _numberColumn, _codeColumn, _drugNameColumn, _seriesColumn, _effectiveDateColumn, _releaseDateColumn, _producerColumn, _countColumn2, _countColumn, bandedGridColumn21, _priceColumn, _summColumn, _vatColumn, _totalSummColumn, _drugStateColumn, colCertificate, _analysisDateColumn, _analysisNumberColumn, _breakCountGridColumn, _analysisCountGridColumn, _otherWriteOffCountGridColumn, colSurplusCount, colDeficitCount, colComment, bandedGridColumn9 });
             _documentGridView.GridControl = _documentTableGridControl;
             _documentGridView.Name = "_documentGridView";
             _documentGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
@@ -415,6 +415,7 @@ namespace Client
             // gridBand6
             gridBand6.Caption = "Приемка";
             gridBand6.Columns.Add(_drugStateColumn);
+            gridBand6.Columns.Add(colCertificate);
             gridBand6.Columns.Add(_analysisDateColumn);
             gridBand6.Columns.Add(_analysisNumberColumn);
             gridBand6.Columns.Add(_breakCountGridColumn);
@@ -621,11 +622,11 @@ namespace Client
             _invoicePositionWithCertificateGridControl.Enabled = false;
             _invoicePositionWithCertificateGridControl.MainView = advBandedGridView1;
             _invoicePositionWithCertificateGridControl.Name = "_invoicePositionWithCertificateGridControl";
-            _invoicePositionWithCertificateGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { _certificatePopupContainerEdit, repositoryItemLookUpEdit1, repositoryItemLookUpEdit2, repositoryItemTextEdit3, repositoryItemTextEdit4 });
+            _invoicePositionWithCertificateGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { repositoryItemLookUpEdit1, repositoryItemLookUpEdit2, repositoryItemTextEdit3, repositoryItemTextEdit4 });
             _invoicePositionWithCertificateGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { advBandedGridView1, advBandedGridView2, gridView1 });
             // advBandedGridView1
             advBandedGridView1.Bands.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.GridBand[] { gridBand7, gridBand8 });
-            advBandedGridView1.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { colNumber, bandedGridColumn1, bandedGridColumn2, bandedGridColumn5, colCertificate, _organGridColumn, _certificateStartDate, _certificateFinishDate, _declarator });
+            advBandedGridView1.Columns.AddRange(new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn[] { colNumber, bandedGridColumn1, bandedGridColumn2, bandedGridColumn5, _organGridColumn, _certificateStartDate, _certificateFinishDate, _declarator });
             advBandedGridView1.GridControl = _invoicePositionWithCertificateGridControl;
             advBandedGridView1.Name = "advBandedGridView1";
             advBandedGridView1.OptionsView.ShowGroupPanel = false;
@@ -641,7 +642,6 @@ namespace Client
             gridBand8.Columns.Add(bandedGridColumn1);
             gridBand8.Columns.Add(bandedGridColumn2);
             gridBand8.Columns.Add(bandedGridColumn5);
-            gridBand8.Columns.Add(colCertificate);
             gridBand8.Columns.Add(_organGridColumn);
             gridBand8.Columns.Add(_certificateStartDate);
             gridBand8.Columns.Add(_certificateFinishDate);
