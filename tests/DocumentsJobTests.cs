@@ -46,7 +46,8 @@ namespace Tests
 
         private static void Open(WorkItem item)
         {
-            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            if (SmartApplication.Instance.TabWorkspace.GetActiveWorkItem() != item)
+                SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             BindingSource data = item.Presenter.View.BindingData;
             Screens.ClosingMessageBoxes(() => Screens.Pump(() => data.DataSource != null && !(data.DataSource is Type) && Loaded(item)));
         }
@@ -90,6 +91,7 @@ namespace Tests
             return Directory<WarehouseDrugs>.Get(Proxy.Instance, new Condition("_series", Comparison.Equal, series));
         }
 
+        /// <summary>Receives the series as the screens do: the position with its declaration and «Анализ готов».</summary>
         private static InvoiceDocumentCW Receive(string series, int count)
         {
             WorkItem item = Screens.Create("InvoiceWorkItem");
@@ -100,7 +102,7 @@ namespace Tests
             invoice.InputDocNum = "СФ-" + series;
             invoice.InputDocDate = DateTime.Today;
             invoice.Budget = 1;
-            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = count, DrugPrice = 100, Series = series, ExpirationDate = DateTime.Today.AddYears(2), InvoicePositionState = (byte)InvoicePositionState.Active };
+            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = count, DrugPrice = 100, Series = series, ExpirationDate = DateTime.Today.AddYears(2), InvoicePositionState = (byte)InvoicePositionState.Certified, CertificateId = 1 };
             invoice.DocumentDrugItems.Add(position);
             Assert.Empty(Save(item));
             return (InvoiceDocumentCW)item.Presenter.Entity;
@@ -123,23 +125,51 @@ namespace Tests
             return Stock(series).Select(s => (s.WarehouseDivision_ID != null ? s.WarehouseDivision_ID.ToString() : s.OrganizationId == Pharmacy ? "аптека" : s.OrganizationId == Pharmacy12 ? "аптека 12" : s.OrganizationId == Lpu ? "ЛПУ" : "?") + (s.LpuId == Lpu2 ? " для ЛПУ 2" : "") + ":" + s.Count).OrderBy(s => s, StringComparer.Ordinal).ToArray();
         }
 
-        /// <summary>Receives the series and moves it to the pharmacy (Перемещение ЛС в аптеку), for the LPU.</summary>
+        /// <summary>Moves the whole series from division 1 to division 2 (Перемещение ЛС), which takes it onto the books.</summary>
+        private static void Post(string series, int count)
+        {
+            WorkItem item = Screens.Create("InvoiceWWWorkItem", new List<WarehouseDrugs> { Pick(series, count) });
+            ((InvoiceDocumentWW)item.Presenter.Entity).WarehouseDivisionToId = 2;
+            Assert.Empty(Save(item));
+        }
+
+        /// <summary>Receives the series, takes it onto the books and moves it to the pharmacy (Перемещение ЛС в аптеку), for the LPU.</summary>
         private static int ToPharmacy(string series, int count, Guid pharmacy, Guid lpu)
         {
             Receive(series, count);
+            Post(series, count);
             WorkItem item = Screens.Create("InvoiceWPWorkItem", new List<WarehouseDrugs> { Pick(series, count) });
             ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = pharmacy;
             Assert.Empty(Save(item, i => ((InvoiceDocumentWP)i.Presenter.Entity).WarehouseDrugs[0].LpuId = lpu));
             return Id(item);
         }
 
+        /// <summary>«Журнал ЛС»: ticks the series with the count and presses «Переместить в аптеку»; the transfer it opens, null where it refuses.</summary>
+        private static WorkItem ToPharmacyFromJournal(WorkItem journal, string series, int count)
+        {
+            Control view = (Control)journal.Presenter.View;
+            All(view).OfType<Button>().First(b => b.Text == "Найти").PerformClick();
+            BindingSource rows = (BindingSource)All(view).OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource;
+            Screens.Pump(() => Loaded(journal) && rows.Cast<WarehouseDrugs>().Any(r => r.Series == series));
+            WarehouseDrugs row = rows.Cast<WarehouseDrugs>().Single(r => r.Series == series);
+            row.Selected = true;
+            row.CountToReplace = count;
+            int refusals = Screens.ClosingMessageBoxes(() => All(view).OfType<Button>().First(b => b.Text == "Переместить в аптеку").PerformClick());
+            return refusals == 0 ? SmartApplication.Instance.TabWorkspace.GetActiveWorkItem() : null;
+        }
+
         [Fact]
         public void TransferToPharmacyNeedsTheLpuOfEachPositionAndIsAcceptedByThePharmacy()
         {
             Receive("P1", 10);
-            WorkItem item = Screens.Create("InvoiceWPWorkItem", new List<WarehouseDrugs> { Pick("P1", 4) });
+            WorkItem journal = Screens.Create("DrugItemJournalWorkItem");
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(journal);
+            Assert.Null(ToPharmacyFromJournal(journal, "P1", 4));
+            Post("P1", 10);
+            WorkItem item = ToPharmacyFromJournal(journal, "P1", 4);
             ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = Pharmacy;
             Assert.Equal("В позиции № 1 не указано ЛПУ, для которой предназначается ЛС", Save(item).Single());
+            journal.Close();
 
             int id = ToPharmacy("P2", 4, Pharmacy, Lpu);
             Screens.Login("pharmacy");

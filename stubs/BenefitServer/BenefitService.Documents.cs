@@ -336,9 +336,14 @@ namespace BenefitServer
             return Transfer(document, writeOffPositions, p => Org(document.PharmacyId, p.LpuId), p => null);
         }
 
+        /// <summary>A move between divisions; a position moved with its analysis ready («Анализ готов») is taken onto the books («Оприходовано»): its receipt position and all its stock.</summary>
         public int SaveInvoiceWW(InvoiceDocumentWW invoice, List<WarehouseDrugs> drugItems, Guid userId)
         {
-            return Transfer(invoice, drugItems, p => Division((int?)Store.Get(invoice, "_warehouseDivisionFromId")), p => Division((int?)Store.Get(invoice, "_warehouseDivisionToId")), true);
+            int id = Transfer(invoice, drugItems, p => Division((int?)Store.Get(invoice, "_warehouseDivisionFromId")), p => Division((int?)Store.Get(invoice, "_warehouseDivisionToId")), true);
+            foreach (Directory row in Store.Query(typeof(InvoiceCWDrugItem), null, 0).Concat(Store.Query(typeof(WarehouseDrugs), null, 0))
+                .Where(r => Equals(Store.Get(r, "_invoicePositionState"), (byte)InvoicePositionState.Certified) && drugItems.Any(p => Equals(p.InvoicePositionId, Store.Get(r, "_invoicePositionId")))))
+                Set(row, "_invoicePositionState", (byte)InvoicePositionState.Active);
+            return id;
         }
 
         public int SaveInvoiceWP(InvoiceDocumentWP invoice, List<WarehouseDrugs> drugItems, Guid userId)
