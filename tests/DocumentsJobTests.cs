@@ -108,6 +108,12 @@ namespace Tests
             return (InvoiceDocumentCW)item.Presenter.Entity;
         }
 
+        /// <summary>The screen lets its user save: its «Сохранить» is enabled.</summary>
+        private static void Saveable(WorkItem item)
+        {
+            Assert.True(All((Control)item.Presenter.View).OfType<Button>().Single(b => b.Text == "Сохранить").Enabled);
+        }
+
         private static WarehouseDrugs Pick(string series, int count)
         {
             WarehouseDrugs stock = Stock(series).Single();
@@ -168,7 +174,7 @@ namespace Tests
             Post("P1", 10);
             WorkItem item = ToPharmacyFromJournal(journal, "P1", 4);
             ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = Pharmacy;
-            Assert.Equal("В позиции № 1 не указано ЛПУ, для которой предназначается ЛС", Save(item).Single());
+            Assert.Equal("В позиции № 1 не указано ЛПУ, для которой предназначается ЛС", Save(item, Saveable).Single());
             journal.Close();
 
             int id = ToPharmacy("P2", 4, Pharmacy, Lpu);
@@ -216,7 +222,7 @@ namespace Tests
             Assert.Empty(Save(item));
             WarehouseDrugs rest = Stock("L1").Single(s => s.LpuId == Lpu);
             rest.CountToReplace = 1;
-            Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest })));
+            Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), Saveable));
             Assert.Equal(new[] { "аптека для ЛПУ 2:2", "аптека:2" }, Places("L1"));
         }
 
