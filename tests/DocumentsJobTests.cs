@@ -46,7 +46,8 @@ namespace Tests
 
         private static void Open(WorkItem item)
         {
-            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            if (SmartApplication.Instance.TabWorkspace.GetActiveWorkItem() != item)
+                SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             BindingSource data = item.Presenter.View.BindingData;
             Screens.ClosingMessageBoxes(() => Screens.Pump(() => data.DataSource != null && !(data.DataSource is Type) && Loaded(item)));
         }
@@ -90,6 +91,7 @@ namespace Tests
             return Directory<WarehouseDrugs>.Get(Proxy.Instance, new Condition("_series", Comparison.Equal, series));
         }
 
+        /// <summary>Receives the series as the screens do: the position with its declaration and «Анализ готов».</summary>
         private static InvoiceDocumentCW Receive(string series, int count)
         {
             WorkItem item = Screens.Create("InvoiceWorkItem");
@@ -100,10 +102,16 @@ namespace Tests
             invoice.InputDocNum = "СФ-" + series;
             invoice.InputDocDate = DateTime.Today;
             invoice.Budget = 1;
-            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = count, DrugPrice = 100, Series = series, ExpirationDate = DateTime.Today.AddYears(2), InvoicePositionState = (byte)InvoicePositionState.Active };
+            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = count, DrugPrice = 100, Series = series, ExpirationDate = DateTime.Today.AddYears(2), InvoicePositionState = (byte)InvoicePositionState.Certified, CertificateId = 1 };
             invoice.DocumentDrugItems.Add(position);
             Assert.Empty(Save(item));
             return (InvoiceDocumentCW)item.Presenter.Entity;
+        }
+
+        /// <summary>The screen lets its user save: its «Сохранить» is enabled.</summary>
+        private static void Saveable(WorkItem item)
+        {
+            Assert.True(All((Control)item.Presenter.View).OfType<Button>().Single(b => b.Text == "Сохранить").Enabled);
         }
 
         private static WarehouseDrugs Pick(string series, int count)
@@ -123,23 +131,51 @@ namespace Tests
             return Stock(series).Select(s => (s.WarehouseDivision_ID != null ? s.WarehouseDivision_ID.ToString() : s.OrganizationId == Pharmacy ? "аптека" : s.OrganizationId == Pharmacy12 ? "аптека 12" : s.OrganizationId == Lpu ? "ЛПУ" : "?") + (s.LpuId == Lpu2 ? " для ЛПУ 2" : "") + ":" + s.Count).OrderBy(s => s, StringComparer.Ordinal).ToArray();
         }
 
-        /// <summary>Receives the series and moves it to the pharmacy (Перемещение ЛС в аптеку), for the LPU.</summary>
+        /// <summary>Moves the whole series from division 1 to division 2 (Перемещение ЛС), which takes it onto the books.</summary>
+        private static void Post(string series, int count)
+        {
+            WorkItem item = Screens.Create("InvoiceWWWorkItem", new List<WarehouseDrugs> { Pick(series, count) });
+            ((InvoiceDocumentWW)item.Presenter.Entity).WarehouseDivisionToId = 2;
+            Assert.Empty(Save(item));
+        }
+
+        /// <summary>Receives the series, takes it onto the books and moves it to the pharmacy (Перемещение ЛС в аптеку), for the LPU.</summary>
         private static int ToPharmacy(string series, int count, Guid pharmacy, Guid lpu)
         {
             Receive(series, count);
+            Post(series, count);
             WorkItem item = Screens.Create("InvoiceWPWorkItem", new List<WarehouseDrugs> { Pick(series, count) });
             ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = pharmacy;
             Assert.Empty(Save(item, i => ((InvoiceDocumentWP)i.Presenter.Entity).WarehouseDrugs[0].LpuId = lpu));
             return Id(item);
         }
 
+        /// <summary>«Журнал ЛС»: ticks the series with the count and presses «Переместить в аптеку»; the transfer it opens, null where it refuses.</summary>
+        private static WorkItem ToPharmacyFromJournal(WorkItem journal, string series, int count)
+        {
+            Control view = (Control)journal.Presenter.View;
+            All(view).OfType<Button>().First(b => b.Text == "Найти").PerformClick();
+            BindingSource rows = (BindingSource)All(view).OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource;
+            Screens.Pump(() => Loaded(journal) && rows.Cast<WarehouseDrugs>().Any(r => r.Series == series));
+            WarehouseDrugs row = rows.Cast<WarehouseDrugs>().Single(r => r.Series == series);
+            row.Selected = true;
+            row.CountToReplace = count;
+            int refusals = Screens.ClosingMessageBoxes(() => All(view).OfType<Button>().First(b => b.Text == "Переместить в аптеку").PerformClick());
+            return refusals == 0 ? SmartApplication.Instance.TabWorkspace.GetActiveWorkItem() : null;
+        }
+
         [Fact]
         public void TransferToPharmacyNeedsTheLpuOfEachPositionAndIsAcceptedByThePharmacy()
         {
             Receive("P1", 10);
-            WorkItem item = Screens.Create("InvoiceWPWorkItem", new List<WarehouseDrugs> { Pick("P1", 4) });
+            WorkItem journal = Screens.Create("DrugItemJournalWorkItem");
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(journal);
+            Assert.Null(ToPharmacyFromJournal(journal, "P1", 4));
+            Post("P1", 10);
+            WorkItem item = ToPharmacyFromJournal(journal, "P1", 4);
             ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = Pharmacy;
-            Assert.Equal("В позиции № 1 не указано ЛПУ, для которой предназначается ЛС", Save(item).Single());
+            Assert.Equal("В позиции № 1 не указано ЛПУ, для которой предназначается ЛС", Save(item, Saveable).Single());
+            journal.Close();
 
             int id = ToPharmacy("P2", 4, Pharmacy, Lpu);
             Screens.Login("pharmacy");
@@ -188,7 +224,7 @@ namespace Tests
             Assert.Empty(Save(item));
             WarehouseDrugs rest = Stock("L1").Single(s => s.LpuId == Lpu);
             rest.CountToReplace = 1;
-            Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest })));
+            Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), Saveable));
             Assert.Equal(new[] { "аптека для ЛПУ 2:2", "аптека:2" }, Places("L1"));
         }
 
@@ -387,6 +423,28 @@ namespace Tests
                 timer.Dispose();
             }));
             Assert.Equal(new[] { "1:4", "1:6" }, Places("U1"));
+        }
+
+        [Fact]
+        public void ReceiptPositionIsGivenItsDeclarationInThePositionsGrid()
+        {
+            WorkItem item = Screens.Create("InvoiceWorkItem");
+            InvoiceCWDrugItem position = new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = 1, DrugPrice = 100, Series = "V1", ExpirationDate = DateTime.Today.AddYears(2) };
+            ((InvoiceDocumentCW)item.Presenter.Entity).DocumentDrugItems.Add(position);
+            Open(item);
+            DataGridView grid = All(All((Control)item.Presenter.View).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "_documentTableGridControl")).OfType<DataGridView>().Single();
+            grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "№ декларации").Index];
+            grid.BeginEdit(true);
+            DevExpress.XtraEditors.PopupContainerEdit editor = grid.Controls.OfType<DevExpress.XtraEditors.PopupContainerEdit>().Single();
+            editor.ShowPopup();
+            global::Controls.Journal declarations = All(editor.Properties.PopupControl).OfType<global::Controls.Journal>().Single();
+            declarations.JournalBindingSource.Position = 0;
+            typeof(global::Controls.Journal).GetMethod("_gridControl_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(declarations, new object[] { null, new KeyEventArgs(Keys.Return) });
+            editor.ClosePopup();
+            grid.Focus();
+            Assert.Equal(1, position.CertificateId);
+            item.Presenter.Entity.Saved = true;
+            item.Close();
         }
 
         [Fact]
