@@ -117,6 +117,7 @@ namespace Tests
         public void AcceptedOrderMadeFromTheTemplateReachesTheSummaryOrderAndItsPurchases()
         {
             WorkItem template = Open(Screens.Create("OrderTemplateWorkItem", (byte)1, (short)2032, Budget.Regional));
+            Assert.DoesNotContain(Budget.Federal, ((OrderTemplatePanel)template.Presenter.View).DrugGroupData.Cast<DrugGroup>().Select(g => g.Budget));
             ((OrderTemplate)template.Presenter.Entity).DrugGrpupList.Add(new DrugGroupTemplate { GroupId = 2, PhGroup665Id = 1, RegNo = 1 });
             CheckedListBox clinics = (CheckedListBox)((Control)template.Presenter.View).Controls.Find("_lpuCheckedListBox", true)[0];
             clinics.SetItemChecked(clinics.Items.Cast<Organization>().ToList().FindIndex(o => o.Id == Clinic), true);

@@ -251,9 +251,9 @@ namespace Client
 
             LogicalOperation lo1 = new LogicalOperation(LogicalOperationType.Or);
             lo1.Conditions.Add(new Condition("_budget", Comparison.Equal, orders_template[0].Budget));
-            // Drug groups of the template's own budget plus national ones, the same pair the Excel
+            // Drug groups of the template's own budget plus those of all budgets, the same pair the Excel
             // matching accepts as a budget match.
-            lo1.Conditions.Add(new Condition("_budget", Comparison.Equal, GALBERIX.DrugBenefit.Entities.Budget.Federal));
+            lo1.Conditions.Add(new Condition("_budget", Comparison.Equal, GALBERIX.DrugBenefit.Entities.Budget.All));
 
             List<DrugGroup> drug_group = Directory<DrugGroup>.Get(Proxy.Instance, lo1);
 
