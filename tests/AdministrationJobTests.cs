@@ -56,16 +56,19 @@ namespace Tests
         }
 
         private static int _answered;
+        private static readonly List<string> _messages = new List<string>();
 
         /// <summary>Runs the action while each message box the code shows is answered; returns how many were answered.</summary>
         private static int Answering(DialogResult answer, System.Action action)
         {
             _answered = 0;
+            _messages.Clear();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
+                    _messages.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
                     box.DialogResult = answer;
                     _answered++;
                 }
@@ -259,7 +262,7 @@ namespace Tests
         [Fact]
         public void MergingPatientsMovesTheBenefitsAndWarnsOfADoubleOne()
         {
-            Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Двойников", "555-000-444 55"), NewPerson("Двойников", "555-000-444 66") }, User.Instance.UserId);
+            Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Двойников", "555-000-444 55"), NewPerson("Двойнов", "555-000-444 66") }, User.Instance.UserId);
             Patient kept = Directory<Patient>.Get(Proxy.Instance, new Condition("_snils", Comparison.Equal, "555-000-444 55")).Single();
             Patient twin = Directory<Patient>.Get(Proxy.Instance, new Condition("_snils", Comparison.Equal, "555-000-444 66")).Single();
             WorkItem merge = Show("MergePatientsWorkItem");
@@ -271,6 +274,7 @@ namespace Tests
                 Find<Button>(merge, "_mergeButton").PerformClick();
                 Screens.Pump(() => _answered == 2);
             }));
+            Assert.StartsWith("Пациент " + twin.PersonFio + " (", _messages[0]);
             Assert.Empty(Directory<Patient>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, twin.Id)));
             Assert.Equal(2, Directory<Benefit>.Get(Proxy.Instance, new Condition("_patientId", Comparison.Equal, kept.Id)).Count);
             SmartApplication.Instance.CloseApplication();

@@ -63,7 +63,7 @@ namespace Client
 					results.AddResult(new Microsoft.Practices.EnterpriseLibrary.Validation.ValidationResult(@"Проверьте, открывается ли пациент из журнала.", null, null, null, null));
 					throw new GALBERIX.ValidationErrors.BusinessLogicException(results);
 				}
-				DialogResult dres = MessageBox.Show("Пациент " + e.Patient.PersonFio + " (" + e.DelPatient.PersonBirthDate.Value.ToShortDateString() + " г.р.) будет удален. Продолжить?", "Внимание!", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				DialogResult dres = MessageBox.Show("Пациент " + e.DelPatient.PersonFio + " (" + e.DelPatient.PersonBirthDate.Value.ToShortDateString() + " г.р.) будет удален. Продолжить?", "Внимание!", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				// Only Yes starts the background merge; No leaves both patients untouched.
 				if (dres == DialogResult.Yes)
 				{
