@@ -291,10 +291,7 @@ namespace Tests
         [Fact]
         public void NotImportedPrescriptionIsCancelledThroughItsJournalRow()
         {
-            Proxy.Instance.AddPfrData(new List<Person> { NewPerson("Отменов", "555-000-555 66") }, User.Instance.UserId);
-            Proxy.Instance.AddEfarmaPrescriptions(new List<Imported.Prescription> { new Imported.Prescription { Snils = "555-000-555 66", HcuOGRN = "1027700000002",
-                DoctorLastName = "Неизвестная", DrugId = 1, DiseaseCode = "I10", BenefitCode = "081", PrescriptionSeries = "77-А", PrescriptionNumber = "900002", Count = 1, WriteOutDate = DateTime.Today } }, User.Instance.UserId);
-            Condition number = new Condition("_prescriptionNumber", Comparison.Equal, "900002");
+            Condition number = new Condition("_prescriptionNumber", Comparison.Equal, "000201");
 
             ((NotImportedPrescription)Directory<NotImportedPrescriptionView>.Get(Proxy.Instance, number).Single().GetExtendEntity()).Cancel();
             Assert.Equal(PrescriptionState.Canceled, Directory<NotImportedPrescriptionView>.Get(Proxy.Instance, number).Single().State);
