@@ -196,6 +196,7 @@ namespace Tests
             ((DevExpress.XtraEditors.LookUpEdit)Field(remove.Presenter.View, "_doctorLookUpEdit")).EditValue = Doctor;
             Screens.ClosingMessageBoxes(() => ((Button)Field(remove.Presenter.View, "_removeButton")).PerformClick());
             Assert.Equal(0, Directory<PatientView>.Get(Proxy.Instance, new Condition("_birthDate", Comparison.Equal, new DateTime(1960, 5, 1))).Single().BenefitsCount);
+            Assert.False(Directory<BenefitView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, benefit.Id)).Single().Active);
         }
 
         [Fact]

@@ -302,13 +302,15 @@ namespace BenefitServer
             return (Guid)Store.Save(benefit);
         }
 
-        /// <summary>Keeps the cancel date, doctor and reason; the benefit stops being offered from the cancel date on.</summary>
+        /// <summary>Keeps the cancel date, doctor and reason; the benefit is no longer active once the cancel date has come.</summary>
         public void RemoveBenefit(Benefit benefit, Guid userId)
         {
             lock (Store.Sync)
             {
                 if (ById<Benefit>(benefit.Id) == null)
                     throw Refused("Льгота не найдена");
+                if (benefit.CancelDate?.Date <= DateTime.Today)
+                    benefit.Active = false;
                 Store.Save(benefit);
             }
         }
