@@ -1,7 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Client;
+using GALBERIX.DrugBenefit.ClientProxy;
 using GALBERIX.DrugBenefit.Entities;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Xunit;
@@ -81,6 +85,51 @@ namespace Tests
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.Equal(string.Empty, password.Text);
             }
+        }
+
+        /// <summary>The update.xml of a downloaded update adds its settings to the program's config beside those there.</summary>
+        [Fact]
+        public void UpdateAddsTheSettingsOfItsUpdateXmlToTheProgramsConfig()
+        {
+            UpdateManager.Updater updater = new UpdateManager.Updater();
+            string folder = Path.Combine(Application.StartupPath, (string)typeof(UpdateManager.Updater).GetField("_tempDirName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(updater));
+            string config = Application.ExecutablePath + ".config";
+            byte[] kept = File.ReadAllBytes(config);
+            System.IO.Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "update.xml"), "<configuration><appSettings><add key=\"UpdateCheck\" value=\"2\" /></appSettings></configuration>");
+            try
+            {
+                typeof(UpdateManager.Updater).GetMethod("UpdateAppConfig", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(updater, null);
+                XmlDocument merged = new XmlDocument();
+                merged.Load(config);
+                Assert.Equal(new[] { "address", "UpdateCheck" }, merged.SelectNodes("/configuration/appSettings/add/@key").Cast<XmlNode>().Select(k => k.Value));
+            }
+            finally
+            {
+                File.WriteAllBytes(config, kept);
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>With the server unreachable the update check closes its window by itself.</summary>
+        [Fact]
+        public void UpdateCheckClosesItsWindowWhenTheServerIsUnreachable()
+        {
+            BasicProxy.Instance.ReOpen("http://127.0.0.1:9");
+            int forced = 0;
+            Timer guard = new Timer { Interval = 20000 };
+            guard.Tick += delegate
+            {
+                foreach (UpdateProgressWindow window in Application.OpenForms.OfType<UpdateProgressWindow>().ToList())
+                {
+                    window.Close();
+                    forced++;
+                }
+            };
+            guard.Start();
+            try { new UpdateManager.Updater().Update(); }
+            finally { guard.Dispose(); BasicProxy.Instance.ReOpen(ServerFixture.Address); }
+            Assert.Equal(0, forced);
         }
     }
 }

@@ -60,11 +60,11 @@ namespace UpdateManager
 
         private void _backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (e.Error != null) { throw e.Error; }
-            _result = (bool)e.Result;
-
             if (!this._updateWindow.IsDisposed)
             { this._updateWindow.Close(); }
+
+            if (e.Error != null) { throw e.Error; }
+            _result = (bool)e.Result;
         }
 
         public bool Result { get { return _result; } }
@@ -249,7 +249,7 @@ namespace UpdateManager
         /// </summary>
         private void SetFilesAttribute()
         {
-            DirectoryInfo di = new DirectoryInfo(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName));
+            DirectoryInfo di = new DirectoryInfo(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath));
             FileInfo[] fis = di.GetFiles("*.*", SearchOption.AllDirectories);
             foreach (FileInfo fi in fis)
             {
@@ -262,7 +262,7 @@ namespace UpdateManager
         /// </summary>
         private void UpdateAppConfig()
         {
-            string appConfigPath = Process.GetCurrentProcess().MainModule.FileName + ".config";
+            string appConfigPath = System.Windows.Forms.Application.ExecutablePath + ".config";
 
             XmlDocument appXml = GetXmlDocumentFromFile(appConfigPath);
 
@@ -330,7 +330,7 @@ namespace UpdateManager
             {
                 foreach (XmlNode child in updateNode.ChildNodes)
                 {
-                    XmlNode newAppConfigNode = appConfigNode.SelectSingleNode(child.Name);
+                    XmlNode newAppConfigNode = appConfigNode.SelectSingleNode(child.Attributes["key"] == null ? child.Name : child.Name + "[@key='" + child.Attributes["key"].Value + "']");
                     newAppConfigNode = VisitNode(newAppConfigNode, appConfigNode, child, appConfigXml);
 
                     foreach (XmlAttribute attribute in child.Attributes)
