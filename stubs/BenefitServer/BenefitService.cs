@@ -1,10 +1,10 @@
 // Stand-in for the program's server (not part of this code): IBenefitProxy and IBasicProxy over the
-// in-memory store; operations of areas not yet brought in answer with a fault that names them.
+// in-memory store, each area's operations in a file BenefitService.<area>.cs of its own; this file holds
+// sign-in, the update files, directory reads, the plain directory saves, accounts, organizations and client activity.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Security.Authentication;
 using System.ServiceModel;
 using GALBERIX.DrugBenefit.Entities;
@@ -21,11 +21,6 @@ namespace BenefitServer
     {
         static readonly string UpdateStore = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updates");
         static readonly HashSet<string> _deletedFiles = new HashSet<string>();
-
-        static FaultException NotAvailable([CallerMemberName] string operation = null)
-        {
-            return new FaultException(operation + ": not available in the server stand-in");
-        }
 
         static T Find<T>(Func<T, bool> where) where T : Directory
         {
