@@ -135,6 +135,19 @@ namespace Tests
         }
 
         [Fact]
+        public void CategoryJournalIsClosedByItsCloseButton()
+        {
+            WorkItem journal = Open("BenefitCategoryJournalWorkItem");
+            try
+            {
+                Press(journal.View, "Закрыть");
+                Screens.Pump(() => !IsOpen(journal));
+                Assert.False(IsOpen(journal));
+            }
+            finally { Close(journal); }
+        }
+
+        [Fact]
         public void TradeNameSavedFromItsCardIsListedInTheTradeNameDirectory()
         {
             WorkItem card = Screens.Create("DrugNameWorkItem", false), directory = null;

@@ -98,6 +98,12 @@ namespace Client
             }
         }
 
+        private void _closeButton_Click(object sender, EventArgs e)
+        {
+            if (Closing != null)
+                Closing(this, EventArgs.Empty);
+        }
+
         public void SaveCompleted()
         {
             _saveButton.Enabled = false;
@@ -215,6 +221,7 @@ namespace Client
             this._closeButton.Size = new Size(75, 23);
             this._closeButton.TabIndex = 8;
             this._closeButton.Text = "Закрыть";
+            this._closeButton.Click += new EventHandler(this._closeButton_Click);
             // 
             // _gridControl
             // 
