@@ -135,6 +135,31 @@ namespace Tests
         }
 
         [Fact]
+        public void TwoRowsTypedInTheNewRowLineOneAfterTheOtherAreBothSaved()
+        {
+            WorkItem journal = Open("PharmacologicalGroupJournalWorkItem");
+            try
+            {
+                Search(journal);
+                DataGridView grid = journal.View.Controls.Find("_gridControl", true)[0].Controls.OfType<DataGridView>().Single();
+                foreach (string name in new[] { "Первая группа", "Вторая группа" })
+                {
+                    grid.CurrentCell = grid[0, grid.NewRowIndex];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = name;
+                    grid.EndEdit();
+                }
+                grid.CurrentCell = grid[0, 0];
+                Press(journal.View, "Сохранить");
+                Assert.True(SmartApplication.Instance.CloseApplication());
+
+                journal = Open("PharmacologicalGroupJournalWorkItem");
+                Assert.Subset(new HashSet<string>(Search(journal).Cast<PharmacologicalGroup>().Select(g => g.Name)), new HashSet<string> { "Первая группа", "Вторая группа" });
+            }
+            finally { Close(journal); }
+        }
+
+        [Fact]
         public void CategoryJournalIsClosedByItsCloseButton()
         {
             WorkItem journal = Open("BenefitCategoryJournalWorkItem");

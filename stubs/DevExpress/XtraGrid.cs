@@ -68,7 +68,8 @@ namespace DevExpress.XtraGrid
                 if (typed != null && typed.TextEditable && !char.IsControl(e.KeyChar)) { typed.ForwardKeyPress(e); if (!e.Handled) { typed.SelectAll(); typed.MaskBox.SelectedText = e.KeyChar.ToString(); } e.Handled = true; return; }
                 OnKeyPress(e); mainView?.RaiseKeyPress(e);
             };
-            Grid.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            // A click gives the grid the keys, also while Mono keeps its form inactive after a dialog closed.
+            Grid.MouseDown += (s, e) => { Grid.Focus(); OnMouseDown(Translate(e)); };
             Grid.MouseUp += (s, e) => OnMouseUp(Translate(e));
             Grid.MouseClick += (s, e) => OnMouseClick(Translate(e));
             Controls.Add(Grid);
@@ -220,7 +221,8 @@ namespace DevExpress.XtraGrid
                 if (bs != null && v.IsDataRow(v.FocusedRowHandle) && bs.Position != v.GetDataSourceRowIndex(v.FocusedRowHandle))
                     bs.Position = v.GetDataSourceRowIndex(v.FocusedRowHandle);
             }
-            catch (InvalidOperationException) { }
+            // Mono's current row may still point past a list shortened (a row removed) before the grid heard of it.
+            catch (Exception ex) when (ex is InvalidOperationException || ex is IndexOutOfRangeException) { }
             finally { syncing = false; }
             if (!v.OptionsSelection.MultiSelect) ShowSelection();
         }
@@ -290,10 +292,14 @@ namespace DevExpress.XtraGrid
             if (cellEditor != null) Grid.Focus();
             if (syncing || v == null || Grid.CurrentCell == null) return;
             int h = RowHandleAt(Grid.CurrentCell.RowIndex);
+            var column = ColumnAt(Grid.CurrentCell.ColumnIndex);
             // Mono raises no RowValidating for a row changed through the cell editors: the row left is validated here.
             if (rowDirty && h != v.FocusedRowHandle && v.IsDataRow(v.FocusedRowHandle) && v.FocusedRowHandle != pendingNewRow && v.ValidateRowInternal(v.FocusedRowHandle)) rowDirty = false;
-            v.FocusedColumn = ColumnAt(Grid.CurrentCell.ColumnIndex);
+            // A new row typed in and left for another line (the next new row included) is ended the same way.
+            if (rowDirty && pendingNewRow != InvalidRowHandle && h != pendingNewRow) OnRowValidating(Grid, new DataGridViewCellCancelEventArgs(Grid.CurrentCell.ColumnIndex, v.GetVisibleIndex(pendingNewRow)));
+            // The row first: the column focused first moved the grid back to the row focused before.
             if (h != NewItemRowHandle || pendingNewRow == InvalidRowHandle) v.FocusedRowHandle = h;
+            v.FocusedColumn = column;
         }
 
         void OnCellClick(object sender, DataGridViewCellEventArgs e)
