@@ -234,11 +234,16 @@ namespace Tests
                 document.WarehouseDivisionId = 2;
                 document.ContractorId = Supplier;
                 document.Budget = 2;
-                document.DocumentDrugItems.Add(new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = 7, DrugPrice = 50, Series = "O1", ExpirationDate = DateTime.Today.AddYears(1) });
+                document.DocumentDrugItems.Add(new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = 7, Series = "O1", ExpirationDate = DateTime.Today.AddYears(1) });
+                // The price is typed into its cell of the positions grid (an unbound column named after the position's DrugPrice).
+                Func<string, object> field = n => i.View.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(i.View);
+                DevExpress.XtraGrid.Views.Base.ColumnView grid = (DevExpress.XtraGrid.Views.Base.ColumnView)field("_documentGridView");
+                grid.RefreshData();
+                grid.SetRowCellValue(0, (DevExpress.XtraGrid.Columns.GridColumn)field("_priceColumn"), 50m);
             }, false));
             Assert.Equal(new[] { "2:7" }, Places("O1"));
             Click(item, "typedView_Print");
-            Assert.Equal("O1", Printed()["GT_DrugBenefit_Entities_InvoiceCWDrugItem"].Single().Single(c => c == "O1"));
+            Assert.Subset(new HashSet<string>(Printed()["GT_DrugBenefit_Entities_InvoiceCWDrugItem"].Single()), new HashSet<string> { "O1", "50" });
             item.Close();
         }
 

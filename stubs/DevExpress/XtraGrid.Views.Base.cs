@@ -249,7 +249,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (listIndex >= List.Count) return null; // a plain list shortened without notice
             object row = List[listIndex];
-            if (column.UnboundType == UnboundColumnType.Bound)
+            if (column.UnboundType == UnboundColumnType.Bound || Property(column.FieldName) != null)
                 return Property(column.FieldName)?.GetValue(row) ?? FieldPath(row, column.FieldName);
             var e = new CustomColumnDataEventArgs(column, listIndex, dataRows.IndexOf(listIndex), row, null, true);
             Dictionary<GridColumn, object> stored;
@@ -298,7 +298,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             object row = GetRow(rowHandle);
             if (row == null || column == null) return;
-            if (column.UnboundType == UnboundColumnType.Bound)
+            // A column whose FieldName is a property of the row is bound to it, whatever its UnboundType.
+            if (column.UnboundType == UnboundColumnType.Bound || Property(column.FieldName) != null)
             {
                 var p = Property(column.FieldName);
                 if (p == null || p.IsReadOnly) return;
