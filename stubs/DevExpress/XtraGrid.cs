@@ -349,6 +349,8 @@ namespace DevExpress.XtraGrid
             var v = View;
             if (v == null || pendingNewRow != InvalidRowHandle || v.CreateNewRow() == null) return;
             pendingNewRow = v.DataRowCount - 1;
+            // The row being typed in is the focused one, as the panels' cell handlers read it.
+            v.FocusedRowHandle = pendingNewRow;
             v.RaiseInitNewRow(pendingNewRow);
         }
 
