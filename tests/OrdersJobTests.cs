@@ -147,6 +147,8 @@ namespace Tests
             Screens.Pump(() => positions.GetValue(summary.Presenter) != null);
             SummaryOrderPosition position = ((List<SummaryOrderPosition>)positions.GetValue(summary.Presenter)).Single();
             Assert.Equal(new object[] { 7, "Городская поликлиника № 1", "Метформин таб. 500 мг №60" }, new object[] { position.Count, position.HcuName, position.GroupName });
+            DataGridView pivot = ((Control)summary.Presenter.View).Controls.Find("_summaryPivotGridControl", true)[0].Controls.OfType<DataGridView>().Single();
+            Assert.True(pivot.Rows[0].Height >= 4 * pivot.Font.Height, "the group's name stands above its price");
             Run(summary, "TypedView_Print", null, EventArgs.Empty);
             Assert.Equal("7", Printed(SmartApplication.Instance.TabWorkspace.GetActiveWorkItem())["GT_DrugBenefit_Entities_SummaryOrderPosition"].Single()[3]);
 

@@ -227,6 +227,7 @@ namespace DevExpress.XtraPivotGrid
                     if (dataFields.Count > 1 || head == "") head += (head == "" ? "" : "\n") + df.Caption;
                     Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = head, Width = Math.Max(5, df.Width), ReadOnly = df.FieldEdit == null || df.Options.ReadOnly, SortMode = DataGridViewColumnSortMode.NotSortable });
                 }
+            Grid.RowTemplate.Height = Math.Max(1, rowFields.Select(f => f.RowValueLineCount).DefaultIfEmpty(1).Max()) * (Grid.Font.Height + 2) + 6;
             foreach (var rk in Grid.ColumnCount == 0 ? new List<object[]>() : rowKeys)
             {
                 var cells = rk.Select(v => (object)(v?.ToString() ?? "")).ToList();
