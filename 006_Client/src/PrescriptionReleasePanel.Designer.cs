@@ -502,7 +502,10 @@ namespace Client
             Put(this.panel2, this._saveButton, 440, 6, 95);
             this._saveButton.Text = "Сохранить";
             this._saveButton.Click += new System.EventHandler(this.SaveButton_Click);
-            Put(this.panel2, this._closeButton, 540, 6, 95);
+            // At the right edge, clear of «Провести» (506, 6, 139 wide, anchored bottom-right), which the posting panel puts in place of the release buttons.
+            Put(this.panel2, this._closeButton, 650, 6, 95);
+            this._closeButton.Dock = DockStyle.Right;
+            this.panel2.Padding = new Padding(0, 6, 5, 1);
             this._closeButton.Text = "Закрыть";
             this._closeButton.Click += new System.EventHandler(this.CloseButton_Click);
             // 
