@@ -445,8 +445,8 @@ namespace Tests
             global::Controls.Journal declarations = All(editor.Properties.PopupControl).OfType<global::Controls.Journal>().Single();
             declarations.JournalBindingSource.Position = 0;
             typeof(global::Controls.Journal).GetMethod("_gridControl_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(declarations, new object[] { null, new KeyEventArgs(Keys.Return) });
-            editor.ClosePopup();
-            grid.Focus();
+            // The user leaves the cell: the editor closes with its popup and keeps the declaration the panel wrote.
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Tab) });
             Assert.Equal(1, position.CertificateId);
             item.Presenter.Entity.Saved = true;
             item.Close();

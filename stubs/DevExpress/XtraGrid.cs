@@ -324,6 +324,8 @@ namespace DevExpress.XtraGrid
             var editor = cellEditor = item.CreateEditor();
             editor.Bounds = Grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             editor.EditValue = v.GetRowCellValue(h, c);
+            // A value the panel's code wrote into the cell while it was edited (a declaration picked in the popup) is kept.
+            object start = editor.EditValue;
             bool closed = false;
             Action close = () =>
             {
@@ -331,9 +333,10 @@ namespace DevExpress.XtraGrid
                 closed = true;
                 cellEditor = null;
                 object value = editor.EditValue;
+                (editor as XtraEditors.PopupBaseEdit)?.ClosePopup(false);
                 Grid.Controls.Remove(editor);
                 BeginInvoke((Action)editor.Dispose);
-                if (!Equals(value, v.GetRowCellValue(h, c))) { v.SetRowCellValue(h, c, value); rowDirty = true; UpdateFooter(); }
+                if (!Equals(value, start) && !Equals(value, v.GetRowCellValue(h, c))) { v.SetRowCellValue(h, c, value); rowDirty = true; UpdateFooter(); }
                 // The grid holds the new row as its blank new-item line: the row is ended here and shown as a data row.
                 if (h == pendingNewRow && rowDirty) BeginInvoke((Action)(() => { var a = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex); OnRowValidating(Grid, a); if (!a.Cancel) SyncView(); }));
                 Grid.Focus();
