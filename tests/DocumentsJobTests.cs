@@ -290,6 +290,7 @@ namespace Tests
         public void InventoryCountsTheStockItsSurplusIsReceivedAndItIsKeptWhileItsDocumentsExist()
         {
             Receive("I1", 10);
+            Post("I1", 10);
             WorkItem item = Screens.Create("InventoryWorkItem");
             Open(item);
             InventoryDocument inventory = (InventoryDocument)item.Presenter.Entity;
@@ -300,6 +301,7 @@ namespace Tests
             InventoryPosition counted = inventory.InventoryPositions.Single(p => p.InvoicePositionId == Stock("I1").Single().InvoicePositionId);
             Assert.Equal(10m, counted.ExpectedCount);
             counted.RealCount = 12;
+            inventory.DocNumber = "И-1";
             ((Button)buttons[5]).PerformClick();
             Assert.NotNull(inventory.Id);
             item.Presenter.GetType().GetMethod("TypedView_Print", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item.Presenter, new object[] { false });
@@ -312,9 +314,11 @@ namespace Tests
 
             WorkItem surplus = Screens.Create("InvoiceSurplusWorkItem", new List<InventoryPosition> { counted }, inventory);
             Assert.Empty(Save(surplus));
-            Assert.Equal(12, Stock("I1").Single().Count);
+            // The surplus arrives in the inventory's division (1) with the inventory's budget.
+            Assert.Equal(new[] { "1:2", "2:10" }, Places("I1"));
+            Assert.All(Stock("I1"), s => Assert.Equal((byte?)1, s.Budget));
             WorkItem journal = Journal(DocumentType.InvoiceSurplus, ((InvoiceDocumentSurplus)surplus.Presenter.Entity).DocNumber);
-            Assert.Equal(1, ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource.Count);
+            Assert.Equal("И-1", ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource.Cast<InvoiceDocumentSurplusView>().Single().InputDocNum);
             journal.Close();
             Assert.Throws<System.ServiceModel.FaultException<string>>(() => inventory.Delete());
         }
@@ -328,6 +332,7 @@ namespace Tests
             Assert.Empty(Save(item));
             string number = ((InvoiceDocumentWW)item.Presenter.Entity).DocNumber;
             Assert.Equal(new[] { "1:4", "2:2" }, Places("J1"));
+            Assert.All(Stock("J1"), s => Assert.Equal("РОСС RU.АЯ01.Д00001", s.CertificateNumber));
 
             WorkItem journal = Journal(DocumentType.InvoiceWW, number);
             Assert.Equal(200m, ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource.Cast<InvoiceDocumentWWView>().Single().DocSumm);

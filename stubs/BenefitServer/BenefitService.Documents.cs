@@ -216,6 +216,8 @@ namespace BenefitServer
                     Set(item, "_documentId", id);
                     Store.Save(item);
                     WarehouseDrugs position = Copy(item, Copy(document, new WarehouseDrugs()));
+                    // A surplus has no budget of its own: its positions take their inventory's.
+                    if (document is InvoiceDocumentSurplus) Set(position, "_budget", ById<InventoryDocument>(Store.Get(document, "_inventoryId"))?.Budget);
                     Set(position, "_price", Store.Get(item, "_drugPrice"));
                     Set(position, "_producer", Store.Get(item, "_producerName"));
                     Set(position, "_producerId", Store.Get(item, "_drugProducerId"));
@@ -225,6 +227,7 @@ namespace BenefitServer
                     Set(position, "_invoiceCreatedDate", Convert.ToDateTime(Store.Get(document, "_docDate") ?? Store.Get(document, "_createdDate")));
                     Set(position, "_inputDocumentNumber", Store.Get(document, "_inputDocNum"));
                     Set(position, "_inputDocumentDate", Convert.ToDateTime(Store.Get(document, "_inputDocDate") ?? DateTime.Today));
+                    Set(position, "_certificateNumber", Find<Certificate>(c => c.Id == item.CertificateId)?.Number);
                     Set(position, "_drugItemState", (byte)DrugItemState.Created);
                     moves.Add(new Move { Position = position, To = place(item), Count = (int)item.Count });
                 }
@@ -271,7 +274,7 @@ namespace BenefitServer
         };
 
         /// <summary>A document journal's rows: the stored documents with number, date, sum of positions and the names of the places they refer to;
-        /// a document of an inventory (a surplus) takes from it what it lacks (budget, division, organization).</summary>
+        /// a document of an inventory (a surplus) takes from it what it lacks (budget, division, organization, the inventory's number).</summary>
         public static IEnumerable<Directory> DocumentViews(Type view)
         {
             Type source = ((IEntityView)Activator.CreateInstance(view)).GetExtendEntityType();
@@ -282,6 +285,7 @@ namespace BenefitServer
                 int id = Convert.ToInt32(Store.Get(document, "_id"));
                 Set(row, "_documentNumber", Store.Get(document, "_docNumber"));
                 Set(row, "_createdDate", Store.Get(document, "_docDate") ?? Store.Get(document, "_createdDate"));
+                if (inventory != null && Store.Field(view, "_inputDocNum") != null) Set(row, "_inputDocNum", inventory.DocNumber);
                 if (Store.Field(view, "_docSumm") != null)
                     Set(row, "_docSumm", Store.Query(typeof(DocumentDrugs), null, 0).Cast<DocumentDrugs>().Where(d => d.DocumentId == id).Sum(d => d.SumPrice));
                 foreach (FieldInfo f in view.GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string) && f.GetValue(row) == null))
@@ -340,7 +344,9 @@ namespace BenefitServer
 
         public int SaveWriteOff(DeductionInvoice deductionInvoice, List<WarehouseDrugs> writeOffPositions, Guid userId)
         {
-            return Transfer(deductionInvoice, writeOffPositions, p => Division((int?)Store.Get(deductionInvoice, "_warehouseDivisionId")), p => null, true);
+            // A shortage of an inventory (which keeps no divisions it counted) is written off in the division holding the stock of its receipt position.
+            return Transfer(deductionInvoice, writeOffPositions, p => Division(deductionInvoice.InventoryId == null ? (int?)Store.Get(deductionInvoice, "_warehouseDivisionId")
+                : All<WarehouseDrugs>(r => r.InvoicePositionId == p.InvoicePositionId && r.WarehouseDivision_ID != null && r.Count > 0).FirstOrDefault()?.WarehouseDivision_ID), p => null, true);
         }
 
         public int SaveWriteOffInPharmacy(WriteOffInPharmacy document, List<WarehouseDrugs> writeOffPositions, Guid userId)

@@ -289,7 +289,7 @@ namespace BenefitServer
                 case CustomReportGrouping.Contractor: return Key((Guid?)f["_contractorId"] ?? Guid.Empty, f["_contractor"]);
                 case CustomReportGrouping.DrugMnn: return Key((int?)Of(Mnn(ById(typeof(DrugName), Of(f.Drug, "_nameId"))), "_id") ?? 0, null);
                 case CustomReportGrouping.DrugTrn: return Key((int?)Of(f.Drug, "_nameId") ?? 0, null);
-                case CustomReportGrouping.Drug: return Key(f["_drugId"], f["_drugName"]);
+                case CustomReportGrouping.Drug: return Key(f["_drugId"], Of(f.Drug, "_name"));
                 case CustomReportGrouping.SourceOrganization: return Key(source ?? Guid.Empty, null);
                 case CustomReportGrouping.DestinationOrganization: return Key(destination ?? Guid.Empty, null);
                 case CustomReportGrouping.Price: return Key(f["_price"], null);
