@@ -468,6 +468,7 @@ namespace Tests
             item = Screens.Create("DeductionInvoiceWorkItem", new List<WarehouseDrugs> { Pick("D1", 3) });
             Assert.Empty(Save(item, null, false));
             Assert.Empty(Stock("D1"));
+            Assert.Equal("на анализ", Directory<DeductionInvoiceView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, ((DeductionInvoice)item.Presenter.Entity).Id)).Single().DeductionReason);
             Click(item, "TypedView_Print");
             Control act = (Control)((IReportView)SmartApplication.Instance.TabWorkspace.GetActiveWorkItem().Presenter.View).JournalSearch;
             Screens.ClosingMessageBoxes(() => All(act).OfType<Button>().Single(b => b.Text == "Сформировать").PerformClick());

@@ -299,6 +299,8 @@ namespace BenefitServer
                         f.SetValue(row, Find<WarehouseDivision>(d => reference.Equals(d.Id))?.Name);
                     else if (reference is Guid)
                         f.SetValue(row, Store.Get(Find<Organization>(o => reference.Equals(o.Id)) ?? (object)row, "_fullName"));
+                    else if (reference is byte && f.Name == "_deductionReason")
+                        f.SetValue(row, ConstDirectory.Inst.DeductionType.FirstOrDefault(r => r.Id == (byte)reference)?.Value);
                 }
                 yield return row;
             }
