@@ -249,8 +249,9 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (listIndex >= List.Count) return null; // a plain list shortened without notice
             object row = List[listIndex];
-            if (column.UnboundType == UnboundColumnType.Bound || Property(column.FieldName) != null)
-                return Property(column.FieldName)?.GetValue(row) ?? FieldPath(row, column.FieldName);
+            var p = Property(column.FieldName);
+            if (column.UnboundType == UnboundColumnType.Bound || p != null)
+                return p?.GetValue(row) ?? FieldPath(row, column.FieldName);
             var e = new CustomColumnDataEventArgs(column, listIndex, dataRows.IndexOf(listIndex), row, null, true);
             Dictionary<GridColumn, object> stored;
             if (unboundValues.TryGetValue(row, out stored)) stored.TryGetValue(column, out e.value);
@@ -299,9 +300,9 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(rowHandle);
             if (row == null || column == null) return;
             // A column whose FieldName is a property of the row is bound to it, whatever its UnboundType.
-            if (column.UnboundType == UnboundColumnType.Bound || Property(column.FieldName) != null)
+            var p = Property(column.FieldName);
+            if (column.UnboundType == UnboundColumnType.Bound || p != null)
             {
-                var p = Property(column.FieldName);
                 if (p == null || p.IsReadOnly) return;
                 p.SetValue(row, ConvertTo(value, p.PropertyType));
             }
