@@ -389,6 +389,8 @@ namespace Tests
                 ToPharmacy(series, 5, Pharmacy, Lpu);
             else
                 Receive(series, 5);
+            if (journal.StartsWith("Registry"))
+                Post(series, 2);
             WorkItem item = Screens.Create(journal);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             Control view = (Control)item.Presenter.View;
@@ -397,6 +399,9 @@ namespace Tests
             DevExpress.XtraGrid.Views.Base.ColumnView grid = (DevExpress.XtraGrid.Views.Base.ColumnView)All(view).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
             Screens.Pump(() => Loaded(item) && grid.RowCount > 0);
             Assert.Contains(Enumerable.Range(0, grid.RowCount), r => grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => grid.GetRowCellDisplayText(r, c) == shown));
+            // The registry's receipt counts what came in under its invoice, not the move between the divisions.
+            if (journal.StartsWith("Registry"))
+                Assert.Equal(5m, ((BindingSource)grid.GridControl.DataSource).Cast<RemainsCustomReport>().Single(r => r.InputDocNum == shown).InputCount);
             item.Close();
         }
 

@@ -35,7 +35,6 @@ namespace Client
             this._gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colInputDocNum = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDocumentDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colDocumentText = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colInputCount = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colInputSumPrice = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this._gridControl)).BeginInit();
@@ -157,9 +156,6 @@ namespace Client
             this.colDocumentDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colDocumentDate.DisplayFormat.FormatString = "d";
             this.colDocumentDate.VisibleIndex = 1;
-            this.colDocumentText.Caption = "Документ";
-            this.colDocumentText.FieldName = "DocumentText";
-            this.colDocumentText.VisibleIndex = 2;
             this.colInputCount.Caption = "Количество";
             this.colInputCount.FieldName = "InputCount";
             this.colInputCount.VisibleIndex = 3;
@@ -169,7 +165,7 @@ namespace Client
             this.colInputSumPrice.DisplayFormat.FormatString = "N2";
             this.colInputSumPrice.VisibleIndex = 4;
             this._gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            this.colInputDocNum, this.colDocumentDate, this.colDocumentText, this.colInputCount, this.colInputSumPrice});
+            this.colInputDocNum, this.colDocumentDate, this.colInputCount, this.colInputSumPrice});
             this._gridView.GridControl = this._gridControl;
             this._gridView.Name = "_gridView";
             this._gridView.OptionsBehavior.Editable = false;
@@ -225,7 +221,6 @@ namespace Client
         private DevExpress.XtraGrid.Views.Grid.GridView _gridView;
         private DevExpress.XtraGrid.Columns.GridColumn colInputDocNum;
         private DevExpress.XtraGrid.Columns.GridColumn colDocumentDate;
-        private DevExpress.XtraGrid.Columns.GridColumn colDocumentText;
         private DevExpress.XtraGrid.Columns.GridColumn colInputCount;
         private DevExpress.XtraGrid.Columns.GridColumn colInputSumPrice;
     }

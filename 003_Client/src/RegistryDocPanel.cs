@@ -75,8 +75,8 @@ namespace Client
         }
 
         /// <summary>
-        /// The period (today when a date is empty), organization, budget and the checked
-        /// divisions (all when none is checked).
+        /// The period (today when a date is empty), organization, budget, the checked
+        /// divisions (all when none is checked) and the document types of the direction.
         /// </summary>
         public Dictionary<CustomReportFilters, object> Filters
         {
@@ -94,6 +94,9 @@ namespace Client
                         divisions.Add(((WarehouseDivision)_warehouseDivisionBindingSource[i]).Id);
                 if (divisions.Count > 0)
                     filters.Add(CustomReportFilters.WarehouseDivisionList, divisions);
+                // Incoming: what came from outside under an invoice; outgoing: what left the warehouse, not a move between its divisions.
+                filters.Add(CustomReportFilters.DocumentTypeList, IsInput ? new List<object> { DocumentType.InvoiceCW, DocumentType.InputOldDrug }
+                    : new List<object> { DocumentType.InvoiceWP, DocumentType.InvoiceWC, DocumentType.WriteOff, DocumentType.InvoiceWHCU });
                 return filters;
             }
         }
