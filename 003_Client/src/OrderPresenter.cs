@@ -50,9 +50,8 @@ namespace Client
 
 			LogicalOperation logOp = new LogicalOperation(LogicalOperationType.Or);
 			logOp.Conditions.Add(new Condition("_budget", Comparison.Equal, toLoad.Budget));
-			// Drug groups are offered for the order's budget and also those with no budget
-			// assigned.
-			logOp.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.NotSet));
+			// Drug groups are offered for the order's budget and also those of both budgets.
+			logOp.Conditions.Add(new Condition("_budget", Comparison.Equal, Budget.All));
 
 			List<DrugGroup> drugGroups = Directory<DrugGroup>.Get(Proxy.Instance, logOp); 
 			result.Add(drugGroups);

@@ -198,7 +198,7 @@ namespace DevExpress.XtraEditors
             if (m.MaskType == MaskType.Numeric)
             {
                 decimal d;
-                string t = text.Replace(" ", "").Replace(",", ".");
+                string t = Regex.Replace(text.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol, ""), @"\s", "").Replace(",", ".");
                 return decimal.TryParse(t, NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? (object)d : null;
             }
             if (m.MaskType == MaskType.DateTime)
