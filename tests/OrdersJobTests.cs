@@ -70,14 +70,14 @@ namespace Tests
             return (Order)item.Presenter.Entity;
         }
 
-        private static Purchase NewPurchase(short year, string number)
+        private static Purchase NewPurchase(short year, string number, int drugGroup = 2)
         {
             WorkItem item = Open(Screens.Create("PurchaseWorkItem", (byte)1, (int)year));
             Purchase purchase = (Purchase)item.Presenter.Entity;
             purchase.AuctionNumber = number;
             purchase.Budget = 1;
             purchase.PurchaseTypeId = 2;
-            purchase.Positions.Add(new PurchasePositionView(new PurchasePosition { PositionNumber = 1, DrugGroupId = 2, Count = 10, Price = 12.5m }));
+            purchase.Positions.Add(new PurchasePositionView(new PurchasePosition { PositionNumber = 1, DrugGroupId = drugGroup, Count = 10, Price = 12.5m }));
             Assert.Empty(Run(item, "TryToSaveEntity"));
             return purchase;
         }
@@ -208,6 +208,19 @@ namespace Tests
             Run(item, "TypedView_Find", null, EventArgs.Empty);
             Screens.Pump(() => view.BindingData.DataSource is List<OrderPositionsView>);
             Assert.Equal(new[] { 6 }, view.BindingData.Cast<OrderPositionsView>().Select(p => p.Count));
+        }
+
+        [Fact]
+        public void RegionalOrderOffersAGroupOfBothListsAtItsPurchasePrice()
+        {
+            DrugGroup both = new DrugGroup(Proxy.Instance) { Budget = Budget.All, MnnId = 1, DosageFormID = 1, Dosage = "5 мг", Packing = 28, MeasureUnitId = 1, Name = "Эналаприл таб. 5 мг №28" };
+            both.Save();
+            NewPurchase(2037, "А-18", both.Id.Value);
+            Order order = new Order(Proxy.Instance) { LpuId = Clinic, Year = 2037, HalfYear = 1, Budget = (byte)Budget.Regional };
+            order.OrderPositions = new List<OrderPosition> { new OrderPosition { DrugGroupId = both.Id, PharmGroup665Id = 1, Count = 25 } };
+            WorkItem item = Open(Screens.Create("OrderWorkItem", order));
+            Assert.Contains(both.Id, ((OrderPanel)item.Presenter.View).DrugBindingSource.Cast<DrugGroup>().Select(g => g.Id));
+            Assert.Equal(12.5m, ((Order)item.Presenter.Entity).OrderPositions.Single().Price);
         }
 
         [Fact]
