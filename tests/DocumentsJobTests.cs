@@ -273,6 +273,7 @@ namespace Tests
                 document.WarehouseDivisionId = 2;
                 document.ContractorId = Supplier;
                 document.Budget = 2;
+                document.InputDocDate = new DateTime(2026, 2, 3);
                 document.DocumentDrugItems.Add(new InvoiceCWDrugItem { DrugId = 2, DrugProducerId = Producer, Count = 7, Series = "O1", ExpirationDate = DateTime.Today.AddYears(1) });
                 // The price is typed into its cell of the positions grid (an unbound column named after the position's DrugPrice).
                 Func<string, object> field = n => i.View.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(i.View);
@@ -282,7 +283,9 @@ namespace Tests
             }, false));
             Assert.Equal(new[] { "2:7" }, Places("O1"));
             Click(item, "typedView_Print");
-            Assert.Subset(new HashSet<string>(Printed()["GT_DrugBenefit_Entities_InvoiceCWDrugItem"].Single()), new HashSet<string> { "O1", "50" });
+            var printed = Printed();
+            Assert.Subset(new HashSet<string>(printed["GT_DrugBenefit_Entities_InvoiceCWDrugItem"].Single()), new HashSet<string> { "O1", "50" });
+            Assert.Contains(new DateTime(2026, 2, 3).ToString(), printed["GT_DrugBenefit_Entities_InputOldDrugDocumentView"].Single());
             item.Close();
         }
 

@@ -234,15 +234,18 @@ namespace Tests
             new List<InvoiceCWDrugItem> { new InvoiceCWDrugItem { DrugId = 2, Count = 4, DrugPrice = 100, Series = "ОТЧ" } }, User.Instance.UserId));
 
         [Theory]
-        [InlineData("ProductsMovingReportWorkItem")]
-        [InlineData("ProductsMovingAndRemainsWorkItem")]
-        public void MovingReportsShowWhatADocumentBroughtIntoTheWarehouseToday(string workItem)
+        [InlineData("ProductsMovingReportWorkItem", "{0:dd.MM.yyyy} № Отчеты-1 от {0:dd.MM.yyyy} 4 400")]
+        [InlineData("ProductsMovingAndRemainsWorkItem", "ОТЧ 0 4 400 4")]
+        public void MovingReportsShowWhatADocumentBroughtIntoTheWarehouseToday(string workItem, string shown)
         {
             Assert.True(Receipt.Value > 0);
-            Control view = BuildStock(workItem, null, Warehouse, "_applySimpleButton");
+            // «Ведомость движения» is grouped by its second choice, the series.
+            Control view = BuildStock(workItem, c => { foreach (RadioGroup g in c.Controls.Find("_radioGroupGrouping", true)) g.SelectedIndex = 1; }, Warehouse, "_applySimpleButton");
 
             RemainsCustomReport row = Rows<RemainsCustomReport>(view, "_reportGridControl").Single();
-            Assert.Equal("0 4 400 4", string.Join(" ", row.StartCount, row.InputCount, row.InputSumPrice, row.FinishCount));
+            // «Движение товаров» shows each movement by its date and document, the other the balances around it.
+            Assert.Equal(string.Format(shown, DateTime.Today), row.DocumentText != null ? string.Join(" ", row.DocumentDate?.ToString("dd.MM.yyyy"), row.DocumentText, row.InputCount, row.InputSumPrice)
+                : string.Join(" ", row.GroupText, row.StartCount, row.InputCount, row.InputSumPrice, row.FinishCount));
             Assert.True(SmartApplication.Instance.CloseApplication());
         }
 
@@ -304,10 +307,13 @@ namespace Tests
                 period.EndDate = End;
                 Check(c, "_fieldsListBox", i => i.CustomReportGrouping == CustomReportGrouping.Organization);
                 Check(c, "_totalsListBox", i => true);
+                Find<RadioGroup>(c, "_radioGroupGrouping").SelectedIndex = 0;
             }, null, "_applySimpleButton");
 
             RemainsCustomReport enap = Rows<RemainsCustomReport>(view).Single(r => r.GroupText == "Энап");
             Assert.Equal("30 7500", string.Join(" ", enap.FinishCount, enap.FinishSumPrice));
+            Find<Button>(view, "_applySimpleButton").PerformClick();
+            Screens.Pump(Idle(SmartApplication.Instance.TabWorkspace.GetActiveWorkItem()));
             Assert.True(SmartApplication.Instance.CloseApplication());
         }
 
@@ -319,9 +325,12 @@ namespace Tests
                 Period(c);
                 Check(c, "_fieldsListBox", i => i.CustomReportGrouping == CustomReportGrouping.Patient);
                 Check(c, "_totalsListBox", i => true);
+                Find<RadioGroup>(c, "_radioGroupGrouping").SelectedIndex = 0;
             }, null, "_applySimpleButton");
 
             Assert.Equal(new[] { "Сиофор 1 360", "Энап 2 250" }, Rows<PrescriptionsCustomReport>(view).Select(r => string.Join(" ", r.GroupText, r.PrescritionsCount, r.DrugSumPrice)).OrderBy(r => r));
+            Find<Button>(view, "_applySimpleButton").PerformClick();
+            Screens.Pump(Idle(SmartApplication.Instance.TabWorkspace.GetActiveWorkItem()));
             Assert.True(SmartApplication.Instance.CloseApplication());
         }
     }

@@ -83,7 +83,8 @@ namespace Client
             {
                 List<CustomReportGrouping> visualGrouping = new List<CustomReportGrouping>();
                 visualGrouping.Add(CustomReportGrouping.WarehouseDivision);
-                visualGrouping.Add(CustomReportGrouping.PurchasePeriod);
+                visualGrouping.Add(CustomReportGrouping.DocumentDate);
+                visualGrouping.Add(CustomReportGrouping.DocumentText);
                 List<RemainsCustomReport> list = RemainsCustomReport.GetRemains(Proxy.Instance, visualGrouping, CustomReportGrouping.None, TypedView.Filters, User.Instance.UserId);
                 // Rows with no incoming and no outgoing quantity are dropped, so only goods that
                 // actually moved in the period are shown. Remaining stock alone does not keep a

@@ -286,6 +286,7 @@ namespace BenefitServer
                 Set(row, "_documentNumber", Store.Get(document, "_docNumber"));
                 Set(row, "_createdDate", Store.Get(document, "_docDate") ?? Store.Get(document, "_createdDate"));
                 if (inventory != null && Store.Field(view, "_inputDocNum") != null) Set(row, "_inputDocNum", inventory.DocNumber);
+                if (Store.Field(view, "_inputDocumentDate") != null) Set(row, "_inputDocumentDate", Store.Get(document, "_inputDocDate"));
                 if (Store.Field(view, "_docSumm") != null)
                     Set(row, "_docSumm", Store.Query(typeof(DocumentDrugs), null, 0).Cast<DocumentDrugs>().Where(d => d.DocumentId == id).Sum(d => d.SumPrice));
                 foreach (FieldInfo f in view.GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string) && f.GetValue(row) == null))

@@ -57,11 +57,12 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
         public event EventHandler SelectedIndexChanged;
+        int selectedIndex = -1;
 
         public int SelectedIndex
         {
-            get { for (int i = 0; i < Properties.Items.Count; i++) if (Equals(Properties.Items[i].Value, EditValue)) return i; return -1; }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            get { if (selectedIndex >= 0 && selectedIndex < Properties.Items.Count && Equals(Properties.Items[selectedIndex].Value, EditValue)) return selectedIndex; for (int i = 0; i < Properties.Items.Count; i++) if (Equals(Properties.Items[i].Value, EditValue)) return i; return -1; }
+            set { selectedIndex = value; EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
         }
 
         internal override void OnPropertiesChanged()

@@ -195,7 +195,7 @@ namespace DevExpress.XtraGrid
                 Grid.RowHeadersVisible = v.OptionsView.ShowIndicator;
                 Grid.AutoSizeColumnsMode = v.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 Grid.DefaultCellStyle.WrapMode = v.OptionsView.RowAutoHeight ? DataGridViewTriState.True : DataGridViewTriState.False;
-                Grid.RowCount = v.RowCount;
+                Grid.RowCount = cols.Count > 0 ? v.RowCount : 0;
                 Grid.AllowUserToAddRows = v.AllowNewRow;
                 pendingNewRow = InvalidRowHandle;
                 rowDirty = false;
