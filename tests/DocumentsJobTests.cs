@@ -221,7 +221,14 @@ namespace Tests
             Screens.Login("pharmacy");
             WorkItem item = Screens.Create("InvoicePLPUWorkItem", new List<WarehouseDrugs> { Pick("L1", 2) }, (Guid?)Lpu);
             ((InvoiceDocumentPLPU)item.Presenter.Entity).DestinationHcuId = Lpu2;
-            Assert.Empty(Save(item));
+            Assert.Empty(Save(item, i => Assert.Contains(((InvoicePLPUPanel)i.Presenter.View).HcuBindingSource.Cast<OrganizationView>(), o => o.Id == Lpu2)));
+            WorkItem journal = Journal(DocumentType.InvoicePLpu, ((InvoiceDocumentPLPU)item.Presenter.Entity).DocNumber);
+            Click(journal, "Journal_JournalDoubleClick");
+            WorkItem opened = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
+            Open(opened);
+            Assert.Equal(Lpu2, ((InvoiceDocumentPLPU)opened.Presenter.Entity).DestinationHcuId);
+            opened.Close();
+            journal.Close();
             WarehouseDrugs rest = Stock("L1").Single(s => s.LpuId == Lpu);
             rest.CountToReplace = 1;
             Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), Saveable));
@@ -231,21 +238,22 @@ namespace Tests
         [Fact]
         public void PharmacyToPharmacyTransferIsAcceptedByTheReceivingPharmacy()
         {
-            ToPharmacy("A1", 5, Pharmacy12, Lpu2);
-            WorkItem item = Screens.Create("InvoicePPWorkItem", new List<WarehouseDrugs> { Pick("A1", 5) }, (Guid?)Lpu2);
-            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationPharmacyId = Pharmacy;
-            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationHcuId = Lpu;
+            ToPharmacy("A1", 5, Pharmacy, Lpu);
+            Screens.Login("pharmacy");
+            WorkItem item = Screens.Create("InvoicePPWorkItem", new List<WarehouseDrugs> { Pick("A1", 5) }, (Guid?)Lpu);
+            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationPharmacyId = Pharmacy12;
+            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationHcuId = Lpu2;
             Assert.Empty(Save(item));
             int id = Id(item);
-            Assert.Equal(new[] { "аптека:5" }, Places("A1"));
+            Assert.Equal(new[] { "аптека 12 для ЛПУ 2:5" }, Places("A1"));
 
-            Screens.Login("pharmacy");
+            Screens.Login("pharmacy12");
             item = Screens.Create("InvoicePPWorkItem", Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
             Open(item);
             Click(item, "TypedView_Accept");
             item.Close();
             InvoiceDocumentPPView accepted = Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single();
-            Assert.Equal("True Аптека № 12", accepted.Accepted + " " + accepted.PharmacyName);
+            Assert.Equal("True Аптека № 5", accepted.Accepted + " " + accepted.PharmacyName);
         }
 
         [Fact]
@@ -389,6 +397,11 @@ namespace Tests
                 ToPharmacy(series, 5, Pharmacy, Lpu);
             else
                 Receive(series, 5);
+            if (journal.StartsWith("Neo"))
+            {
+                Receive("G6", 5);
+                Post("G6", 5);
+            }
             WorkItem item = Screens.Create(journal);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             Control view = (Control)item.Presenter.View;
@@ -397,6 +410,8 @@ namespace Tests
             DevExpress.XtraGrid.Views.Base.ColumnView grid = (DevExpress.XtraGrid.Views.Base.ColumnView)All(view).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
             Screens.Pump(() => Loaded(item) && grid.RowCount > 0);
             Assert.Contains(Enumerable.Range(0, grid.RowCount), r => grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Any(c => grid.GetRowCellDisplayText(r, c) == shown));
+            if (journal.StartsWith("Neo"))
+                Assert.Equal("G2", string.Join(",", ((BindingSource)grid.GridControl.DataSource).Cast<WarehouseDrugs>().Select(w => w.Series).Where(x => x == "G2" || x == "G6")));
             item.Close();
         }
 

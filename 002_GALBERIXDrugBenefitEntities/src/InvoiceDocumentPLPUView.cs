@@ -111,12 +111,11 @@ namespace GALBERIX.DrugBenefit.Entities
         }
 
         /// <summary>
-        /// Returns InvoiceDocumentPP, which differs from the InvoiceDocumentPLPU type that
-        /// GetExtendEntity loads.
+        /// Returns InvoiceDocumentPLPU, the type that GetExtendEntity loads.
         /// </summary>
         public Type GetExtendEntityType()
         {
-            return typeof(InvoiceDocumentPP);
+            return typeof(InvoiceDocumentPLPU);
         }
 
         public InvoiceDocumentPLPUView()

@@ -134,7 +134,7 @@ namespace Client
                         {
                             // A single uncertified selected row cancels the whole move; nothing is
                             // opened for the other rows.
-                            if (wd.InvoicePositionState != (byte)InvoicePositionState.Certified)
+                            if (wd.InvoicePositionState != (byte)InvoicePositionState.Active)
                             {
                                 MessageBox.Show("Среди выбранных позиций есть непрошедшие сертификацию. Перемещать можно только сертифицированные ЛС.", "Перемещение не возможно.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
@@ -184,7 +184,7 @@ namespace Client
                     {
                         if (wd.CountToReplace.HasValue && wd.CountToReplace > 0)
                         {
-                            if (wd.InvoicePositionState != (byte)InvoicePositionState.Certified && wd.InvoicePositionState != (byte)InvoicePositionState.Active)
+                            if (wd.InvoicePositionState != (byte)InvoicePositionState.Active && wd.InvoicePositionState != (byte)InvoicePositionState.Certified)
                             {
                                 MessageBox.Show("Среди выбранных позиций есть непрошедшие сертификацию. Перемещать можно только сертифицированные ЛС.", "Перемещение не возможно.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
@@ -336,9 +336,9 @@ namespace Client
             TypedView.ClearFilter();
             TypedView.ShowProgress = true;
             TypedView.ReadOnly(true);
-            // Adds to the caller's condition object itself, so the Certified exclusion travels in
+            // Adds to the caller's condition object itself, so the Active («Оприходовано») exclusion travels in
             // args and is kept in searchCondition.
-            args.Condition.Conditions.Add(new Condition("_invoicePositionState", Comparison.NotEqual, (byte)InvoicePositionState.Certified));
+            args.Condition.Conditions.Add(new Condition("_invoicePositionState", Comparison.NotEqual, (byte)InvoicePositionState.Active));
             searchCondition = args.Condition;
             RunAsyncLoad(args.Condition);
         }
