@@ -221,7 +221,14 @@ namespace Tests
             Screens.Login("pharmacy");
             WorkItem item = Screens.Create("InvoicePLPUWorkItem", new List<WarehouseDrugs> { Pick("L1", 2) }, (Guid?)Lpu);
             ((InvoiceDocumentPLPU)item.Presenter.Entity).DestinationHcuId = Lpu2;
-            Assert.Empty(Save(item));
+            Assert.Empty(Save(item, i => Assert.Contains(((InvoicePLPUPanel)i.Presenter.View).HcuBindingSource.Cast<OrganizationView>(), o => o.Id == Lpu2)));
+            WorkItem journal = Journal(DocumentType.InvoicePLpu, ((InvoiceDocumentPLPU)item.Presenter.Entity).DocNumber);
+            Click(journal, "Journal_JournalDoubleClick");
+            WorkItem opened = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
+            Open(opened);
+            Assert.Equal(Lpu2, ((InvoiceDocumentPLPU)opened.Presenter.Entity).DestinationHcuId);
+            opened.Close();
+            journal.Close();
             WarehouseDrugs rest = Stock("L1").Single(s => s.LpuId == Lpu);
             rest.CountToReplace = 1;
             Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), Saveable));
@@ -231,21 +238,22 @@ namespace Tests
         [Fact]
         public void PharmacyToPharmacyTransferIsAcceptedByTheReceivingPharmacy()
         {
-            ToPharmacy("A1", 5, Pharmacy12, Lpu2);
-            WorkItem item = Screens.Create("InvoicePPWorkItem", new List<WarehouseDrugs> { Pick("A1", 5) }, (Guid?)Lpu2);
-            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationPharmacyId = Pharmacy;
-            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationHcuId = Lpu;
+            ToPharmacy("A1", 5, Pharmacy, Lpu);
+            Screens.Login("pharmacy");
+            WorkItem item = Screens.Create("InvoicePPWorkItem", new List<WarehouseDrugs> { Pick("A1", 5) }, (Guid?)Lpu);
+            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationPharmacyId = Pharmacy12;
+            ((InvoiceDocumentPP)item.Presenter.Entity).DestinationHcuId = Lpu2;
             Assert.Empty(Save(item));
             int id = Id(item);
-            Assert.Equal(new[] { "аптека:5" }, Places("A1"));
+            Assert.Equal(new[] { "аптека 12 для ЛПУ 2:5" }, Places("A1"));
 
-            Screens.Login("pharmacy");
+            Screens.Login("pharmacy12");
             item = Screens.Create("InvoicePPWorkItem", Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
             Open(item);
             Click(item, "TypedView_Accept");
             item.Close();
             InvoiceDocumentPPView accepted = Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single();
-            Assert.Equal("True Аптека № 12", accepted.Accepted + " " + accepted.PharmacyName);
+            Assert.Equal("True Аптека № 5", accepted.Accepted + " " + accepted.PharmacyName);
         }
 
         [Fact]
@@ -394,6 +402,11 @@ namespace Tests
                 Receive(series, 5);
             if (journal.StartsWith("Registry"))
                 Post(series, 2);
+            if (journal.StartsWith("Neo"))
+            {
+                Receive("G6", 5);
+                Post("G6", 5);
+            }
             WorkItem item = Screens.Create(journal);
             SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
             Control view = (Control)item.Presenter.View;
@@ -405,6 +418,8 @@ namespace Tests
             // The registry's receipt counts what came in under its invoice, not the move between the divisions.
             if (journal.StartsWith("Registry"))
                 Assert.Equal(5m, ((BindingSource)grid.GridControl.DataSource).Cast<RemainsCustomReport>().Single(r => r.InputDocNum == shown).InputCount);
+            if (journal.StartsWith("Neo"))
+                Assert.Equal("G2", string.Join(",", ((BindingSource)grid.GridControl.DataSource).Cast<WarehouseDrugs>().Select(w => w.Series).Where(x => x == "G2" || x == "G6")));
             item.Close();
         }
 
