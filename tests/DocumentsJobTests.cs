@@ -223,6 +223,8 @@ namespace Tests
             ((InvoiceDocumentPLPU)item.Presenter.Entity).DestinationHcuId = Lpu2;
             Assert.Empty(Save(item, i => Assert.Contains(((InvoicePLPUPanel)i.Presenter.View).HcuBindingSource.Cast<OrganizationView>(), o => o.Id == Lpu2)));
             WorkItem journal = Journal(DocumentType.InvoicePLpu, ((InvoiceDocumentPLPU)item.Presenter.Entity).DocNumber);
+            InvoiceDocumentPLPUView row = ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource.Cast<InvoiceDocumentPLPUView>().Single();
+            Assert.Equal("Городская поликлиника № 1 → Городская поликлиника № 2", row.FromLpu + " → " + row.ToLpu);
             Click(journal, "Journal_JournalDoubleClick");
             WorkItem opened = SmartApplication.Instance.TabWorkspace.GetActiveWorkItem();
             Open(opened);

@@ -270,7 +270,8 @@ namespace BenefitServer
         /// <summary>View fields that show a document's field of another name (the incoming invoice number, the sending pharmacy, the supplier of a return).</summary>
         static readonly Dictionary<string, string[]> ViewFieldSources = new Dictionary<string, string[]>
         {
-            { "_inputDocumentNumber", new[] { "_inputDocNum" } }, { "_pharmacyName", new[] { "_sourcePharmacyId", "_contractorId" } }
+            { "_inputDocumentNumber", new[] { "_inputDocNum" } }, { "_pharmacyName", new[] { "_sourcePharmacyId", "_contractorId" } },
+            { "_fromLpu", new[] { "_sourceHcuId" } }, { "_toLpu", new[] { "_destinationHcuId" } }
         };
 
         /// <summary>A document journal's rows: the stored documents with number, date, sum of positions and the names of the places they refer to;
