@@ -73,7 +73,7 @@ namespace DevExpress.XtraEditors
             {
                 RadioButton b = new RadioButton();
                 b.Text = Properties.Items[i].Description;
-                b.Bounds = new Rectangle(4, 4 + i * Math.Max(20, (Height - 8) / Math.Max(n, 1)), Width - 8, 20);
+                b.Bounds = new Rectangle(4, 4 + i * Step(n), Width - 8, 20);
                 b.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
                 b.AutoCheck = !IsReadOnly;
                 int index = i;
@@ -82,6 +82,15 @@ namespace DevExpress.XtraEditors
                 Controls.Add(b);
             }
             UpdateDisplay();
+        }
+
+        /// <summary>The items share the height the designer gives, as they do in DevExpress; they are laid out again when it changes.</summary>
+        int Step(int n) { return Math.Max(16, (Height - 8) / Math.Max(n, 1)); }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            for (int i = 0; i < Controls.Count; i++) Controls[i].Top = 4 + i * Step(Controls.Count);
         }
 
         internal override void UpdateDisplay()

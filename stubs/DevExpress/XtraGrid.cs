@@ -466,7 +466,7 @@ namespace DevExpress.XtraGrid
 
     public partial class GridSummaryItem
     {
-        internal GridSummaryItem() { FieldName = ""; }
+        internal GridSummaryItem() { FieldName = ""; SummaryType = SummaryItemType.None; }
         public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
         {
             SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat;
