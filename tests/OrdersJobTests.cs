@@ -151,6 +151,10 @@ namespace Tests
             Assert.True(pivot.Rows[0].Height >= 4 * pivot.Font.Height, "the group's name stands above its price");
             Run(summary, "TypedView_Print", null, EventArgs.Empty);
             Assert.Equal("7", Printed(SmartApplication.Instance.TabWorkspace.GetActiveWorkItem())["GT_DrugBenefit_Entities_SummaryOrderPosition"].Single()[3]);
+            position.Price = 20m;
+            Run(summary, "TypedView_UpdateSummaryOrderToPurchase", null, EventArgs.Empty);
+            Control distribution = ((Control)summary.Presenter.View).Controls.Find("gridControl1", true)[0];
+            Assert.Contains(string.Format("Итого: {0:c2}", 140m), distribution.Controls.OfType<Label>().Single().Text);
 
             object group = ((System.Collections.IDictionary)summary.Presenter.GetType().GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary.Presenter))[2];
             group.GetType().GetProperty("CountToPurchases").SetValue(group, 5m);

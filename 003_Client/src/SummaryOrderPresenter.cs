@@ -109,6 +109,8 @@ namespace Client
             }
 
             TypedView.SummaryOrderToPurchaseBindingSource.DataSource = data.Values;
+            // data.Values is the same collection on each refresh, so the assignment alone tells the grid nothing.
+            TypedView.SummaryOrderToPurchaseBindingSource.ResetBindings(false);
         }
 
         /// <summary>

@@ -313,7 +313,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 stored[column] = value;
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, dataRows[rowHandle], rowHandle, row, value, false));
             }
-            if (IsShown) GridControl.Grid.Invalidate();
+            if (IsShown) { GridControl.Grid.Invalidate(); GridControl.UpdateFooter(); }
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column)));
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, ColumnByName(fieldName), value); }

@@ -240,7 +240,7 @@ namespace DevExpress.XtraGrid
             finally { syncing = false; }
         }
 
-        void UpdateFooter()
+        internal void UpdateFooter()
         {
             var v = View;
             var parts = v == null || !v.OptionsView.ShowFooter ? new List<string>() : shownColumns.Where(c => c.SummaryItem.SummaryType != SummaryItemType.None).Select(c =>
