@@ -152,11 +152,11 @@ namespace BenefitServer
                 HashSet<Guid?> places = new HashSet<Guid?>(All<HcuPharmacyAssociation>(a => lpu.Id.Equals(Store.Get(a, "_hcuId"))).Select(a => (Guid?)Store.Get(a, "_pharmacyId"))) { lpu.Id };
                 List<WarehouseDrugs> stock = All<WarehouseDrugs>(w => places.Contains(w.OrganizationId));
                 foreach (DrugGroup group in All<DrugGroup>(g => true))
-                foreach (Budget budget in group.Budget == Budget.All ? new[] { Budget.Regional, Budget.Federal } : new[] { group.Budget })
                 {
                     PurchasePosition last = All<PurchasePosition>(p => p.DrugGroupId == group.Id && p.Price != null).OrderBy(p => p.PurchaseId).LastOrDefault();
-                    yield return New<DrugGroupWithRemains>("_groupId", group.Id.Value, "_budget", budget, "_hcuId", lpu.Id, "_price", last == null ? 0m : last.Price.Value,
-                        "_remains", (decimal)stock.Where(w => drugs.Any(d => d.Id == w.DrugId && Equals(Store.Get(d, "_groupId"), group.Id))).Sum(w => w.Count));
+                    foreach (Budget budget in group.Budget == Budget.All ? new[] { Budget.Regional, Budget.Federal } : new[] { group.Budget })
+                        yield return New<DrugGroupWithRemains>("_groupId", group.Id.Value, "_budget", budget, "_hcuId", lpu.Id, "_price", last == null ? 0m : last.Price.Value,
+                            "_remains", (decimal)stock.Where(w => drugs.Any(d => d.Id == w.DrugId && Equals(Store.Get(d, "_groupId"), group.Id))).Sum(w => w.Count));
                 }
             }
         }

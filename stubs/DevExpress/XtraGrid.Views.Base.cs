@@ -313,8 +313,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 stored[column] = value;
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, dataRows[rowHandle], rowHandle, row, value, false));
             }
-            if (IsShown) { GridControl.Grid.Invalidate(); GridControl.UpdateFooter(); }
+            if (IsShown) GridControl.Grid.Invalidate();
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column)));
+            // After the handlers, which may change other values of the row: typed or set from code alike.
+            if (IsShown) GridControl.UpdateFooter();
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, ColumnByName(fieldName), value); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRow, column, value); }

@@ -278,7 +278,6 @@ namespace DevExpress.XtraGrid
                 if (value is string && v.GetColumnType(c) != typeof(object)) value = ColumnView.ConvertTo(value, v.GetColumnType(c));
                 v.SetRowCellValue(h, c, value);
                 rowDirty = true;
-                UpdateFooter();
             }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is NotSupportedException || ex is ArgumentException || ex.InnerException is FormatException)
             {
@@ -336,7 +335,7 @@ namespace DevExpress.XtraGrid
                 (editor as XtraEditors.PopupBaseEdit)?.ClosePopup(false);
                 Grid.Controls.Remove(editor);
                 BeginInvoke((Action)editor.Dispose);
-                if (!Equals(value, start) && !Equals(value, v.GetRowCellValue(h, c))) { v.SetRowCellValue(h, c, value); rowDirty = true; UpdateFooter(); }
+                if (!Equals(value, start) && !Equals(value, v.GetRowCellValue(h, c))) { v.SetRowCellValue(h, c, value); rowDirty = true; }
                 // The grid holds the new row as its blank new-item line: the row is ended here and shown as a data row.
                 if (h == pendingNewRow && rowDirty) BeginInvoke((Action)(() => { var a = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex); OnRowValidating(Grid, a); if (!a.Cancel) SyncView(); }));
                 Grid.Focus();
