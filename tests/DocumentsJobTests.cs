@@ -232,8 +232,18 @@ namespace Tests
             opened.Close();
             journal.Close();
             WarehouseDrugs rest = Stock("L1").Single(s => s.LpuId == Lpu);
-            rest.CountToReplace = 1;
-            Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), Saveable));
+            rest.CountToReplace = 3;
+            Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), i =>
+            {
+                // The user types the quantity into the act's «Кол-во» cell and leaves it with Tab.
+                DataGridView grid = All(All((Control)i.Presenter.View).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "_documentTableGridControl")).OfType<DataGridView>().Single();
+                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Кол-во").Index];
+                grid.BeginEdit(true);
+                DevExpress.XtraEditors.TextEdit editor = grid.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single();
+                editor.Text = "1";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Tab) });
+                Saveable(i);
+            }));
             Assert.Equal(new[] { "аптека для ЛПУ 2:2", "аптека:2" }, Places("L1"));
         }
 

@@ -117,6 +117,8 @@ namespace Client {
                     if ((partCount != 0) && (newvalue * partCount - Math.Floor(newvalue * partCount) > 0)) 
                         newvalue = Math.Floor(newvalue * partCount)/partCount;
                 positions.CountToReplace = newvalue;
+                // The quantity saved and summed in the footer.
+                positions.DecimalCount = newvalue;
             }
 
             // Setting a code picks the first drug in the list with that code and writes its Id

@@ -272,16 +272,20 @@ namespace DevExpress.XtraGrid
             if (h == NewItemRowHandle && pendingNewRow == InvalidRowHandle) OnNewRowNeeded(sender, null);
             if (h == NewItemRowHandle) h = pendingNewRow;
             if (v == null || c == null || !v.IsDataRow(h)) return;
+            PushValue(v, h, c, e.Value);
+        }
+
+        // Typed text and a column editor's value reach the column converted to its type; a value that can't be is reported.
+        void PushValue(ColumnView v, int h, GridColumn c, object value)
+        {
             try
             {
-                object value = e.Value;
-                if (value is string && v.GetColumnType(c) != typeof(object)) value = ColumnView.ConvertTo(value, v.GetColumnType(c));
-                v.SetRowCellValue(h, c, value);
+                v.SetRowCellValue(h, c, value is string && v.GetColumnType(c) != typeof(object) ? ColumnView.ConvertTo(value, v.GetColumnType(c)) : value);
                 rowDirty = true;
             }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is NotSupportedException || ex is ArgumentException || ex.InnerException is FormatException)
             {
-                v.RaiseInvalidValue(ex, e.Value);
+                v.RaiseInvalidValue(ex, value);
             }
         }
 
@@ -335,7 +339,7 @@ namespace DevExpress.XtraGrid
                 (editor as XtraEditors.PopupBaseEdit)?.ClosePopup(false);
                 Grid.Controls.Remove(editor);
                 BeginInvoke((Action)editor.Dispose);
-                if (!Equals(value, start) && !Equals(value, v.GetRowCellValue(h, c))) { v.SetRowCellValue(h, c, value); rowDirty = true; }
+                if (!Equals(value, start) && !Equals(value, v.GetRowCellValue(h, c))) PushValue(v, h, c, value);
                 // The grid holds the new row as its blank new-item line: the row is ended here and shown as a data row.
                 if (h == pendingNewRow && rowDirty) BeginInvoke((Action)(() => { var a = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex); OnRowValidating(Grid, a); if (!a.Cancel) SyncView(); }));
                 Grid.Focus();
