@@ -154,9 +154,9 @@ namespace BenefitServer
                 foreach (DrugGroup group in All<DrugGroup>(g => true))
                 {
                     PurchasePosition last = All<PurchasePosition>(p => p.DrugGroupId == group.Id && p.Price != null).OrderBy(p => p.PurchaseId).LastOrDefault();
+                    decimal remains = stock.Where(w => drugs.Any(d => d.Id == w.DrugId && Equals(Store.Get(d, "_groupId"), group.Id))).Sum(w => w.Count);
                     foreach (Budget budget in group.Budget == Budget.All ? new[] { Budget.Regional, Budget.Federal } : new[] { group.Budget })
-                        yield return New<DrugGroupWithRemains>("_groupId", group.Id.Value, "_budget", budget, "_hcuId", lpu.Id, "_price", last == null ? 0m : last.Price.Value,
-                            "_remains", (decimal)stock.Where(w => drugs.Any(d => d.Id == w.DrugId && Equals(Store.Get(d, "_groupId"), group.Id))).Sum(w => w.Count));
+                        yield return New<DrugGroupWithRemains>("_groupId", group.Id.Value, "_budget", budget, "_hcuId", lpu.Id, "_price", last == null ? 0m : last.Price.Value, "_remains", remains);
                 }
             }
         }
