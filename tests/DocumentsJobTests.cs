@@ -121,6 +121,19 @@ namespace Tests
             return stock;
         }
 
+        /// <summary>Types the text into «Кол-во» of the document's first line through the cell's editor and leaves it with Tab; the grid's footer after it.</summary>
+        private static string TypeCount(WorkItem item, string text)
+        {
+            Open(item);
+            DataGridView grid = All((Control)item.Presenter.View).OfType<DataGridView>().Single(g => g.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == "Кол-во"));
+            grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Кол-во").Index];
+            grid.BeginEdit(true);
+            DevExpress.XtraEditors.TextEdit editor = grid.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single();
+            editor.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Tab) });
+            return grid.Parent.Controls.OfType<Label>().Single().Text;
+        }
+
         private static int Id(WorkItem item)
         {
             return Convert.ToInt32(item.Presenter.Entity.GetType().GetProperty("Id").GetValue(item.Presenter.Entity));
@@ -173,6 +186,7 @@ namespace Tests
             Assert.Null(ToPharmacyFromJournal(journal, "P1", 4));
             Post("P1", 10);
             WorkItem item = ToPharmacyFromJournal(journal, "P1", 4);
+            Assert.StartsWith("Кол-во: 3 шт", TypeCount(item, "3"));
             ((InvoiceDocumentWP)item.Presenter.Entity).PharmacyId = Pharmacy;
             Assert.Equal("В позиции № 1 не указано ЛПУ, для которой предназначается ЛС", Save(item, Saveable).Single());
             journal.Close();
@@ -235,13 +249,7 @@ namespace Tests
             rest.CountToReplace = 3;
             Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), i =>
             {
-                // The user types the quantity into the act's «Кол-во» cell and leaves it with Tab.
-                DataGridView grid = All(All((Control)i.Presenter.View).OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.Name == "_documentTableGridControl")).OfType<DataGridView>().Single();
-                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Кол-во").Index];
-                grid.BeginEdit(true);
-                DevExpress.XtraEditors.TextEdit editor = grid.Controls.OfType<DevExpress.XtraEditors.TextEdit>().Single();
-                editor.Text = "1";
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Tab) });
+                TypeCount(i, "1");
                 Saveable(i);
             }));
             Assert.Equal(new[] { "аптека для ЛПУ 2:2", "аптека:2" }, Places("L1"));
@@ -274,8 +282,8 @@ namespace Tests
             Receive("C1", 5);
             WorkItem item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 2) });
             Assert.Equal("Не указан поставщик", Save(item).Single());
-            item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 2) }, (Guid?)Supplier);
-            Assert.Empty(Save(item));
+            item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 3) }, (Guid?)Supplier);
+            Assert.Empty(Save(item, i => Assert.StartsWith("Кол-во: 2 шт", TypeCount(i, "2"))));
             item = Screens.Create("InvoiceWHCUWorkItem", new List<WarehouseDrugs> { Pick("C1", 1) });
             ((InvoiceDocumentWHCU)item.Presenter.Entity).HcuId = Lpu;
             Assert.Empty(Save(item));

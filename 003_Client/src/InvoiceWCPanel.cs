@@ -886,7 +886,7 @@ namespace Client
             _countColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             _countColumn.OptionsColumn.FixedWidth = true;
             _countColumn.SummaryItem.DisplayFormat = "{0} шт";
-            _countColumn.SummaryItem.FieldName = "Count";
+            _countColumn.SummaryItem.FieldName = "DecimalCount";
             _countColumn.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             _countColumn.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
             _countColumn.Visible = true;

@@ -786,7 +786,7 @@ namespace Client
             this._countColumn.OptionsColumn.ReadOnly = true;
             this._countColumn.RowIndex = 1;
             this._countColumn.SummaryItem.DisplayFormat = "{0} шт";
-            this._countColumn.SummaryItem.FieldName = "Count";
+            this._countColumn.SummaryItem.FieldName = "DecimalCount";
             this._countColumn.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this._countColumn.UnboundType = DevExpress.Data.UnboundColumnType.Decimal;
             this._countColumn.Visible = true;

@@ -335,6 +335,8 @@ namespace DevExpress.XtraGrid
                 if (closed) return;
                 closed = true;
                 cellEditor = null;
+                // The closed editor asks nothing more: its mask check would come at every later focus change.
+                editor.CausesValidation = false;
                 object value = editor.EditValue;
                 (editor as XtraEditors.PopupBaseEdit)?.ClosePopup(false);
                 Grid.Controls.Remove(editor);
