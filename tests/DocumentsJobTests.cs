@@ -284,9 +284,9 @@ namespace Tests
             Assert.Equal("Не указан поставщик", Save(item).Single());
             item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 3) }, (Guid?)Supplier);
             Assert.Empty(Save(item, i => Assert.StartsWith("Кол-во: 2 шт", TypeCount(i, "2"))));
-            item = Screens.Create("InvoiceWHCUWorkItem", new List<WarehouseDrugs> { Pick("C1", 1) });
+            item = Screens.Create("InvoiceWHCUWorkItem", new List<WarehouseDrugs> { Pick("C1", 2) });
             ((InvoiceDocumentWHCU)item.Presenter.Entity).HcuId = Lpu;
-            Assert.Empty(Save(item));
+            Assert.Empty(Save(item, i => Assert.StartsWith("Кол-во: 1 шт", TypeCount(i, "1"))));
             Assert.Equal(new[] { "1:2", "ЛПУ:1" }, Places("C1"));
             Assert.Equal("Фармдистрибьютор", Directory<InvoiceDocumentWCView>.Get(Proxy.Instance).Single(v => v.DocSumm == 200m).ContractorName);
         }

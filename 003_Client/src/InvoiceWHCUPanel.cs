@@ -927,7 +927,7 @@ namespace Client
             this._countColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             this._countColumn.OptionsColumn.FixedWidth = true;
             this._countColumn.SummaryItem.DisplayFormat = "{0} шт";
-            this._countColumn.SummaryItem.FieldName = "Count";
+            this._countColumn.SummaryItem.FieldName = "DecimalCount";
             this._countColumn.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this._countColumn.Visible = true;
             this._countColumn.Width = 100;
