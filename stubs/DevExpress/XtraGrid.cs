@@ -330,13 +330,12 @@ namespace DevExpress.XtraGrid
             // A value the panel's code wrote into the cell while it was edited (a declaration picked in the popup) is kept.
             object start = editor.EditValue;
             bool closed = false;
+            // A closed or cancelled editor asks nothing more: its mask check would come at every later focus change.
+            Action dismiss = () => { closed = true; cellEditor = null; editor.CausesValidation = false; };
             Action close = () =>
             {
                 if (closed) return;
-                closed = true;
-                cellEditor = null;
-                // The closed editor asks nothing more: its mask check would come at every later focus change.
-                editor.CausesValidation = false;
+                dismiss();
                 object value = editor.EditValue;
                 (editor as XtraEditors.PopupBaseEdit)?.ClosePopup(false);
                 Grid.Controls.Remove(editor);
@@ -347,7 +346,7 @@ namespace DevExpress.XtraGrid
                 Grid.Focus();
             };
             editor.Leave += (s, a) => close();
-            editor.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter || a.KeyCode == Keys.Tab) close(); else if (a.KeyCode == Keys.Escape) { closed = true; cellEditor = null; Grid.Controls.Remove(editor); Grid.Focus(); } };
+            editor.KeyDown += (s, a) => { if (a.KeyCode == Keys.Enter || a.KeyCode == Keys.Tab) close(); else if (a.KeyCode == Keys.Escape) { dismiss(); Grid.Controls.Remove(editor); Grid.Focus(); } };
             Grid.Controls.Add(editor);
             editor.Focus();
         }
