@@ -127,6 +127,13 @@ namespace Tests
             Assert.Equal(account.Id, ids[0]);
             Assert.Contains(ActionCode.ShowBenefitJournal, Proxy.Instance.GetUserActions(ids[0]));
             Assert.Equal(new[] { "Кассир" }, Directory<Account>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, ids[0]))[0].Roles.Select(r => r.Name));
+
+            // The same account opened again takes a new login without retyping the password.
+            WorkItem again = Show("AccountEditorWorkItem", account);
+            Loaded(again);
+            account.UserLogin = "kassa2";
+            Assert.Equal("", Errors(() => Find<Button>(again, "_applyButton").PerformClick()));
+            Assert.Equal(account.Id, BasicProxy.Instance.Authenticate("kassa2", "secret")[0]);
         }
 
         [Fact]

@@ -215,8 +215,9 @@ namespace GALBERIX.DrugBenefit.Entities
             }
             // The id returned by storage is assigned on both insert and update.
             this._id = DataProxy.SaveAccount(this, User.Instance.UserId);
-            // Only the password is cleared after saving. The confirmation field keeps its value.
+            // The password and its confirmation are cleared after saving.
             this._password = "";
+            this._checkPassword = "";
         }
     }
 }
