@@ -197,7 +197,7 @@ namespace GALBERIX.DrugBenefit.Entities
 		public void AddBenefit()
 		{
 			//чтобы льгота добавлялась нужны права
-			if (_patient != null)
+			if (this.Patient != null)
 			{
 				// A benefit that is already in the patient's collection cannot be added a second
 				// time.
