@@ -454,8 +454,7 @@ namespace GALBERIX.DrugBenefit.Entities
 
         /// <summary>
         /// Warehouse line for this invoice position within the receipt document. It needs
-        /// InvoiceCwDocument to be non-null and at least one matching row, otherwise the getter
-        /// throws.
+        /// at least one matching row, otherwise the getter throws.
         /// </summary>
         private InvoiceCWDrugItem CwDocumentDrugs
         {
@@ -465,8 +464,8 @@ namespace GALBERIX.DrugBenefit.Entities
                 {
                     LogicalOperation condition = new LogicalOperation(LogicalOperationType.And);
                     condition.Conditions.Add(new Condition("_invoicePositionId", Comparison.Equal, _invoicePositionId));
-                    // Reads InvoiceCwDocument, which may issue its own query first.
-                    condition.Conditions.Add(new Condition("_documentId", Comparison.Equal, InvoiceCwDocument.Id));
+                    // Uses this row's receipt document id, the same value InvoiceCwDocument is looked up by.
+                    condition.Conditions.Add(new Condition("_documentId", Comparison.Equal, _invoiceCWId));
                     _cwDocumentDrugs = InvoiceCWDrugItem.Get(DataProxy, condition)[0];
                 }
                 return _cwDocumentDrugs;
