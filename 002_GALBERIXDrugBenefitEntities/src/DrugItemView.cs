@@ -129,7 +129,7 @@ namespace GALBERIX.DrugBenefit.Entities
 
         /// <summary>
         /// Quantity times the net unit price. For example, 3 units at 110 with 10% VAT give 3 ×
-        /// (110 − 11) = 297.
+        /// (110 − 10) = 300.
         /// </summary>
         public decimal SumWithoutVat
         {
@@ -140,20 +140,20 @@ namespace GALBERIX.DrugBenefit.Entities
         }
 
         /// <summary>
-        /// VAT part of one unit, taken as a percentage of the full price. For example, price 110 at
-        /// 10% gives 11.
+        /// VAT part of one unit, extracted from the VAT-inclusive price. For example, price 110 at
+        /// 10% gives 10.
         /// </summary>
         public decimal VatPrice
         {
             get
             {
-                return _price * _vat * 0.01m; 
+                return _price * _vat / (100m + _vat); 
             }
         }
 
         /// <summary>
         /// Difference of the two totals. For the example of 3 units at 110 with 10% VAT, this is
-        /// 330 − 297 = 33.
+        /// 330 − 300 = 30.
         /// </summary>
         public decimal SumVat
         {
