@@ -248,9 +248,10 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// <param name="roles">Роли сотрудника</param>
 		public void SetRoles(List<Role> roles)
 		{
-			// Writes through the proxy only; the cached _roles list is not updated, so Roles can
-			// stay stale until it is empty again.
+			// Writes through the proxy, then keeps the written list as the cached _roles, so Roles
+			// returns the new roles.
 			DataProxy.SetEmployeeRoles(this, roles, User.Instance.UserId);
+			_roles = roles;
 		}
 
 		/// <summary>

@@ -117,6 +117,7 @@ namespace Client
                     roles.Add(role);
             }
             employee.SetRoles(roles);
+            account.Roles = roles;
         }
     }
 }
