@@ -141,7 +141,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// The lookup below runs only while this field is null or empty. A found name is stored
         /// here, so later reads do not query again.
         /// </summary>
-        private string _lpuHeader = " ";
+        private string _lpuHeader = "";
         public string LpuHeader 
         {
             get 
