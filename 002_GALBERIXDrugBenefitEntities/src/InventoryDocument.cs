@@ -383,11 +383,11 @@ namespace GALBERIX.DrugBenefit.Entities
                             results.AddResult(new ValidationResult("Нельзя отменять документ, созданный другим отделом", this, null, null, null));
                     }
                 }
-                else if (User.Instance.OrganizationTypeId == OrganizationType.Pharmacy
-                    && User.Instance.OrganizationId != OrganizationId)
+                else if (User.Instance.OrganizationTypeId == OrganizationType.Pharmacy)
                 {
                     // A pharmacy user may not delete another organisation's document.
-                    results.AddResult(new ValidationResult("Нельзя отменять документ, созданный другой организацией", this, null, null, null));
+                    if (User.Instance.OrganizationId != OrganizationId)
+                        results.AddResult(new ValidationResult("Нельзя отменять документ, созданный другой организацией", this, null, null, null));
                 }
                 else
                 {
