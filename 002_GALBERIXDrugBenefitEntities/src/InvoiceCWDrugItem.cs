@@ -311,12 +311,13 @@ namespace GALBERIX.DrugBenefit.Entities
 			get
 			{
 				// Loaded once and never refreshed, so changing DrugId afterwards still returns the
-				// first drug. Indexing [0] throws when no drug matches the id.
+				// first drug. An id with no matching row yields an empty Drug.
 				if (_drug == null)
 				{
 					if (DataProxy != null)
 					{
-						_drug = Drug.Get(DataProxy, new Condition("_id", Comparison.Equal, _drugId))[0];
+						var drugList = Drug.Get(DataProxy, new Condition("_id", Comparison.Equal, _drugId));
+						_drug = (drugList.Count > 0) ? drugList[0] : new Drug();
 					}
 					else
 					{
@@ -379,9 +380,9 @@ namespace GALBERIX.DrugBenefit.Entities
 		public decimal InputCount
 		{
 			// Quantity that can be booked in: document quantity minus deficit and all write-offs
-			// plus surplus, e.g. 100 - 5 - 2 + 0 - 3 - 1 = 89. It reads the stored field, not
-			// CountByDocument, so it is stale until that getter or setter has run.
-			get { return (_countByDocument - _deficitCount - _otherWriteOffCount + _surplusCount - _analysisCount - _breakCount); }
+			// plus surplus, e.g. 100 - 5 - 2 + 0 - 3 - 1 = 89. It reads CountByDocument, so the
+			// document quantity is always rebuilt from the current count and deficit.
+			get { return (CountByDocument - _deficitCount - _otherWriteOffCount + _surplusCount - _analysisCount - _breakCount); }
 
 		}
 		#endregion Количество
@@ -486,23 +487,23 @@ namespace GALBERIX.DrugBenefit.Entities
 			get { return _deficitCount; }
 			set
 			{
+				decimal countByDocument = CountByDocument;
 				if (value > 0)
 				{
 					_surplusCount = 0; // Если недостача положительная, ставим излишки в 0
 				}
-				// Clamped like the write-offs; the requested value is not part of the test, only
-				// the current balance.
-				if ((_count - _otherWriteOffCount + _surplusCount - _analysisCount - _breakCount) < 0)
+				// Clamped like the write-offs, so the remainder never goes negative.
+				if ((countByDocument - _otherWriteOffCount + _surplusCount - _analysisCount - _breakCount - value) < 0)
 				{
-					_deficitCount = (int)(_count) - _otherWriteOffCount + _surplusCount - _analysisCount - _breakCount;
+					_deficitCount = (int)(countByDocument) - _otherWriteOffCount + _surplusCount - _analysisCount - _breakCount;
 				}
 				else
 				{
 					_deficitCount = value;
 				}
-				// Count follows the deficit relative to the stored document quantity, which is
-				// zero until CountByDocument has been read or set.
-				_count = _countByDocument - _deficitCount;
+				// Count follows the deficit relative to the document quantity taken before the
+				// deficit changed.
+				_count = countByDocument - _deficitCount;
 			}
 		}
 		#endregion Случаи не полного приема
