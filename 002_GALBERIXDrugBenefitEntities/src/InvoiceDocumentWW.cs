@@ -148,6 +148,9 @@ namespace GALBERIX.DrugBenefit.Entities
                 valResults.AddResult(vResult);
             }
 
+            if (!valResults.IsValid)
+                throw new BusinessLogicException(valResults);
+
             valResults = new ValidationResults();
 
             // Without the DeleteDocuments right, deletion is refused before any scope check.
