@@ -190,14 +190,14 @@ namespace GALBERIX.DrugBenefit.Entities
             }
             set
             {
-                _legalAddress = value;
-
-                // Runs after the assignment, so the Equals check always compares the value with
-                // itself; the result rests on value.Saved alone. A null value throws here.
-                if ((_legalAddress.Equals(value) && !value.Saved) || !_legalAddress.Equals(value))
+                // Runs before the assignment, so the value is compared with the current address;
+                // a different or unsaved value marks the organization unsaved.
+                if (!Equals(_legalAddress, value) || (value != null && !value.Saved))
                 {
                     Saved = false;
                 }
+
+                _legalAddress = value;
             }
         }
 
@@ -231,14 +231,14 @@ namespace GALBERIX.DrugBenefit.Entities
             }
             set
             {
-                _postalAddress = value;
-
-                // As in LegalAddress: the field already holds the value, so only value.Saved
-                // decides, and a null value throws.
-                if ((_postalAddress.Equals(value) && !value.Saved) || !_postalAddress.Equals(value))
+                // As in LegalAddress: the value is compared with the current address before the
+                // assignment.
+                if (!Equals(_postalAddress, value) || (value != null && !value.Saved))
                 {
                     Saved = false;
                 }
+
+                _postalAddress = value;
             }
         }
 
