@@ -70,7 +70,11 @@ namespace GALBERIX.DrugBenefit.Entities
         {
             get { return _number; }
             set{
-                _number = value;
+                if (_number != value)
+                {
+                    _number = value;
+                    Saved = false;
+                }
                }
         }
 		
@@ -113,8 +117,8 @@ namespace GALBERIX.DrugBenefit.Entities
             get { return _deleted; }
             set
             {
-                 // Saved is cleared only on an actual change. The Id and Number setters never
-                 // clear it.
+                 // Saved is cleared only on an actual change. The Id setter never
+                 // clears it.
                  if (_deleted != value)
                 {
                     _deleted = value;
