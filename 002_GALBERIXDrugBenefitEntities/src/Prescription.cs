@@ -113,6 +113,7 @@ namespace GALBERIX.DrugBenefit.Entities
             if (benefit == null)
                 throw new ArgumentNullException("Экземпляр benefit не создан", (Exception)null);
             _benefit = benefit;
+            _benefitId = benefit.Id;
             _benefit.Prescriptions.Add(this);
         }
 
@@ -300,7 +301,7 @@ namespace GALBERIX.DrugBenefit.Entities
 
             ValidationResults results = new ValidationResults();
 
-            if (_state != PrescriptionState.Written && _state != PrescriptionState.Deferred
+            if (State != PrescriptionState.Written && _state != PrescriptionState.Deferred
                 && _state != PrescriptionState.Released && _state != PrescriptionState.Expired)
             {
                 // The message speaks of cancellation but is also raised for the Created state.
@@ -388,7 +389,7 @@ namespace GALBERIX.DrugBenefit.Entities
         public void Defer()
         {
             ValidationResults results = new ValidationResults();
-            if (_state != PrescriptionState.Written)
+            if (State != PrescriptionState.Written)
             {
                 ValidationResult result = new ValidationResult("Нельзя отсрочить рецепт, состояние которого не \"выписан\"", this, "_state", null, null);
                 results.AddResult(result);
@@ -439,12 +440,12 @@ namespace GALBERIX.DrugBenefit.Entities
                 }
             }
 
-            if (_writeOutDrugCount == 0 && _writeOutPartCount == 0)
+            if (WriteOutDrugCount == 0 && _writeOutPartCount == 0)
             {
                 results.AddResult(new ValidationResult("Не указано количество ЛС", this, null, null, null));
             }
             // A released prescription must still satisfy the release rules when edited.
-            if (_state == PrescriptionState.Released)
+            if (State == PrescriptionState.Released)
                 results.AddAllResults(Validation.Validate<Prescription>(this, "Release"));
             if (!results.IsValid)
                 throw new BusinessLogicException(results);
