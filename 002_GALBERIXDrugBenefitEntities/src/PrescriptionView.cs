@@ -346,10 +346,9 @@ namespace GALBERIX.DrugBenefit.Entities
                     // each call pays the cost of opening that file.
                     var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
                     bool isAutoStamp = true;
-                    // The presence check is on StampFilePaht but the value read is AutoStamp. If
-                    // the first key exists and the second does not, the read throws and is
-                    // reported as a stamp error.
-                    if (config.AppSettings.Settings["StampFilePaht"] != null)
+                    // AutoStamp is read only when that key is present; otherwise the auto stamp
+                    // is used.
+                    if (config.AppSettings.Settings["AutoStamp"] != null)
                         isAutoStamp = Boolean.Parse(config.AppSettings.Settings["AutoStamp"].Value);
                     if (!isAutoStamp)
                     {
