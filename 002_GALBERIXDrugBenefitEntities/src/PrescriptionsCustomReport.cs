@@ -351,6 +351,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 result = new List<PrescriptionsCustomReport> { };
             
             bool isFirst = false;
+            int insertAt = 0;
             foreach (var item in prescriptions)
             {
                 PrescriptionsCustomReport report = null;
@@ -366,16 +367,17 @@ namespace GALBERIX.DrugBenefit.Entities
                     // no row of its own.
                     report = current;
                     isFirst = true;
+                    insertAt = result.IndexOf(current) + 1;
                 }
                 else if (result.Contains(current))
                 {
                     if (isFirst)
                     {
                         // Later children copy the parent row, with the parent-level fields already
-                        // set, and go right after it. Fields of this level and deeper levels are
-                        // then overwritten.
+                        // set, and go after the rows of the earlier children. Fields of this level
+                        // and deeper levels are then overwritten.
                         report = current.Clone();
-                        result.Insert(result.IndexOf(current) + 1, report);
+                        result.Insert(insertAt++, report);
                     }
                 }
 
@@ -386,7 +388,9 @@ namespace GALBERIX.DrugBenefit.Entities
                 if (item.List != null && item.List.Count > 0)
                 {
                     // The recursion may insert rows, so the returned list replaces result.
+                    int countBefore = result.Count;
                     result = ConvertLevel(item.List, grouping, level + 1, result, report);
+                    insertAt += result.Count - countBefore;
                 }
             }
             return result;
