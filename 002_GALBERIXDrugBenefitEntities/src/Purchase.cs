@@ -97,14 +97,14 @@ namespace GALBERIX.DrugBenefit.Entities
         /// </summary>
         public DateTime? Year
         {
-            // Throws when the year is unset, because _year.Value is read without a check. A stored
+            // Returns null when the year is unset. A stored
             // year of 2024 gives 1 January 2024.
-            get { return new DateTime(_year.Value, 1, 1); }
+            get { return _year.HasValue ? new DateTime(_year.Value, 1, 1) : (DateTime?)null; }
             set
             {
-                // Only the year part is kept, and a null value throws. Every setter below also
+                // Only the year part is kept, and a null value clears it. Every setter below also
                 // clears Saved.
-                _year = value.Value.Year;
+                _year = value.HasValue ? value.Value.Year : (int?)null;
                 Saved = false;
             }
         }

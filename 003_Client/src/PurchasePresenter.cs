@@ -38,7 +38,7 @@ namespace Client
             // Quarter is shown together with the word for half-year, as the caption text stands;
             // Year is a date, and only its year part is shown.
             if (_editableObject != null)
-                return "Закупка за " + _editableObject.Current.Quarter + " полугодие " + _editableObject.Current.Year.Value.Year;
+                return "Закупка за " + _editableObject.Current.Quarter + " полугодие " + (_editableObject.Current.Year.HasValue ? _editableObject.Current.Year.Value.Year.ToString() : "");
             else
                 return "Новая закупка";
         }

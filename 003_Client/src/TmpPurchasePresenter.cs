@@ -60,7 +60,7 @@ namespace Client
                   _editableObject = new EditableObject<Purchase>(new Purchase(Proxy.Instance));
                   // The budget only applies to a new purchase; an existing one keeps its own.
                   _editableObject.Current.Budget = _budget;
-                  // Purchase.Year cannot be read while unset, and the view binds it.
+                  // A new purchase starts in the current year.
                   _editableObject.Current.Year = DateTime.Today;
               }
               
