@@ -312,6 +312,7 @@ namespace Tests
 
             RemainsCustomReport enap = Rows<RemainsCustomReport>(view).Single(r => r.GroupText == "Энап");
             Assert.Equal("30 7500", string.Join(" ", enap.FinishCount, enap.FinishSumPrice));
+            Assert.Equal("Аптека № 5", enap.Child.Single().Organization);
             Find<Button>(view, "_applySimpleButton").PerformClick();
             Screens.Pump(Idle(SmartApplication.Instance.TabWorkspace.GetActiveWorkItem()));
             Assert.True(SmartApplication.Instance.CloseApplication());

@@ -306,7 +306,17 @@ namespace GALBERIX.DrugBenefit.Entities
             // exists.
             Directory.JoinWith(proxy, prescriptions);
             if (visualGrouping != CustomReportGrouping.None)
+            {
+                foreach (var item in prescriptions)
+                {
+                    if (item.Child != null)
+                    {
+                        Directory.JoinWith(proxy, item.Child);
+                    }
+                }
+
                 SetGroupText(visualGrouping, prescriptions);
+            }
             return prescriptions;
         }
 

@@ -373,6 +373,14 @@ namespace GALBERIX.DrugBenefit.Entities
                       
             if (visualGrouping != CustomReportGrouping.None) 
             {
+                foreach (var item in res)
+                {
+                    if (item.Child != null)
+                    {
+                        Directory.JoinWith(proxy, item.Child);
+                    }
+                }
+
                 SetGroupText(visualGrouping, res);
             }
            
@@ -460,8 +468,9 @@ namespace GALBERIX.DrugBenefit.Entities
         /// <summary>
         /// Flattens the tree depth-first, so each leaf path becomes one row that carries the keys
         /// of every level above it. The first child reuses the parent's row. Later children clone
-        /// the current row, which keeps the upper keys already set, and are inserted right after
-        /// it. For example, Drug A with prices 10 and 20 gives rows (A, 10) and (A, 20).
+        /// the current row, which keeps the upper keys already set, and are appended after the rows
+        /// of the earlier children. For example, Drug A with prices 10 and 20 gives rows (A, 10)
+        /// and (A, 20).
         /// </summary>
         private static List<RemainsCustomReport> ConvertLevel(List<GroupingResult> remains, List<CustomReportGrouping> grouping,
                                                               int level, List<RemainsCustomReport> result, RemainsCustomReport current)
@@ -500,7 +509,7 @@ namespace GALBERIX.DrugBenefit.Entities
                     {
                         r = current.Clone();
 
-                        result.Insert(result.IndexOf(current) + 1, r);
+                        result.Add(r);
                     }
                 }
 
@@ -562,7 +571,7 @@ namespace GALBERIX.DrugBenefit.Entities
                             {
                                 r = current.Clone();
 
-                                result.Insert(result.IndexOf(current) + 1, r);
+                                result.Add(r);
                             }
                         }
 
