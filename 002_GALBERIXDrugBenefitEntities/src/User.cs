@@ -30,13 +30,16 @@ namespace GALBERIX.DrugBenefit.Entities
                 }
                 // Inside the service, a thread that was never registered gets null. Callers that
                 // dereference Instance then throw.
-                if (_users.ContainsKey(Thread.CurrentThread.ManagedThreadId))
+                lock (_usersLocker)
                 {
-                    return _users[Thread.CurrentThread.ManagedThreadId];
-                }
-                else
-                {
-                    return null;
+                    if (_users.ContainsKey(Thread.CurrentThread.ManagedThreadId))
+                    {
+                        return _users[Thread.CurrentThread.ManagedThreadId];
+                    }
+                    else
+                    {
+                        return null;
+                    }
                 }
             }
         }
