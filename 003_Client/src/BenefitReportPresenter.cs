@@ -100,6 +100,14 @@ namespace Client
         }
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.TypedView.GenerateReportEnabled = true;
+                base.TypedView.ShowProgress = false;
+                OnException(e.Error);
+                return;
+            }
+
             // Any result that is not a benefit list is treated as the lookup load.
             if (e.Result is List<BenefitView>)
             {
