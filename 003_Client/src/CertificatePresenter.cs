@@ -182,6 +182,7 @@ namespace Client
                         if (items.Count > 0)
                         {
                             (TypedView.DeclaratorBindingSource.DataSource as List<OrganizationView>).Add(items[0]);
+                            TypedView.DeclaratorBindingSource.ResetBindings(false);
                         }
                     }
                 }
@@ -211,6 +212,7 @@ namespace Client
                         if (items.Count > 0)
                         {
                             (TypedView.OrganizationViewBindingSource.DataSource as List<OrganizationView>).Add(items[0]);
+                            TypedView.OrganizationViewBindingSource.ResetBindings(false);
                         }
                     }
                 }
@@ -291,6 +293,13 @@ namespace Client
 
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                TypedView.ShowProgress = false;
+                OnException(e.Error);
+                return;
+            }
+
             // The form is bound to the editable copy, and Entity is pointed at it so that the base
             // presenter and the caption use the same object.
             _editableObject = new EditableObject<Certificate>((e.Result as List<object>)[0] as Certificate);

@@ -60,6 +60,7 @@ namespace Client
             PurchaseView reload = Directory<PurchaseView>.Get(
                 Proxy.Instance, new Condition("_id", Comparison.Equal, e.Purchase.Id))[0];
             ((List<PurchaseView>)TypedView.PurchaseViewBindingSource.DataSource).Add(reload);
+            TypedView.PurchaseViewBindingSource.ResetBindings(false);
             // Selects the new purchase in the editor straight away.
             TypedView.PurchaseEditValue = e.Purchase.Id.Value;
         }

@@ -61,6 +61,7 @@ namespace Client
         {
             PurchaseView newPurchase = Directory<PurchaseView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, e.Purchase.Id))[0];
             ((List<PurchaseView>)this.TypedView.PurchaseViewBindingSource.DataSource).Add(newPurchase);
+            this.TypedView.PurchaseViewBindingSource.ResetBindings(false);
             this.TypedView.PurchaseEditValue = e.Purchase.Id.Value;
         }
 
