@@ -63,6 +63,11 @@ namespace Client
         /// </summary>
         void JournalSearch_SearchBegin(SearchEventArgs args)
         {
+            if (!args.ValidationResults.IsValid)
+            {
+                OnException(new BusinessLogicException(args.ValidationResults));
+                return;
+            }
             TypedView.ReadOnly(true);
             TypedView.Journal.ShowProgression = true;
             _searchCondition = args.Condition;

@@ -158,7 +158,7 @@ namespace Client
 			InitializeComponent();
 		}
 
-        private void CreateConditions(LogicalOperation condition)
+        private ValidationResults CreateConditions(LogicalOperation condition)
         {
 
             ValidationResults results = new ValidationResults();
@@ -170,7 +170,7 @@ namespace Client
                 // Interval bounds are compared strictly, so a date equal to either bound is
                 // excluded. A single date is matched exactly after its time is dropped: 14:30 on a
                 // day becomes midnight. No date adds no condition.
-                if (this.intervalDateTime1.IsInterval)
+                if (this.intervalDateTime1.IsInterval && (intervalDateTime1.Date.HasValue || intervalDateTime1.EndDate.HasValue))
                 {
                     condition.Conditions.Add(new Condition("_startDate", Comparison.Greater, intervalDateTime1.Interval[0]));
                     condition.Conditions.Add(new Condition("_startDate", Comparison.Less, intervalDateTime1.Interval[1]));
@@ -183,7 +183,7 @@ namespace Client
             try
             {
                 // The end date follows the same rules as the start date.
-                if (this.intervalDateTime2.IsInterval)
+                if (this.intervalDateTime2.IsInterval && (intervalDateTime2.Date.HasValue || intervalDateTime2.EndDate.HasValue))
                 {
                     condition.Conditions.Add(new Condition("_finishDate", Comparison.Greater, intervalDateTime2.Interval[0]));
                     condition.Conditions.Add(new Condition("_finishDate", Comparison.Less, intervalDateTime2.Interval[1]));
@@ -192,6 +192,8 @@ namespace Client
                     condition.Conditions.Add(new Condition("_finishDate", Comparison.Equal, DateTime.Parse(intervalDateTime2.Date.Value.ToShortDateString())));
             }
             catch (BusinessLogicException exc) { results.AddAllResults(exc.ValidationResults); }
+
+            return results;
         }
 
 
@@ -201,7 +203,7 @@ namespace Client
             if (SearchBegin != null)
             {
                 Controls.SearchEventArgs args = new Controls.SearchEventArgs();
-                CreateConditions(args.Condition);
+                args.ValidationResults.AddAllResults(CreateConditions(args.Condition));
                 SearchBegin(args);
             }
         }

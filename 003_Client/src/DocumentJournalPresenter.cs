@@ -298,6 +298,11 @@ namespace Client
         /// <param name="args">Условия поиска</param>
         void JournalSearch_SearchBegin(SearchEventArgs args)
         {
+            if (!args.ValidationResults.IsValid)
+            {
+                OnException(new GALBERIX.ValidationErrors.BusinessLogicException(args.ValidationResults));
+                return;
+            }
             TypedView.ReadOnly(true);
             TypedView.Journal.ShowProgression = true;
             _searchCondition = args.Condition;
