@@ -292,9 +292,9 @@ namespace Client
         private void lookUpEdit3_EditValueChanged(object sender, EventArgs e)
         {
             // Any reason except Other locks the comment and clears it, so a saved act carries a
-            // comment only when the reason is Other. The cast assumes EditValue holds a byte; an
-            // empty value would throw here.
-            if ((byte) _writeOffReasonLookUpEdit.EditValue != (byte)DeductionReason.Other)
+            // comment only when the reason is Other. An empty value is treated like any reason
+            // other than Other.
+            if (!(_writeOffReasonLookUpEdit.EditValue is byte) || (byte) _writeOffReasonLookUpEdit.EditValue != (byte)DeductionReason.Other)
             {
                 _commentTextEdit.Properties.ReadOnly = true;
                 _commentTextEdit.EditValue = string.Empty;
