@@ -241,6 +241,8 @@ namespace Client
 
         protected override void TryToSaveEntity()
         {
+            try
+            {
             List<Condition> conditions1 = new List<Condition>();
             conditions1.Add(new Condition("_subdivisionId", Comparison.Equal,
                 User.Instance.SubdivisionId));
@@ -288,6 +290,11 @@ namespace Client
                 {
                     MessageBox.Show("Нельзя списывать ЛС с чужого склада", "Ошибка списания", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
+            }
+            }
+            catch (Exception exc)
+            {
+                OnException(exc);
             }
             ((Control)TypedView).Enabled = true;          
         }
