@@ -66,6 +66,7 @@ namespace Client
         {
             if (e.Error != null)
             {
+                TypedView.ShowProgress = false;
                 OnException(e.Error);
                 return;
             }

@@ -90,6 +90,7 @@ namespace Client
         {
             if (e.Error != null)
             {
+                TypedView.ShowProgress = false;
                 OnException(e.Error);
                 return;
             }

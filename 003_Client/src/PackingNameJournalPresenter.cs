@@ -73,6 +73,7 @@ namespace Client
         {
             if (e.Error != null)
             {
+                TypedView.ShowProgress = false;
                 OnException(e.Error);
                 return;
             }

@@ -65,6 +65,7 @@ namespace Client
         {
             if (e.Error != null)
             {
+                TypedView.ShowProgress = false;
                 OnException(e.Error);
                 return;
             }

@@ -62,6 +62,7 @@ namespace Client
 		{
 			if (e.Error != null)
 			{
+				TypedView.ShowProgress = false;
 				OnException(e.Error);
 				return;
 			}

@@ -77,6 +77,7 @@ namespace Client
         {
             if (e.Error != null)
             {
+                TypedView.ShowProgress = false;
                 this.OnException(e.Error);
                 return;
             }
