@@ -52,7 +52,16 @@ namespace Client
             // Deletion is soft: the record is flagged and saved, so the load filter on _deleted
             // hides it afterwards.
             drugName.Deleted = true;
-            drugName.Save(Proxy.Instance);
+            try
+            {
+                drugName.Save(Proxy.Instance);
+            }
+            catch (Exception ex)
+            {
+                drugName.Deleted = false;
+                OnException(ex);
+                return;
+            }
             Directory<DrugName>.ClearCache();
             // The row is removed locally rather than reloaded, so no round trip to the service is
             // needed.
@@ -104,10 +113,16 @@ namespace Client
         }
 
         /// <summary>
-        /// There is no check of e.Error here, so a failed load fails on reading e.Result.
+        /// A failed load is reported and the progress indicator is hidden without reading e.Result.
         /// </summary>
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                TypedView.ShowProgress = false;
+                OnException(e.Error);
+                return;
+            }
             List<DrugName> drugList = (List<DrugName>)((List<object>)e.Result)[0];
             List<DrugName> mnnList = (List<DrugName>)((List<object>)e.Result)[1];
             if (!TypedView.LoadGlobalNameLookUp)

@@ -123,7 +123,16 @@ namespace Client
                             // The medicine is only flagged as deleted and saved. The record stays
                             // in storage and only disappears from the grid.
                             drug.Deleted = true;
-                            drug.Save();
+                            try
+                            {
+                                drug.Save();
+                            }
+                            catch (Exception ex)
+                            {
+                                drug.Deleted = false;
+                                OnException(ex);
+                                return;
+                            }
                         }
                         ((List<DrugView>)TypedView.Journal.JournalBindingSource.DataSource).Remove(drugView);
                         // The data source is a plain List, which sends no change notifications, so
