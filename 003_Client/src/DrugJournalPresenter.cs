@@ -54,6 +54,7 @@ namespace Client
             _cloneDrugToolStripButton.Name = "_cloneDrugToolStripButton";
             _cloneDrugToolStripButton.Size = new System.Drawing.Size(23, 22);
             _cloneDrugToolStripButton.ToolTipText = "Клонировать ЛС";
+            _cloneDrugToolStripButton.Enabled = User.Instance.Actions.Contains(ActionCode.EditDrugsDictionary);
             _cloneDrugToolStripButton.Click += new System.EventHandler(Journal_CloneDrug_Click);
 
             // Resulting order from index 3: clone button, separator, the item that was at 3,
