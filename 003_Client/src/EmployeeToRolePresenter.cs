@@ -24,6 +24,10 @@ namespace Client
         void TypedView_ApplyRole(object sender, EventArgs e)
         {
             Employee employee = this.Entity as Employee;
+            if (employee == null)
+            {
+                return;
+            }
             try
             {
                 employee.SetRoles(employee.Roles);
