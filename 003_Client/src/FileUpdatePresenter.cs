@@ -70,7 +70,10 @@ namespace Client
          {
              UpdateFileList();
              TypedView.UploadFile += new FileUploadEventHandler(TypedView_UploadFile);
-             MessageBox.Show("Все файлы загружены на сервер.", "Обновление", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+             if (e.Error != null)
+                 MessageBox.Show("Произошла ошибка при загрузке файлов на сервер.", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+             else
+                 MessageBox.Show("Все файлы загружены на сервер.", "Обновление", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
              TypedView.ServersFilesJournal.ShowProgression = false;
          }
 
