@@ -294,7 +294,7 @@ namespace Client
                     // no part count (unknown drug, null PartCount, or zero) the quantity is
                     // floored to whole units. Example: PartCount 10 and 2.37 entered gives 23.7
                     // parts, floored to 23, stored as 2.3.
-                    var c = (decimal)e.Value;
+                    var c = (e.Value == null || e.Value is DBNull) ? 0m : (decimal)e.Value;
                     if (partCount == 0)
                         c = Math.Floor(c);
                     else
