@@ -321,7 +321,7 @@ namespace Tests
         public void InventoryCountsTheStockItsSurplusIsReceivedAndItIsKeptWhileItsDocumentsExist()
         {
             Receive("I1", 10);
-            Post("I1", 10);
+            Post("I1", 4);
             WorkItem item = Screens.Create("InventoryWorkItem");
             Open(item);
             InventoryDocument inventory = (InventoryDocument)item.Presenter.Entity;
@@ -329,7 +329,8 @@ namespace Tests
             ((Button)buttons[6]).PerformClick();
             Screens.Pump(() => inventory.InventoryPositions.Count > 0);
             Click(item, "TypedView_CopyCount");
-            InventoryPosition counted = inventory.InventoryPositions.Single(p => p.InvoicePositionId == Stock("I1").Single().InvoicePositionId);
+            // The batch lies in two divisions (6 and 4) and is counted as one position.
+            InventoryPosition counted = inventory.InventoryPositions.Single(p => p.InvoicePositionId == Stock("I1")[0].InvoicePositionId);
             Assert.Equal(10m, counted.ExpectedCount);
             counted.RealCount = 12;
             inventory.DocNumber = "И-1";
@@ -346,7 +347,7 @@ namespace Tests
             WorkItem surplus = Screens.Create("InvoiceSurplusWorkItem", new List<InventoryPosition> { counted }, inventory);
             Assert.Empty(Save(surplus));
             // The surplus arrives in the inventory's division (1) with the inventory's budget.
-            Assert.Equal(new[] { "1:2", "2:10" }, Places("I1"));
+            Assert.Equal(new[] { "1:8", "2:4" }, Places("I1"));
             Assert.All(Stock("I1"), s => Assert.Equal((byte?)1, s.Budget));
             WorkItem journal = Journal(DocumentType.InvoiceSurplus, ((InvoiceDocumentSurplus)surplus.Presenter.Entity).DocNumber);
             Assert.Equal("И-1", ((IJournalView)journal.Presenter.View).Journal.JournalBindingSource.Cast<InvoiceDocumentSurplusView>().Single().InputDocNum);

@@ -112,6 +112,8 @@ namespace Client
 					drugByDivision = new WarehouseDrugs(wd.DataProxy);
 					drugByDivision.DrugId = wd.DrugId;
 					drugByDivision.ExpirationDate = wd.ExpirationDate;
+					drugByDivision.Price = wd.Price;
+					drugByDivision.Series = wd.Series;
 					drugByDivision.InvoicePositionId = wd.InvoicePositionId;
 					drugByDivision.DecimalCount = wd.DecimalCount;
 					drugByDivision.ProducerId = wd.ProducerId;
