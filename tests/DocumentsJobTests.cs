@@ -283,7 +283,7 @@ namespace Tests
             WorkItem item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 2) });
             Assert.Equal("Не указан поставщик", Save(item).Single());
             item = Screens.Create("InvoiceWCWorkItem", new List<WarehouseDrugs> { Pick("C1", 3) }, (Guid?)Supplier);
-            Assert.Empty(Save(item, i => Assert.StartsWith("Кол-во: 2 шт", TypeCount(i, "2"))));
+            Assert.Empty(Save(item, i => { Assert.StartsWith("Кол-во: 0 шт", TypeCount(i, "")); Assert.StartsWith("Кол-во: 2 шт", TypeCount(i, "2")); }));
             item = Screens.Create("InvoiceWHCUWorkItem", new List<WarehouseDrugs> { Pick("C1", 2) });
             ((InvoiceDocumentWHCU)item.Presenter.Entity).HcuId = Lpu;
             Assert.Empty(Save(item, i => Assert.StartsWith("Кол-во: 1 шт", TypeCount(i, "1"))));

@@ -180,7 +180,7 @@ namespace Client
                 // PartCount 4, 2.30 becomes floor(9.2)/4 = 2.25; with no PartCount (null or 0) it
                 // becomes floor, so 2.30 becomes 2. Values already on a fraction boundary are kept
                 // as typed.
-                decimal x = (decimal)e.Value;
+                decimal x = (e.Value == null || e.Value is DBNull) ? 0m : (decimal)e.Value;
                 if (partCount == 0)
                     x = Math.Floor(x);
                 else

@@ -215,7 +215,7 @@ namespace Client
                 // becomes floor(9.2)/4 = 2.25, and 2.26 also becomes 2.25. With part 0 the
                 // fraction is dropped, so 2.7 becomes 2. A value already on the grid, such as 2.5
                 // with part 2, is kept as is.
-                decimal count = (decimal)e.Value;
+                decimal count = (e.Value == null || e.Value is DBNull) ? 0m : (decimal)e.Value;
                 if (part == 0)
                     count = Math.Floor(count);
                 else

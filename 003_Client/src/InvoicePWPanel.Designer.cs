@@ -188,7 +188,7 @@ namespace Client
                         }
                     }
                 }
-                decimal newValue = (decimal)e.Value;
+                decimal newValue = (e.Value == null || e.Value is System.DBNull) ? 0m : (decimal)e.Value;
                 if (divider == 0)
                     newValue = System.Math.Floor(newValue);
                 else if (divider != 0 && newValue * divider - System.Math.Floor(newValue * divider) > 0)

@@ -185,7 +185,7 @@ namespace Client
                 // entry of 2.37 gives 23.7 parts, floored to 23, stored as 2.3. With partCount 0
                 // it is floored to a whole number, so 2.37 becomes 2. Values already on a part
                 // boundary are stored unchanged.
-                decimal newCount = (decimal)e.Value;
+                decimal newCount = (e.Value == null || e.Value is DBNull) ? 0m : (decimal)e.Value;
                 if (partCount == 0)
                     newCount = Math.Floor(newCount);
                 else
