@@ -236,7 +236,7 @@ namespace Client
                 _certificateJournal.Text = "";
                 // If the focused cell is null, ToString throws. The catch then ends the handler,
                 // and the flag reset below is skipped for that opening.
-                _certificateJournal.Text = _drugNameDosagePackingGridView.GetFocusedRowCellValue(colCertificate).ToString();
+                _certificateJournal.Text = _documentGridView.GetFocusedRowCellValue(colCertificate).ToString();
                 // Every opening starts with no certificate chosen. Only
                 // certificateJournalFindValueChanged sets the flag back to true.
                 _isSelectCertificate = false;
@@ -267,7 +267,7 @@ namespace Client
                 _isSelectCertificate = true;
                 _documentGridView.SetFocusedRowCellValue(colCertificate, addCertificateEventHandlerEventArgs.AddedValue);
                 _drugViewPopupContainerEdit.ClosePopup();
-                _drugNameDosagePackingGridView.FocusedColumn = colCertificate;
+                _documentGridView.FocusedColumn = colCertificate;
             }
         }
 
