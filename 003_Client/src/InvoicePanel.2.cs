@@ -449,16 +449,15 @@ namespace Client
 
         private void advBandedGridView1_CustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
         {
-            // Same code lookup as in the main grid, but the drug id is read from _documentGridView
-            // with a row handle raised by advBandedGridView1, so the two views must share row
-            // order.
-            if (e.Column.Name == "bandedGridColumn1" && e.IsGetData && _documentGridView.GetRowCellValue(e.RowHandle, _drugNameColumn) != null
+            // Same code lookup as in the main grid; the drug id is read from advBandedGridView1,
+            // the view that raised the row handle.
+            if (e.Column.Name == "bandedGridColumn1" && e.IsGetData && advBandedGridView1.GetRowCellValue(e.RowHandle, _drugNameColumn.FieldName) != null
                 && this._drugsBindingSource.DataSource is System.Collections.Generic.List<DrugView>)
             {
                 List<DrugView> _drugViewList = (List<DrugView>)this._drugsBindingSource.DataSource;
                 foreach (DrugView _drugView in _drugViewList)
                 {
-                    if (_drugView.Id == (int)_documentGridView.GetRowCellValue(e.RowHandle, _drugNameColumn))
+                    if (_drugView.Id == (int)advBandedGridView1.GetRowCellValue(e.RowHandle, _drugNameColumn.FieldName))
                     {
                         e.Value = _drugView.Code;
                         break;

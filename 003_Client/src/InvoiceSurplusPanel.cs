@@ -402,12 +402,12 @@ namespace Client
 
         private void advBandedGridView1_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
         {
-            if (e.Column.Name == "bandedGridColumn1" && e.IsGetData && _documentGridView.GetRowCellValue(e.RowHandle, _drugNameColumn) != null)
+            if (e.Column.Name == "bandedGridColumn1" && e.IsGetData && advBandedGridView1.GetRowCellValue(e.RowHandle, _drugNameColumn.FieldName) != null)
             {
                 List<DrugView> drugs = (List<DrugView>)((BindingSource)_drugLookUpEdit.DataSource).DataSource;
                 foreach (DrugView drug in drugs)
                 {
-                    if (drug.Id == (int)_documentGridView.GetRowCellValue(e.RowHandle, _drugNameColumn))
+                    if (drug.Id == (int)advBandedGridView1.GetRowCellValue(e.RowHandle, _drugNameColumn.FieldName))
                     {
                         e.Value = drug.Code;
                         break;
