@@ -259,6 +259,7 @@ namespace Client
     private void _saveWorker_DoWork(object sender, DoWorkEventArgs e)
     {
       InvoiceDocumentSurplus document = (InvoiceDocumentSurplus)e.Argument;
+      e.Result = document.Id == null;
       document.Save();
     }
 
@@ -277,9 +278,9 @@ namespace Client
         return;
       }
 
-      // Read before anything else so the workspace is told whether the act was added or updated;
+      // Recorded before saving so the workspace is told whether the act was added or updated;
       // after a successful save the Id is expected to be set.
-      bool added = _editableObject.Current.Id != null ? false : true;
+      bool added = (bool)e.Result;
       _editableObject.Current.Saved = true;
 
       // Commits the edit so the saved state becomes the current baseline before the bindings are
@@ -306,9 +307,12 @@ namespace Client
 
     protected override void TryToSaveEntity()
     {
+      // A second save request during an active one is ignored.
+      if (_saveWorker.IsBusy)
+      {
+        return;
+      }
       TypedView.ShowProgress = true;
-      // RunWorkerAsync throws if a save is still running, so a second save request during an
-      // active one fails.
       _saveWorker.RunWorkerAsync(_editableObject.Current);
     }
     #endregion
