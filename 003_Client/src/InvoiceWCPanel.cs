@@ -259,14 +259,14 @@ namespace Client
         }
 
         /// <summary>
-        /// Rejects rows whose Count is zero or negative and moves focus to that row's quantity
-        /// cell. ValueChanged is raised whether or not the row passed.
+        /// Rejects rows whose DecimalCount is zero or negative and moves focus to that row's
+        /// quantity cell. ValueChanged is raised whether or not the row passed.
         /// </summary>
         private void _documentGridView_ValidateRow(object sender, ValidateRowEventArgs e)
         {
             WarehouseDrugs dctx = (WarehouseDrugs)e.Row;
 
-            if (dctx.Count <= 0)
+            if (dctx.DecimalCount <= 0)
             {
                 e.Valid = false;
                 e.ErrorText += "Количество ЛС должно быть больше 0.\n";
@@ -713,6 +713,7 @@ namespace Client
             _documentGridView.OptionsView.ShowGroupPanel = false;
             _documentGridView.PaintStyleName = "Skin";
             _documentGridView.CustomUnboundColumnData += new CustomColumnDataEventHandler(_documentGridView_CustomUnboundColumnData);
+            _documentGridView.ValidateRow += new ValidateRowEventHandler(_documentGridView_ValidateRow);
             // 
             // gridBand5
             // 
@@ -885,6 +886,7 @@ namespace Client
             _countColumn.OptionsColumn.AllowMove = false;
             _countColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             _countColumn.OptionsColumn.FixedWidth = true;
+            _countColumn.OptionsColumn.ReadOnly = true;
             _countColumn.SummaryItem.DisplayFormat = "{0} шт";
             _countColumn.SummaryItem.FieldName = "DecimalCount";
             _countColumn.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;

@@ -407,6 +407,7 @@ namespace Client
             this._documentGridView.OptionsView.ShowGroupPanel = false;
             this._documentGridView.PaintStyleName = "Skin";
             this._documentGridView.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this._documentGridView_CustomUnboundColumnData);
+            this._documentGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this._documentGridView_ValidateRow);
             // 
             // gridBand5
             // 
