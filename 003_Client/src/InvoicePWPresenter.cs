@@ -133,8 +133,18 @@ namespace Client
             // Disabled for the whole accept and re-enabled at the end whatever the outcome.
             TypedView.Enabled = false; 
 
-            List<WarehouseDivision> warehouseDivisions = Directory<WarehouseDivision>.Get(Proxy.Instance,
+            List<WarehouseDivision> warehouseDivisions;
+            try
+            {
+                warehouseDivisions = Directory<WarehouseDivision>.Get(Proxy.Instance,
                     new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
+            }
+            catch (Exception ex)
+            {
+                OnException(ex);
+                TypedView.Enabled = true;
+                return;
+            }
 
             // Read before the check because the match predicate uses this field; throws if the
             // document has no warehouse division.

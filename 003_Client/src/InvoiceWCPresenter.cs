@@ -198,8 +198,18 @@ namespace Client
             }
             else
             {
-                List<WarehouseDivision> divisions = Directory<WarehouseDivision>.Get(
-                    Proxy.Instance, new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
+                List<WarehouseDivision> divisions;
+                try
+                {
+                    divisions = Directory<WarehouseDivision>.Get(
+                        Proxy.Instance, new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
+                }
+                catch (Exception ex)
+                {
+                    OnException(ex);
+                    this.TypedView.Enabled = true;
+                    return;
+                }
                 // If the subdivision has no departments, nothing is saved and no message is shown.
                 if (divisions.Count > 0)
                 {

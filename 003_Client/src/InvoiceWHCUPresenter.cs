@@ -214,7 +214,17 @@ namespace Client
         {
             List<Condition> conditions = new List<Condition>();
             conditions.Add(new Condition("_subdivisionId", Comparison.Equal, GALBERIX.DrugBenefit.Entities.User.Instance.SubdivisionId));
-            List<WarehouseDivision> subdivisionWD = Directory<WarehouseDivision>.Get(Proxy.Instance, conditions);
+            List<WarehouseDivision> subdivisionWD;
+            try
+            {
+                subdivisionWD = Directory<WarehouseDivision>.Get(Proxy.Instance, conditions);
+            }
+            catch (Exception ex)
+            {
+                OnException(ex);
+                this.TypedView.Enabled = true;
+                return;
+            }
             // The user's subdivision must own at least one warehouse division, unless the user has
             // the test action. Otherwise nothing is saved and no message is shown. The view is
             // still re-enabled below.
