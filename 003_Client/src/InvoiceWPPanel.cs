@@ -207,7 +207,7 @@ namespace Client
                 e.Value = t.DecimalCount;
             }
 
-            if (e.Column == _countColumn && e.IsSetData)
+            if (e.Column == _countColumn && e.IsSetData && e.Value != null)
             {
                 WarehouseDrugs t = (WarehouseDrugs)_documentGridView.GetRow(e.RowHandle);
 
@@ -249,7 +249,7 @@ namespace Client
             
             // Finds the drug by code and sets DrugId on the row. With no match the row is left
             // unchanged.
-            if (e.Column == _codeColumn && e.IsSetData)
+            if (e.Column == _codeColumn && e.IsSetData && e.Value != null)
             {
                 List<DrugView> l = (List<DrugView>)((BindingSource)_drugLookUpEdit.DataSource).DataSource;
 
@@ -408,7 +408,7 @@ namespace Client
                     for (int i = 0; i < _documentGridView.RowCount; i++)
                         _documentGridView.SetRowCellValue(i, colToLpuId, null);
                 
-                    if (NewPharmacy != null)
+                    if (NewPharmacy != null && e.NewValue != null)
                         NewPharmacy((Guid) e.NewValue);
                     e.Cancel = false;
                 }
@@ -417,7 +417,7 @@ namespace Client
             }
             else
             {
-                if (NewPharmacy != null)
+                if (NewPharmacy != null && e.NewValue != null)
                     NewPharmacy((Guid) e.NewValue);
                 e.Cancel = false;
             }
