@@ -372,8 +372,18 @@ namespace Client
 
         protected override void TryToSaveEntity()
         {
-            List<WarehouseDivision> divisions = Directory<WarehouseDivision>.Get(Proxy.Instance,
-                new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
+            List<WarehouseDivision> divisions;
+            try
+            {
+                divisions = Directory<WarehouseDivision>.Get(Proxy.Instance,
+                    new Condition("_subdivisionId", Comparison.Equal, User.Instance.SubdivisionId));
+            }
+            catch (Exception exc)
+            {
+                OnException(exc);
+                TypedView.Enabled = true;
+                return;
+            }
 
             //Если в подразделении есть отделения
             if (divisions.Count > 0)
@@ -455,9 +465,16 @@ namespace Client
             }
             else if(_editableObject.Current.Accepted)
             {
-                _editableObject.Current.Save();
-                _editableObject.EndEdit();
-                TypedView.BindingData.ResetBindings(true);
+                try
+                {
+                    _editableObject.Current.Save();
+                    _editableObject.EndEdit();
+                    TypedView.BindingData.ResetBindings(true);
+                }
+                catch (Exception exc)
+                {
+                    OnException(exc);
+                }
             }
             // Runs on every path, including after a caught exception, so the form is not left
             // disabled.
