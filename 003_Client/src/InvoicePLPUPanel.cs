@@ -291,8 +291,7 @@ namespace Client
         /// </summary>
         private void _destHCULookUpEdit_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            if (_sourceHCULookUpEdit.EditValue != DBNull.Value &&
-               (Guid)e.NewValue == (Guid)_sourceHCULookUpEdit.EditValue)
+            if (e.NewValue != null && e.NewValue.Equals(_sourceHCULookUpEdit.EditValue))
             {
                 e.Cancel = true;
                 e.NewValue = e.OldValue;

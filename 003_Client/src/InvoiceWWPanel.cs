@@ -152,7 +152,7 @@ namespace Client
                 List<DrugView> drugViews = ((BindingSource)_drugLookUpEdit.DataSource).DataSource as List<DrugView>;
                 foreach (DrugView drugView in drugViews)
                 {
-                    if (drugView.Code == e.Value.ToString())
+                    if (e.Value != null && drugView.Code == e.Value.ToString())
                     {
                         _documentGridView.SetRowCellValue(e.RowHandle, _drugNameColumn, drugView.Id);
                         break;
@@ -249,7 +249,7 @@ namespace Client
         {
             // The recipient may not be the sender division bound in lookUpEdit1. A matching choice
             // is cancelled and the old value is kept.
-            if (((int) e.NewValue == (int) lookUpEdit1.EditValue))
+            if (e.NewValue != null && lookUpEdit1.EditValue != null && ((int) e.NewValue == (int) lookUpEdit1.EditValue))
             {
                 e.NewValue = e.OldValue;
                 e.Cancel = true;
