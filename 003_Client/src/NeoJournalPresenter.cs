@@ -145,9 +145,8 @@ namespace Client
                 }
                 if (lstSelected.Count > 0)
                 {
-                    // Only the first selected row's division is compared with the user's; the
-                    // other rows are not checked.
-                    if (lstSelected[0].WarehouseDivision_ID == lstWarhouseDivisons[0].Id)
+                    // Every selected row's division is compared with the user's.
+                    if (lstSelected.TrueForAll(delegate(WarehouseDrugs w) { return w.WarehouseDivision_ID == lstWarhouseDivisons[0].Id; }))
                     {
                         InvoiceWPWorkItem workIteiem = new InvoiceWPWorkItem(lstSelected);
                         workIteiem.SaveCompleted += new EventHandler(DrugItemJournalPresenter_SaveCompleted);
@@ -155,7 +154,7 @@ namespace Client
                         return;
                     }
                 }
-                // Reached only when the first row belongs to another division, because the
+                // Reached only when a selected row belongs to another division, because the
                 // matching case has already returned.
                 if (lstSelected.Count > 0)
                 {
@@ -211,7 +210,7 @@ namespace Client
                 }
                 if (lstSelected.Count > 0)
                 {
-                    if (lstSelected[0].WarehouseDivision_ID == lstWarhouseDivisons[0].Id)
+                    if (lstSelected.TrueForAll(delegate(WarehouseDrugs w) { return w.WarehouseDivision_ID == lstWarhouseDivisons[0].Id; }))
                     {
 
                         // For the division with Id 1 a separate work item is opened for each
@@ -291,7 +290,7 @@ namespace Client
                 }
                 if (lstSelected.Count > 0)
                 {
-                    if (lstSelected[0].WarehouseDivision_ID == lstWarhouseDivisons[0].Id)
+                    if (lstSelected.TrueForAll(delegate(WarehouseDrugs w) { return w.WarehouseDivision_ID == lstWarhouseDivisons[0].Id; }))
                     {
                         foreach (InvoiceDocumentCW invoice in lstInvoice)
                         {
