@@ -71,8 +71,8 @@ namespace Client
             List<DrugGroupWithRemains> drugGroupWithRemains = Directory<DrugGroupWithRemains>.Get(Proxy.Instance, logOp);
             result.Add(drugGroupWithRemains);
 
-            // Prices and remains are written into positions on the worker thread before binding. A
-            // later matching row overwrites an earlier one, since the loop does not break.
+            // Prices and remains are written into positions on the worker thread before binding. Only
+            // the first matching row is used, as when the drug group is changed.
             foreach (OrderPosition position in toLoad.OrderPositions)
             {
                 foreach (DrugGroupWithRemains dgwr in drugGroupWithRemains)
@@ -81,6 +81,7 @@ namespace Client
                     {
                         position.Remains = dgwr.Remains;
 						position.Price = dgwr.Price;
+						break;
                     }
                 }
             }
@@ -143,7 +144,7 @@ namespace Client
 		private void TypedView_Print(object sender, EventArgs e)
 		{
 			// Printing needs an order that has an Id and no unsaved changes.
-			if (_editableObject.Current.Id != null && _editableObject.Current.Saved)
+			if (_editableObject != null && _editableObject.Current.Id != null && _editableObject.Current.Saved)
 			{
 				OrderReportWorkItem report = new OrderReportWorkItem(_editableObject.Current);
 				((Workspace)SmartApplication.Instance.TabWorkspace).ShowWorkItem(report);
@@ -198,7 +199,7 @@ namespace Client
         {
             try
             {
-                if (_editableObject.Current != null)
+                if (_editableObject != null && _editableObject.Current != null)
                 {
                     _editableObject.Current.Save();
                     _editableObject.Current.Saved = true;

@@ -239,7 +239,7 @@ namespace Client
         protected override void TryToSaveEntity()
         {
             // Nothing to save unless SavedChange cleared the flag.
-            if (_editableObject.Current.Saved)
+            if (_editableObject == null || _editableObject.Current.Saved)
                 return;
 			try
 			{
