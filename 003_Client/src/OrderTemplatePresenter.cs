@@ -83,7 +83,7 @@ namespace Client
                         // is still shown.
                         if (firstRow - 1 < ds.Tables[0].Rows.Count)
                             if (firstColumn - 1 < ds.Tables[0].Columns.Count)
-                                for (int i = firstRow-2; i < rowCount + firstRow-2; i++) //Та строка где начинается таблица      i = 0
+                                for (int i = firstRow-2; i < rowCount + firstRow-2 && i < ds.Tables[0].Rows.Count; i++) //Та строка где начинается таблица      i = 0
                                 {
                                     //создаем запись в шаблоне
                                     DrugGroupTemplate drugGroup = new DrugGroupTemplate();
