@@ -83,6 +83,11 @@ namespace Client
 
 		protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				OnException(e.Error);
+				return;
+			}
 			// This branch must match the argument passed to RunAsyncLoad, or the lists land on the
 			// wrong binding sources.
 			if (!_editableObject.Current.IsMnn)

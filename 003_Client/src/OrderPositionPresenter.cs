@@ -68,6 +68,10 @@ namespace Client {
 		}
 
 		protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+			if (e.Error != null) {
+				OnException(e.Error);
+				return;
+			}
 			if (e.Result != null) {
 				List<OrderPositionsView> orders = e.Result as List<OrderPositionsView>;
 				TypedView.BindingData.DataSource = orders;

@@ -53,6 +53,12 @@ namespace Client
 
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                TypedView.ShowProgress = false;
+                OnException(e.Error);
+                return;
+            }
             _editableObject = new EditableObject<Organization>(((List<object>)e.Result)[0] as Organization);
             base.Entity = _editableObject.Current;
 

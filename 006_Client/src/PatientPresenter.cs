@@ -123,6 +123,12 @@ namespace Client
 
 		protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				TypedView.ShowProgress = false;
+				OnException(e.Error);
+				return;
+			}
 			Entity = (Patient)((List<object>)e.Result)[0];
 			_editablePatient = new EditableObject<Entities.Patient>((Patient)Entity);
 			// From here on Entity is the editable copy, so view edits land in _editablePatient and
