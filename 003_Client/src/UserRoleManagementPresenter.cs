@@ -118,7 +118,11 @@ namespace Client
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             TypedView.Journal.ShowProgression = false;
-            // If loading failed, Result is not a list and the journal receives null.
+            if (e.Error != null)
+            {
+                OnException(e.Error);
+                return;
+            }
             List<AccountView> letterList = e.Result as List<AccountView>;
             TypedView.Journal.SetData(letterList);
         }
