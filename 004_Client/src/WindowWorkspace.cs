@@ -114,7 +114,7 @@ namespace Client
         {
             foreach (WindowWorkspaceWindow window in _windows)
             {
-                if (window.Focused)
+                if (window.ContainsFocus)
                 {
                     foreach (WorkItem workItem in _workItems)
                         if (workItem.View == window.Controls[0])
