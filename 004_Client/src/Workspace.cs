@@ -78,11 +78,11 @@ namespace Client
 		
 		public virtual bool AppClose()
 		{
-			foreach (WorkItem item in _workItems)
+			foreach (WorkItem item in _workItems.ToArray())
 			{               
                 if (item.Close())
                 {
-                    break;
+                    continue;
                 }
                 return false;
 			}                        
