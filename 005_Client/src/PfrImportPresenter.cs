@@ -106,15 +106,18 @@ namespace Client
                 _count++;
                 switch (r)
                 {
-                    // A PersonNotFound result is counted in _other, so _personNotFound and
-                    // _doublePatients stay zero across the whole run.
+                    // A PersonNotFound result is counted in _personNotFound; the other errors not
+                    // listed here are counted in _other.
+                    case ImportResult.OK:
+                        break;
                     case ImportResult.PersonNotFound:
-                        _other++;
+                        _personNotFound++;
                         break;
                     case ImportResult.DoublePersons:
                         _doublePersons++;
                         break;
                     default:
+                        _other++;
                         break;
                 }
             }
@@ -342,7 +345,7 @@ namespace Client
             string commandText = string.Format("SELECT `c_katl`, `name_dl`, `ser_dl`, `numb_dl`, `name_vd`, `date_vd`, `date_bl`, `date_el` FROM {0} WHERE `npp` = {1} and (`pr_vibor` = 'Г' or `pr_vibor` = 'А')", System.IO.Path.GetFileNameWithoutExtension(path2), personId.ToString());
             using (OleDbCommand command = new OleDbCommand(commandText, connection2))
             {
-                OleDbDataReader reader = command.ExecuteReader();
+                using (OleDbDataReader reader = command.ExecuteReader())
                 while (reader.Read())
                 {
                     // Documents start active; DoWork later turns them off by date or refusal.
