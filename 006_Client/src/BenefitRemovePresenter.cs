@@ -46,7 +46,7 @@ namespace Client
             base.OnViewSet();
             TypedView.RemoveBenefit += new EventHandler(TypedView_RemoveBenefit);
             TypedView.PatientChanged += new EventHandler(TypedView_PatientChanged);
-            // Cleared only at the end of LoadEntityBck_RunWorkerCompleted.
+            // Cleared in LoadEntityBck_RunWorkerCompleted.
             TypedView.ShowProgress = true;
             //Загружаем сущность
             RunAsyncLoad(_curentBenefit);
@@ -149,6 +149,12 @@ namespace Client
         /// </summary>
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                TypedView.ShowProgress = false;
+                OnException(e.Error);
+                return;
+            }
             if (((List<object>)e.Result)[0] != null)
             {
                 TypedView.CurentPatient = ((Benefit)((List<object>)e.Result)[0]).Patient;
