@@ -98,6 +98,11 @@ namespace Client
 		protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			TypedView.ShowProgress = false;
+			if (e.Error != null)
+			{
+				OnException(e.Error);
+				return;
+			}
 			int banBenefitCount = (int)e.Result;
 			// A positive count means duplicate active benefits remain after the merge. The user is
 			// only warned.
