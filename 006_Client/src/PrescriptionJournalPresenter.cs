@@ -607,8 +607,13 @@ namespace Client
                 // released, anything released within Prescription.ReleasedEditDays, and anything
                 // at all if the user is a region operator. After that, only a pharmacy may edit
                 // expired prescriptions. Every other case falls through to the "more than a day
-                // since release" message. organizationView can still be null here when the lookup
-                // found no single match, and then these lines throw.
+                // since release" message. When the lookup found no single organization, a message
+                // is shown instead.
+                if (organizationView == null)
+                {
+                    OnException(new BusinessLogicException("Не удалось определить организацию рецепта"));
+                    return;
+                }
                 if (organizationView.OrganizationTypeId == OrganizationType.Lpu
                     && (((PrescriptionView)obj).State == PrescriptionState.Created || ((PrescriptionView)obj).State == PrescriptionState.Written))
                 {
