@@ -868,7 +868,10 @@ namespace Client
             }
             else
             {
-                _printWorcker.RunWorkerAsync(_editableObject.Current.Id);
+                if (!_printWorcker.IsBusy)
+                {
+                    _printWorcker.RunWorkerAsync(_editableObject.Current.Id);
+                }
             }
 
         }
