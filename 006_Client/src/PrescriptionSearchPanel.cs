@@ -248,7 +248,7 @@ namespace Client
                 }
             }
             else
-                return null;
+                return results;
 
             return results;
         }
