@@ -121,9 +121,10 @@ namespace Client
             catch (Exception exc)
             {
                 OnException(exc);
+                return;
             }
-            // Marked saved and closed even when the write failed, after the error has been
-            // reported.
+            // Marked saved and closed only after the write succeeded; on failure the error is
+            // reported and the view stays open.
             Entity.Saved = true;
             TypedView.Close();
         }
