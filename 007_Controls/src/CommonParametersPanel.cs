@@ -174,14 +174,9 @@ namespace Controls
         /// </summary>
         private void _warehouseDivisionBindingSource_ListChanged(object sender, ListChangedEventArgs e)
         {
-            // This rebuild lists every division with no budget narrowing, and check marks are
-            // lost.
-            _warehouseDivisionComboBoxEdit.Properties.Items.Clear();
-
-            List<WarehouseDivision> list = _warehouseDivisionBindingSource.DataSource as List<WarehouseDivision>;
-            if (list != null)
-				foreach (WarehouseDivision wd in list)
-					_warehouseDivisionComboBoxEdit.Properties.Items.Add(wd.Name);
+            // The list is rebuilt for the chosen budget, which also recomputes the selected ids
+            // and text.
+            _budgetLookUpEdit_EditValueChanged(null, EventArgs.Empty);
         }
 
         /// <summary>Обработчик нажатия на кнопку фильтры
