@@ -105,7 +105,7 @@ namespace Controls
             for (int index = startIndex; index < itemCount; ++index)
             {
                 // A null display value ends the search with -1, even if a later item would match.
-                if (ordinaryColumn != null && this.Properties.GetDataSourceValue(ordinaryColumn, index) == null)
+                if (this.Properties.GetDataSourceValue(ordinaryColumn, index) == null)
                     return -1;
 
                 // в stringValue находится очередное значение для поиска                   
@@ -231,7 +231,7 @@ namespace Controls
             }
             else if ((keyChar == '\n') && (shift != false))
             {
-                index = base.SelectedIndex - 1;
+                index = Math.Max(base.SelectedIndex - 1, -1);
                 step = -1;
                 otherIndex = -1;
             }
@@ -247,7 +247,10 @@ namespace Controls
             {
                 // i is a position among filtered rows. GetRecordIndex maps it to the data source
                 // index.
-                string itemText = base.Properties.GetDataSourceValue(column, base.Filter.GetRecordIndex(i)).ToString();
+                object itemValue = base.Properties.GetDataSourceValue(column, base.Filter.GetRecordIndex(i));
+                if (itemValue == null)
+                    continue;
+                string itemText = itemValue.ToString();
                 if (!(base.Properties.CaseSensitiveSearch))
                 {
                     itemText = itemText.ToLower();
