@@ -129,9 +129,11 @@ namespace Controls
                 // This only acts when the Id changes. EditValue needs a PatientView, so the row is
                 // fetched by Id, and a missing row throws before EditValue or ValueChanged are
                 // touched.
-                if (_patient == null || _patient.Id != value.Id)
+                if (_patient == null || value == null || _patient.Id != value.Id)
                 {
                     _patient = value;
+                    if (value == null)
+                        _popupContainerEdit.EditValue = null;
                     if (value != null)
                     {
                         List<PatientView> list = Directory<PatientView>.Get(_proxy ?? GALBERIX.DrugBenefit.ClientProxy.Proxy.Instance,
@@ -162,9 +164,11 @@ namespace Controls
             }
             set
             {
-                if (_employee == null || _employee.Id != value.Id)
+                if (_employee == null || value == null || _employee.Id != value.Id)
                 {
                     _employee = value;
+                    if (value == null)
+                        _popupContainerEdit.EditValue = null;
                     if (value != null)
                     {
                         _popupContainerEdit.EditValue = _employee;
@@ -246,6 +250,7 @@ namespace Controls
             catch (Exception ex)
             {
                 MessageBox.Show("Во время поиска пациента произошла ошибка: " + ex.Message);
+                journal1.ShowProgression = false;
             }
         }
 
