@@ -16,7 +16,7 @@ namespace Client
     public partial class InvoicePanel : UserControl, IInvoiceView, IView
     {
         private EventHandler he, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp;
-        // AddCertificate is declared in InvoicePanel.2.cs; hf raises it.
+        // AddCertificate is declared in InvoicePanel.Data.cs; hf raises it.
         private AddCertificateEventHandler hf { get { return AddCertificate; } }
 
         /// <summary>
