@@ -22,7 +22,7 @@ namespace GALBERIX.DrugBenefit.Entities
 				// The event fires on every assignment, even when the value does not change.
 				_saved = value;
 				// Passes null as event args, so handlers must not read them.
-				if (h != null) h(this, null);
+				if (_savedChanged != null) _savedChanged(this, null);
 			}
 		}
 
@@ -31,8 +31,8 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		public event EventHandler SavedChanged
 		{
-			add { h += value; }
-			remove { h -= value; }
+			add { _savedChanged += value; }
+			remove { _savedChanged -= value; }
 		}
 
 		/// <summary>
@@ -109,7 +109,7 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// <summary>
 		/// Событие по изменени признака сохранения
 		/// </summary>
-		private EventHandler h;
+		private EventHandler _savedChanged;
 
 		#endregion//Реализация признака сохранения
 	}

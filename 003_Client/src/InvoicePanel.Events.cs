@@ -15,9 +15,7 @@ namespace Client
 {
     public partial class InvoicePanel : UserControl, IInvoiceView, IView
     {
-        private EventHandler he, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp;
-        // AddCertificate is declared in InvoicePanel.Data.cs; hf raises it.
-        private AddCertificateEventHandler hf { get { return AddCertificate; } }
+        private EventHandler _positionSplit, _budgetChanged, _deductBreak, _deductAnalysis, _deductOtherReason, _viewCertificate, _purchaseTypeChanged, _auctionNumberChanged, _purchaseViewChanged, _writeOffClick, _addPurchase;
 
         /// <summary>
         /// Builds the certificate number from the journal's filter and passes it on, so a new
@@ -46,9 +44,9 @@ namespace Client
                 }
             }
 
-            if (hf != null)
+            if (AddCertificate != null)
             {
-                hf(new AddCertificateEventArgs(number));
+                AddCertificate(new AddCertificateEventArgs(number));
             }
         }
 
@@ -84,19 +82,19 @@ namespace Client
         {
             add
             {
-                hg += value;
+                _budgetChanged += value;
             }
             remove
             {
-                hg -= value;
+                _budgetChanged -= value;
             }
         }
 
         private void _budgetLookUpEdit_EditValueChanged(object sender, EventArgs e)
         {
-            if (hg != null)
+            if (_budgetChanged != null)
             {
-                hg(this, null);
+                _budgetChanged(this, null);
             }
         }
 
@@ -179,19 +177,19 @@ namespace Client
         {
             add
             {
-                hh += value;
+                _deductBreak += value;
             }
             remove
             {
-                hh -= value;
+                _deductBreak -= value;
             }
         }
 
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (hh != null)
+            if (_deductBreak != null)
             {
-                hh(this, null);
+                _deductBreak(this, null);
             }
         }
 
@@ -199,19 +197,19 @@ namespace Client
         {
             add
             {
-                hi += value;
+                _deductAnalysis += value;
             }
             remove
             {
-                hi -= value;
+                _deductAnalysis -= value;
             }
         }
 
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (hi != null)
+            if (_deductAnalysis != null)
             {
-                hi(this, null);
+                _deductAnalysis(this, null);
             }
         }
 
@@ -219,19 +217,19 @@ namespace Client
         {
             add
             {
-                hj += value;
+                _deductOtherReason += value;
             }
             remove
             {
-                hj -= value;
+                _deductOtherReason -= value;
             }
         }
 
         private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (hj != null)
+            if (_deductOtherReason != null)
             {
-                hj(this, null);
+                _deductOtherReason(this, null);
             }
         }
 
@@ -258,8 +256,8 @@ namespace Client
 
         public event EventHandler ViewCertificate
         {
-            add { hk += value; }
-            remove { hk -= value; }
+            add { _viewCertificate += value; }
+            remove { _viewCertificate -= value; }
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)
@@ -267,9 +265,9 @@ namespace Client
             // The selected certificate is raised as the sender, with no event args.
             if (_certificateJournal.GetSelected() != null)
             {
-                if (hk != null)
+                if (_viewCertificate != null)
                 {
-                    hk(_certificateJournal.GetSelected(), null);
+                    _viewCertificate(_certificateJournal.GetSelected(), null);
                 }
             }
         }
@@ -312,9 +310,9 @@ namespace Client
                                 }
 
                                 // Raised once for each part, not once for the whole split.
-                                if (he != null)
+                                if (_positionSplit != null)
                                 {
-                                    he(this, null);
+                                    _positionSplit(this, null);
                                 }
                             }
                             // Skips past the inserted parts so they are not compared against the
@@ -339,14 +337,14 @@ namespace Client
 
         public event EventHandler PurchaseTypeChanged
         {
-            add { hl += value; }
-            remove { hl -= value; }
+            add { _purchaseTypeChanged += value; }
+            remove { _purchaseTypeChanged -= value; }
         }
 
         public event EventHandler AuctionNumberChanged
         {
-            add { hm += value; }
-            remove { hm -= value; }
+            add { _auctionNumberChanged += value; }
+            remove { _auctionNumberChanged -= value; }
         }
 
         public object Purchase
@@ -358,16 +356,16 @@ namespace Client
         }
         public event EventHandler PurchaseViewChanged
         {
-            add { hn += value; }
-            remove { hn -= value; }
+            add { _purchaseViewChanged += value; }
+            remove { _purchaseViewChanged -= value; }
         }
 
         private void lookUpEdit4_EditValueChanged(object sender, EventArgs e)
         {
-            if (hn != null)
+            if (_purchaseViewChanged != null)
             {
                 // The new purchase value is raised as the sender.
-                hn(_purchaseLookUpEdit.EditValue, e);
+                _purchaseViewChanged(_purchaseLookUpEdit.EditValue, e);
             }
         }
 
@@ -522,17 +520,17 @@ namespace Client
 
         public event EventHandler WriteOffClick
         {
-            add { ho += value; }
-            remove { ho -= value; }
+            add { _writeOffClick += value; }
+            remove { _writeOffClick -= value; }
         }
 
         private void _actionsPopupMenu_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (ho != null)
+            if (_writeOffClick != null)
             {
                 // Passes the CancelEventArgs through, so a subscriber can stop the menu from
                 // opening.
-                ho(sender, e);
+                _writeOffClick(sender, e);
             }
         }
 
@@ -578,16 +576,16 @@ namespace Client
 
         public event EventHandler AddPurchase
         {
-            add { hp += value; }
-            remove { hp -= value; }
+            add { _addPurchase += value; }
+            remove { _addPurchase -= value; }
         }
 
         private void _purchaseLookUpEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // Only the plus button raises this event.
-            if (e.Button.Kind == ButtonPredefines.Plus && hp != null)
+            if (e.Button.Kind == ButtonPredefines.Plus && _addPurchase != null)
             {
-                hp(this, EventArgs.Empty);
+                _addPurchase(this, EventArgs.Empty);
             }
         }
 

@@ -172,7 +172,7 @@ namespace Client
             }
         }
 
-        EventHandler ed;
+        EventHandler _saveComplete;
         /// <summary>
         /// Any edit in the view marks the document unsaved.
         /// </summary>
@@ -185,9 +185,9 @@ namespace Client
         {
             // Synchronized accessors lock the presenter instance while the handler list changes.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ed += value; }
+            add { _saveComplete += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ed -= value; }
+            remove { _saveComplete -= value; }
         }
 
         private void TypedView_Saving(object sender, System.EventArgs e)
@@ -268,8 +268,8 @@ namespace Client
                         else
                             SmartApplication.Instance.UpdateWorkItems(_editableObject.Current, EntityAction.SAVE);
                         // Raised only after a successful save, with null event arguments.
-                        if (ed != null)
-                            ed(this, null);
+                        if (_saveComplete != null)
+                            _saveComplete(this, null);
                     }
                     catch (Exception ex)
                     {
