@@ -82,17 +82,17 @@ namespace Client
 
                 // This keeps benefits that were never cancelled or are cancelled today or later:
                 // if today is 10 March, a cancel date of 10 March still passes.
-                LogicalOperation prevouis = new LogicalOperation(LogicalOperationType.Or);
-                prevouis.Conditions.Add(new Condition
+                LogicalOperation notCancelledCondition = new LogicalOperation(LogicalOperationType.Or);
+                notCancelledCondition.Conditions.Add(new Condition
                     ("_cancelDate",
                     Comparison.Equal,
                     null));
-                prevouis.Conditions.Add(new Condition
+                notCancelledCondition.Conditions.Add(new Condition
                     ("_cancelDate",
                     Comparison.GreaterOrEqual,
                     DateTime.Now.Date));
 
-                condition.Conditions.Add(prevouis);
+                condition.Conditions.Add(notCancelledCondition);
 
                 List<BenefitView> reports = Directory<BenefitView>.Get(Proxy.Instance, condition);
                 e.Result = reports;

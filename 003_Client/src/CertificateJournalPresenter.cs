@@ -87,8 +87,8 @@ namespace Client
 
             ICondition condition = e.Argument as ICondition;
             // At most 100 declarations are fetched per search.
-            List<CertificateView> Ienumerale = Directory<CertificateView>.Get(Proxy.Instance, condition, 100);
-            e.Result = Ienumerale;
+            List<CertificateView> certificates = Directory<CertificateView>.Get(Proxy.Instance, condition, 100);
+            e.Result = certificates;
         }
 
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

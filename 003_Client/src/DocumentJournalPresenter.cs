@@ -803,14 +803,14 @@ namespace Client
         /// </summary>
         Entity GetEntityView(Entity entity)
         {
-            LogicalOperation dummy = new LogicalOperation(LogicalOperationType.And);
+            LogicalOperation viewCondition = new LogicalOperation(LogicalOperationType.And);
             if (_searchCondition != null)
             {
                 // As in the load, index 0 is the document-type condition and is dropped.
                 // Organisation filters that the load added from the lookup are not part of
                 // _searchCondition, so they are not reapplied here.
-                dummy.Conditions.AddRange(_searchCondition.Conditions);
-                dummy.Conditions.RemoveAt(0);
+                viewCondition.Conditions.AddRange(_searchCondition.Conditions);
+                viewCondition.Conditions.RemoveAt(0);
             }
             Entity newEntity = null;
             if (_entityType == typeof(InvoiceCWView))
@@ -818,8 +818,8 @@ namespace Client
                 // The directory cache is cleared so the view is read again from the server;
                 // otherwise a stale cached row could be returned after an edit.
                 Directory<InvoiceCWView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentCW)entity).Id));
-                List<InvoiceCWView> invoiceDocs = Directory<InvoiceCWView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentCW)entity).Id));
+                List<InvoiceCWView> invoiceDocs = Directory<InvoiceCWView>.Get(Proxy.Instance, viewCondition);
                 // Only exactly one match counts. Zero matches, or an ambiguous result, is treated
                 // as not belonging to the journal.
                 if (invoiceDocs.Count == 1)
@@ -828,96 +828,96 @@ namespace Client
             else if (_entityType == typeof(InvoiceDocumentWWView))
             {
                 Directory<InvoiceDocumentWWView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWW)entity).Id));
-                List<InvoiceDocumentWWView> invoiceDocs = Directory<InvoiceDocumentWWView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWW)entity).Id));
+                List<InvoiceDocumentWWView> invoiceDocs = Directory<InvoiceDocumentWWView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocs.Count == 1)
                     newEntity = invoiceDocs[0];
             }
             else if (_entityType == typeof(InvoiceDocumentWPView))
             {
                 Directory<InvoiceDocumentWPView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWP)entity).Id));
-                List<InvoiceDocumentWPView> invoiceDocs = Directory<InvoiceDocumentWPView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWP)entity).Id));
+                List<InvoiceDocumentWPView> invoiceDocs = Directory<InvoiceDocumentWPView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocs.Count == 1)
                     newEntity = invoiceDocs[0];
             }
             else if (_entityType == typeof(InvoiceDocumentPPView))
             {
                 Directory<InvoiceDocumentPPView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPP)entity).Id));
-                List<InvoiceDocumentPPView> invoiceDocs = Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPP)entity).Id));
+                List<InvoiceDocumentPPView> invoiceDocs = Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocs.Count == 1)
                     newEntity = invoiceDocs[0];
             }
             else if (_entityType == typeof(InvoiceDocumentPLPUView))
             {
                 Directory<InvoiceDocumentPLPUView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPLPU)entity).Id));
-                List<InvoiceDocumentPLPUView> invoiceDocs = Directory<InvoiceDocumentPLPUView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPLPU)entity).Id));
+                List<InvoiceDocumentPLPUView> invoiceDocs = Directory<InvoiceDocumentPLPUView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocs.Count == 1)
                     newEntity = invoiceDocs[0];
             }
             else if (_entityType == typeof(DeductionInvoiceView))
             {
                 Directory<DeductionInvoiceView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((DeductionInvoice)entity).Id));
-                List<DeductionInvoiceView> invoiceDocs = Directory<DeductionInvoiceView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((DeductionInvoice)entity).Id));
+                List<DeductionInvoiceView> invoiceDocs = Directory<DeductionInvoiceView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocs.Count == 1)
                     newEntity = invoiceDocs[0];
             }
             else if (_entityType == typeof(InvoiceDocumentWCView))
             {
                 Directory<InvoiceDocumentWCView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWC)entity).Id));
-                List<InvoiceDocumentWCView> invoiceDocs = Directory<InvoiceDocumentWCView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWC)entity).Id));
+                List<InvoiceDocumentWCView> invoiceDocs = Directory<InvoiceDocumentWCView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocs.Count == 1)
                     newEntity = invoiceDocs[0];
             }
             else if (_entityType == typeof(InvoiceDocumentPWView))
             {
                 Directory<InvoiceDocumentPWView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPW)entity).Id));
-                List<InvoiceDocumentPWView> invoiceDocs = Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentPW)entity).Id));
+                List<InvoiceDocumentPWView> invoiceDocs = Directory<InvoiceDocumentPWView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocs.Count == 1)
                     newEntity = invoiceDocs[0];
             }
             else if (_entityType == typeof(InventoryView))
             {
                 Directory<InventoryView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InventoryDocument)entity).Id));
-                List<InventoryView> inventories = Directory<InventoryView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InventoryDocument)entity).Id));
+                List<InventoryView> inventories = Directory<InventoryView>.Get(Proxy.Instance, viewCondition);
                 if (inventories.Count == 1)
                     newEntity = inventories[0];
             }
             else if (_entityType == typeof(InvoiceDocumentSurplusView))
             {
                 Directory<InvoiceDocumentSurplusView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentSurplus)entity).Id));
-                List<InvoiceDocumentSurplusView> invoiceDocuments = Directory<InvoiceDocumentSurplusView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentSurplus)entity).Id));
+                List<InvoiceDocumentSurplusView> invoiceDocuments = Directory<InvoiceDocumentSurplusView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocuments.Count == 1)
                     newEntity = invoiceDocuments[0];
             }
             else if (_entityType == typeof(InputOldDrugDocumentView))
             {
                 Directory<InputOldDrugDocumentView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InputOldDrugDocument)entity).Id));
-                List<InputOldDrugDocumentView> oldDrugDocuments = Directory<InputOldDrugDocumentView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InputOldDrugDocument)entity).Id));
+                List<InputOldDrugDocumentView> oldDrugDocuments = Directory<InputOldDrugDocumentView>.Get(Proxy.Instance, viewCondition);
                 if (oldDrugDocuments.Count == 1)
                     newEntity = oldDrugDocuments[0];
             }
             else if (_entityType == typeof(InvoiceDocumentWHCUView))
             {
                 Directory<InvoiceDocumentWHCUView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWHCU)entity).Id));
-                List<InvoiceDocumentWHCUView> invoiceDocuments = Directory<InvoiceDocumentWHCUView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((InvoiceDocumentWHCU)entity).Id));
+                List<InvoiceDocumentWHCUView> invoiceDocuments = Directory<InvoiceDocumentWHCUView>.Get(Proxy.Instance, viewCondition);
                 if (invoiceDocuments.Count == 1)
                     newEntity = invoiceDocuments[0];
             }
             else if (_entityType == typeof(WriteOffInPharmacyView))
             {
                 Directory<WriteOffInPharmacyView>.ClearCache();
-                dummy.Conditions.Add(new Condition("_id", Comparison.Equal, ((WriteOffInPharmacy)entity).Id));
-                List<WriteOffInPharmacyView> writeOffViews = Directory<WriteOffInPharmacyView>.Get(Proxy.Instance, dummy);
+                viewCondition.Conditions.Add(new Condition("_id", Comparison.Equal, ((WriteOffInPharmacy)entity).Id));
+                List<WriteOffInPharmacyView> writeOffViews = Directory<WriteOffInPharmacyView>.Get(Proxy.Instance, viewCondition);
                 if (writeOffViews.Count == 1)
                     newEntity = writeOffViews[0];
             }

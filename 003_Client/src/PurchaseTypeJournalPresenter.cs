@@ -81,8 +81,8 @@ namespace Client
                 this.OnException(e.Error);
                 return;
             }
-            List<PurchaseType> benefitFormTypes = e.Result as List<PurchaseType>;
-            foreach (PurchaseType type in benefitFormTypes)
+            List<PurchaseType> purchaseTypes = e.Result as List<PurchaseType>;
+            foreach (PurchaseType type in purchaseTypes)
             {
                 type.Saved = true;
             }

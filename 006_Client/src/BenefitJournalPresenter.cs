@@ -94,7 +94,7 @@ namespace Client
         /// </summary>
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            var prescriptions = new List<BenefitView>();
+            List<BenefitView> benefits;
             this.TypedView.ReadOnly(false);
             this.TypedView.Journal.ShowProgression = false;
             if (e.Error != null)
@@ -102,8 +102,8 @@ namespace Client
                 this.OnException(e.Error);
                 return;
             }
-            prescriptions = e.Result as List<BenefitView>;
-            this.TypedView.Journal.SetData(prescriptions);
+            benefits = e.Result as List<BenefitView>;
+            this.TypedView.Journal.SetData(benefits);
             this.TypedView.Journal.ShowProgression = false;
         }
 
