@@ -223,7 +223,7 @@ namespace Tests
             Order order = new Order(Proxy.Instance) { LpuId = Clinic, Year = 2037, HalfYear = 1, Budget = (byte)Budget.Regional };
             order.OrderPositions = new List<OrderPosition> { new OrderPosition { DrugGroupId = both.Id, PharmGroup665Id = 1, Count = 25 } };
             WorkItem item = Open(Screens.Create("OrderWorkItem", order));
-            Assert.Contains(both.Id, ((OrderPanel)item.Presenter.View).DrugBindingSource.Cast<DrugGroup>().Select(g => g.Id));
+            Assert.Contains(both.Id, ((OrderPanel)item.Presenter.View).DrugGroupBindingSource.Cast<DrugGroup>().Select(g => g.Id));
             Assert.Equal(12.5m, ((Order)item.Presenter.Entity).OrderPositions.Single().Price);
         }
 

@@ -226,7 +226,7 @@ namespace Tests
             ProductRegCardPanel view = (ProductRegCardPanel)BuildStock("ProductRegCardWorkItem", Enap);
 
             Assert.Equal(30, ((CustomizableRemains)view.BindingData.DataSource).FinishCount);
-            Assert.Empty((List<InputOutputView>)view.PharmacyInputOutputViewBindingSource1.DataSource);
+            Assert.Empty((List<InputOutputView>)view.InputBindingSource.DataSource);
             Assert.True(SmartApplication.Instance.CloseApplication());
         }
 
@@ -275,7 +275,7 @@ namespace Tests
                 Assert.Equal("3 750", string.Join(" ", lists["GT_DrugBenefit_Entities_PrescriptionView"].Single().Skip(10)));
 
                 ProductRegCardPanel card = (ProductRegCardPanel)BuildStock("ProductRegCardWorkItem", c => { Enap(c); Find<IntervalDateTime>(c, "_periodIntervalDateTime").Date = new DateTime(2025, 1, 1); });
-                InputOutputView output = ((List<InputOutputView>)card.PharmacyInputOutputViewBindingSource2.DataSource).Single();
+                InputOutputView output = ((List<InputOutputView>)card.OutputBindingSource.DataSource).Single();
                 Assert.Equal("№ " + prescription.PrescriptionNumber + " от 10.06.2025 3 750", string.Join(" ", output.DocumentText, output.OutputCount, output.OutputSumPrice));
                 Assert.True(SmartApplication.Instance.CloseApplication());
             }

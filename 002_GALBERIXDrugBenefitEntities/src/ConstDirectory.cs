@@ -133,8 +133,8 @@ namespace GALBERIX.DrugBenefit.Entities
 		{
 			get
 			{
-				// Backed by _orderSate, which is filled by OrderStatePopulate.
-				return _orderSate;
+				// Backed by _orderState, which is filled by OrderStatePopulate.
+				return _orderState;
 			}
 		}
 
@@ -218,7 +218,7 @@ namespace GALBERIX.DrugBenefit.Entities
 
 		private List<ByteRef> _prescriptionStateText = new List<ByteRef>();
 
-		private List<ByteRef> _orderSate = new List<ByteRef>();
+		private List<ByteRef> _orderState = new List<ByteRef>();
 
 		private List<ByteRef> _purchasePeriod = new List<ByteRef>();
 
@@ -476,9 +476,9 @@ namespace GALBERIX.DrugBenefit.Entities
 		/// </summary>
 		void OrderStatePopulate()
 		{
-			_orderSate.Add(new ByteRef((byte)Entities.OrderState.Changed, "Изменена"));
-			_orderSate.Add(new ByteRef((byte)Entities.OrderState.Accepted, "Принята"));
-			_orderSate.Add(new ByteRef((byte)Entities.OrderState.Cancelled, "Отменена"));
+			_orderState.Add(new ByteRef((byte)Entities.OrderState.Changed, "Изменена"));
+			_orderState.Add(new ByteRef((byte)Entities.OrderState.Accepted, "Принята"));
+			_orderState.Add(new ByteRef((byte)Entities.OrderState.Cancelled, "Отменена"));
 		}
 
 	}

@@ -39,7 +39,7 @@ namespace Client
                 TypedView.Journal.CanAddJournalElement = true;
             }
 			//Меняем заголовок окна
-			TypedView.JornalFromCaption.Text = "Справочник ЛС";
+			TypedView.JournalFormCaption.Text = "Справочник ЛС";
 			//Автоматом выполняем поиск и сразу отсекаем удаленные записи
 			SearchEventArgs args = new SearchEventArgs();
 			// The first search excludes rows marked deleted, matching the soft delete done by the

@@ -13,7 +13,7 @@ namespace Client
         bool Enabled { get; set; }
         event EventHandler ValueChanged;
         event EventHandler Print;
-        event EventHandler DeleteDocumen;
+        event EventHandler DeleteDocument;
         BindingSource WarehouseDivisionsBindingSource { get; }
         BindingSource DrugsBindingSource { get; }
         BindingSource ProducersBindingSource { get; }

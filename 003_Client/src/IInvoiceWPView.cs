@@ -14,7 +14,7 @@ namespace Client
         event EventHandler ValueChanged;
         event EventHandler Print;
         event EventHandler Accept;
-        event EventHandler DeleteDocumen;
+        event EventHandler DeleteDocument;
         /// <summary>
         /// Raised with the ID of the pharmacy that was chosen.
         /// </summary>

@@ -23,6 +23,6 @@ namespace Client
         bool ReadOnly { set; }
         BindingSource OrderPositionsBindingSource { get; }
         BindingSource PharmGroupBindingSource { get; }
-        BindingSource DrugBindingSource { get; }
+        BindingSource DrugGroupBindingSource { get; }
     }
 }

@@ -11,8 +11,8 @@ namespace Client
     internal interface IProductRegCardView : IView
     {
         BindingSource DrugBindingSource { get; }
-        BindingSource PharmacyInputOutputViewBindingSource1 { get; }
-        BindingSource PharmacyInputOutputViewBindingSource2 { get; }
+        BindingSource InputBindingSource { get; }
+        BindingSource OutputBindingSource { get; }
         BindingSource PharmacyRemainsBindingSource { get; }
         BindingSource WarehouseDivisionBindingSource { get; }
         BindingSource BudgetBindingSource { get; }

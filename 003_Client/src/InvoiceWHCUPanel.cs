@@ -297,12 +297,12 @@ namespace Client
         /// <summary>
         /// Событие на удалениепе внутренного документа
         /// </summary>
-        public event EventHandler DeleteDocumen;
+        public event EventHandler DeleteDocument;
 
         private void simpleButton5_Click(object sender, EventArgs e)
         {
-            if (DeleteDocumen != null)
-                DeleteDocumen(this, null);
+            if (DeleteDocument != null)
+                DeleteDocument(this, null);
         }
 
 

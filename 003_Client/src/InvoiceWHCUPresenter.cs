@@ -31,7 +31,7 @@ namespace Client
             base.OnViewSet();
             TypedView.Saving += TypedView_Saving;
             TypedView.Print += TypedView_Print;
-            TypedView.DeleteDocumen += TypedView_DeleteDocument;
+            TypedView.DeleteDocument += TypedView_DeleteDocument;
             TypedView.ShowProgress = true;
             // Loading starts as soon as the view is attached. The progress indicator stays on
             // until RunWorkerCompleted.

@@ -370,15 +370,15 @@ namespace Client
                 Closing(this, null);
         }
         
-        public event EventHandler DeleteDocumen;
+        public event EventHandler DeleteDocument;
 
         /// <summary>
         /// Wired to the cancel-and-delete button.
         /// </summary>
         private void simpleButton5_Click(object sender, EventArgs e)
         {
-            if (DeleteDocumen != null)
-                DeleteDocumen(this, null);
+            if (DeleteDocument != null)
+                DeleteDocument(this, null);
         }
 
         public int GetRowPosition(WarehouseDrugs drug) 

@@ -48,7 +48,7 @@ namespace Client
             this.TypedView.Saving += new EventHandler(TypedView_Saving);
             TypedView.Accept += new EventHandler(TypedView_Accept);
             TypedView.Print += new EventHandler(TypedView_Print);
-            TypedView.DeleteDocumen += new EventHandler(TypedView_DeleteDocument);
+            TypedView.DeleteDocument += new EventHandler(TypedView_DeleteDocument);
             TypedView.NewPharmacy += new Action<Guid>(TypedView_NewPharmacy);
             TypedView.ShowProgress = true;
             RunAsyncLoad(Entity);

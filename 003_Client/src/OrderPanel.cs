@@ -51,7 +51,7 @@ namespace Client
             get { return _pharmGroupBindingSource; }
         }
 
-        public BindingSource DrugBindingSource
+        public BindingSource DrugGroupBindingSource
         {
             get { return _drugGroupBindingSource; }
         }

@@ -106,7 +106,7 @@ namespace Client
 			// Entity is replaced by the editable copy so that later saves act on the bound object.
 			Entity = _editableObject.Current;
 
-			TypedView.DrugBindingSource.DataSource = (List<DrugGroup>)((List<object>)e.Result)[0];
+			TypedView.DrugGroupBindingSource.DataSource = (List<DrugGroup>)((List<object>)e.Result)[0];
 
 			TypedView.PharmGroupBindingSource.DataSource = (List<PharmacologicalGroup665>)((List<object>)e.Result)[1];
 

@@ -21,7 +21,7 @@ namespace Client
 		/// </summary>
 		private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label label4;
-        private BindingSource _satateBindingSource;
+        private BindingSource _orderStateBindingSource;
         private DevExpress.XtraEditors.LookUpEdit _stateLookUpEdit;
         private DevExpress.XtraEditors.LookUpEdit _budgetLookUpEdit;
         private Label label9;
@@ -76,7 +76,7 @@ namespace Client
             System.Windows.Forms.Label label1;
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
             this.label4 = new System.Windows.Forms.Label();
-            this._satateBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this._orderStateBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this._stateLookUpEdit = new DevExpress.XtraEditors.LookUpEdit();
             this._budgetLookUpEdit = new DevExpress.XtraEditors.LookUpEdit();
             this._budgetBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -90,7 +90,7 @@ namespace Client
             label5 = new System.Windows.Forms.Label();
             label3 = new System.Windows.Forms.Label();
             label1 = new System.Windows.Forms.Label();
-            ((System.ComponentModel.ISupportInitialize)(this._satateBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._orderStateBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._stateLookUpEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._budgetLookUpEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this._budgetBindingSource)).BeginInit();
@@ -136,9 +136,9 @@ namespace Client
             this.label4.TabIndex = 52;
             this.label4.Text = "Статус";
             // 
-            // _satateBindingSource
+            // _orderStateBindingSource
             // 
-            this._satateBindingSource.DataSource = typeof(GALBERIX.DrugBenefit.Entities.ByteRef);
+            this._orderStateBindingSource.DataSource = typeof(GALBERIX.DrugBenefit.Entities.ByteRef);
             // 
             // _stateLookUpEdit
             // 
@@ -150,7 +150,7 @@ namespace Client
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this._stateLookUpEdit.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value", "Наименование")});
-            this._stateLookUpEdit.Properties.DataSource = this._satateBindingSource;
+            this._stateLookUpEdit.Properties.DataSource = this._orderStateBindingSource;
             this._stateLookUpEdit.Properties.DisplayMember = "Value";
             this._stateLookUpEdit.Properties.DropDownRows = 3;
             this._stateLookUpEdit.Properties.HeaderClickMode = DevExpress.XtraEditors.Controls.HeaderClickMode.AutoSearch;
@@ -283,7 +283,7 @@ namespace Client
             this.Controls.Add(this._searchButton);
             this.Name = "OrderSearchPanel";
             this.Size = new System.Drawing.Size(643, 91);
-            ((System.ComponentModel.ISupportInitialize)(this._satateBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._orderStateBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._stateLookUpEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._budgetLookUpEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this._budgetBindingSource)).EndInit();
@@ -311,7 +311,7 @@ namespace Client
         {
             get
             {
-                return _satateBindingSource;
+                return _orderStateBindingSource;
             }
         }
 

@@ -45,7 +45,7 @@ namespace Client
                 TypedView.Journal.CanAddJournalElement = false;
             }
 
-            TypedView.JornalFromCaption.Text = "Справочник организаций";
+            TypedView.JournalFormCaption.Text = "Справочник организаций";
         }
 
         #region Обработка событий журнала

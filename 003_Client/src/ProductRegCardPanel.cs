@@ -47,12 +47,12 @@ namespace Client
             get { return _drugBindingSource; }
         }
 
-        public BindingSource PharmacyInputOutputViewBindingSource1
+        public BindingSource InputBindingSource
         {
             get { return _inputBindingSource; }
         }
 
-        public BindingSource PharmacyInputOutputViewBindingSource2
+        public BindingSource OutputBindingSource
         {
             get { return _outputBindingSource; }
         }

@@ -228,8 +228,8 @@ namespace Client
                 TypedView.OrganizationsBindingSource.DataSource = ((List<object>)e.Result)[1];
                 ((LookUpEdit)controls[1]).EditValue = User.Instance.OrganizationId;
             }
-            TypedView.PharmacyInputOutputViewBindingSource1.DataSource = ((List<object>)e.Result)[3];
-            TypedView.PharmacyInputOutputViewBindingSource2.DataSource = ((List<object>)e.Result)[4];
+            TypedView.InputBindingSource.DataSource = ((List<object>)e.Result)[3];
+            TypedView.OutputBindingSource.DataSource = ((List<object>)e.Result)[4];
             TypedView.PharmacyRemainsBindingSource.DataSource = ((List<object>)e.Result)[5];
             // Defaults for empty editors: budget 1 as a byte and division 1 as an int. The boxed
             // type must match the lookup's key type, or the value will not match any row.

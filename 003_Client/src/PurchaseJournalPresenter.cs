@@ -21,7 +21,7 @@ namespace Client
         protected override void OnViewSet()
         {
             base.OnViewSet();
-            TypedView.JornalFromCaption.Text = "Журнал закупок";
+            TypedView.JournalFormCaption.Text = "Журнал закупок";
             TypedView.Journal.JournalSearch = new PurchaseSearchPanel();
             TypedView.Journal.JournalSearch.SearchBegin += new SearchEventHandler(JournalSearch_SearchBegin);
             TypedView.Journal.JournalDoubleClick += new EventHandler(Journal_JournalDoubleClick);

@@ -31,7 +31,7 @@ namespace Client
             TypedView.Journal.CanAddJournalElement = true;
             TypedView.Journal.JournalDoubleClick += AccountJournal_JournalDoubleClick;
             TypedView.Journal.AddNewJournalElement += AccountJournal_AddNewJournalElement;
-            TypedView.JornalFromCaption.Text = "Журнал пользователей";
+            TypedView.JournalFormCaption.Text = "Журнал пользователей";
             TypedView.Journal.ShowProgression = true;
             RunAsyncLoad(null);
         }

@@ -11,7 +11,7 @@ namespace Client
     {
         object DataSource { get; set; }
         Controls.Journal Journal { get; }
-        Label JornalFromCaption { get; }
+        Label JournalFormCaption { get; }
         /// <summary>
         /// Метод устанавливает ReadOnly для View
         /// </summary>

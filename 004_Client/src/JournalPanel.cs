@@ -69,7 +69,7 @@ namespace Client
             get { return null; }
         }
 
-        public System.Windows.Forms.Label JornalFromCaption
+        public System.Windows.Forms.Label JournalFormCaption
         {
             get { return _journalFormCaptionLabel; }
         }

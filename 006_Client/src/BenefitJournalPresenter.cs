@@ -29,7 +29,7 @@ namespace Client
             this.TypedView.Journal.JournalSearch.SearchBegin += new SearchEventHandler(this.JournalSearch_SearchBegin);
             this.TypedView.Journal.JournalDoubleClick += new EventHandler(this.Journal_JournalDoubleClick);
             this.TypedView.Journal.CanAddJournalElement = false;
-            this.TypedView.JornalFromCaption.Text = "Журнал льгот, выданных в ЛПУ";
+            this.TypedView.JournalFormCaption.Text = "Журнал льгот, выданных в ЛПУ";
             List<OrganizationView> organizations;
             // Users with the SelectLpu action may pick any clinic; everyone else sees only their
             // own organization, fixed in a disabled lookup.

@@ -36,7 +36,7 @@ namespace Client
             this.TypedView.Journal.JournalSearch.SearchBegin += new Controls.SearchEventHandler(JournalSearch_SearchBegin);
             this.TypedView.Journal.JournalDoubleClick += new EventHandler(Journal_JournalDoubleClick);
             this.TypedView.Journal.CanAddJournalElement = false;
-            this.TypedView.JornalFromCaption.Text = "Журнал врачей ЛПУ";
+            this.TypedView.JournalFormCaption.Text = "Журнал врачей ЛПУ";
 
             List<OrganizationView> orgViewList;
 

@@ -33,7 +33,7 @@ namespace Client
             // the default text.
             if (User.Instance.OrganizationTypeId == OrganizationType.Lpu)
             {
-                TypedView.JornalFromCaption.Text = "Журнал пациентов по ЛПУ";
+                TypedView.JournalFormCaption.Text = "Журнал пациентов по ЛПУ";
             }
             List<OrganizationView> orViews;
             var searchPanel = (PatientSearchPanel)TypedView.Journal.JournalSearch;

@@ -189,7 +189,7 @@ namespace Client
                 caption.Append(" по ЛПУ");
             }
 
-            ((IJournalView)TypedView).JornalFromCaption.Text = caption.ToString();
+            ((IJournalView)TypedView).JournalFormCaption.Text = caption.ToString();
 
             return caption.ToString();
         }

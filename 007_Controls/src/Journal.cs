@@ -366,7 +366,7 @@ namespace Controls
         }
 
         //Переводит фокус на сетку
-        public void FocusFrid()
+        public void FocusGrid()
         {
             _gridControl.Focus();
         }
@@ -547,7 +547,7 @@ namespace Controls
             }
             JournalDoubleClick -= Journal_FindValue;
             JournalDoubleClick += Journal_FindValue;
-            FocusFrid();
+            FocusGrid();
         }
 
         private void Journal_FindValue(object sender, EventArgs e)

@@ -303,7 +303,7 @@ namespace Controls
 
         private void PatientControl_JournalFocus(object sender, EventArgs e)
         {
-            journal1.FocusFrid();
+            journal1.FocusGrid();
         }
 
         private void JournalSearch_SearchBegin(SearchEventArgs args)
