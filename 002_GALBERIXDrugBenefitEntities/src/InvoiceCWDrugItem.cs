@@ -575,7 +575,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			}
 		}
 		[SelfValidation(Ruleset = "Ввод_товара")]
-		public void DoValidate2(ValidationResults results)
+		public void ValidateGoodsReceipt(ValidationResults results)
 		{
 			if (_count <= 0)
 			{
@@ -616,7 +616,7 @@ namespace GALBERIX.DrugBenefit.Entities
 			}
 		}
 		[SelfValidation(Ruleset = "Сертификат")]
-		public void DoValidate3(ValidationResults results)
+		public void ValidateCertificate(ValidationResults results)
 		{
 			if (!_certificateId.HasValue)
 			{

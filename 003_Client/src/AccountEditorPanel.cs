@@ -93,7 +93,7 @@ namespace Client
         public event EventHandler ApplyRoles;
         public event EventHandler Closing;
         public event EventHandler Shown;
-        public event EventHandler ApllyAccountSettings;
+        public event EventHandler ApplyAccountSettings;
 
         #endregion
 
@@ -128,8 +128,8 @@ namespace Client
         /// </summary>
         private void _applyButton_Click(object sender, EventArgs e)
         {
-            if (ApllyAccountSettings != null)
-                ApllyAccountSettings(this, null);
+            if (ApplyAccountSettings != null)
+                ApplyAccountSettings(this, null);
         }
         #endregion
 

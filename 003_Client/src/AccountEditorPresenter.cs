@@ -24,7 +24,7 @@ namespace Client
         protected override void OnViewSet()
         {
             base.OnViewSet();
-            TypedView.ApllyAccountSettings += new EventHandler(TypedView_ApllyAccountSettings);
+            TypedView.ApplyAccountSettings += new EventHandler(TypedView_ApplyAccountSettings);
             TypedView.ApplyRoles += new EventHandler(TypedView_ApplyRoles);
             TypedView.ShowProgress = true;
             RunAsyncLoad(Entity);
@@ -59,7 +59,7 @@ namespace Client
             Entity.Saved = ((Account)Entity).Id.HasValue;
         }
 
-        private void TypedView_ApllyAccountSettings(object sender, EventArgs e)
+        private void TypedView_ApplyAccountSettings(object sender, EventArgs e)
         {
             TryToSaveEntity();
             if (Entity.Saved)

@@ -13,7 +13,7 @@ namespace Client
         BindingSource EmployeeInfoBindingSource { get; }
         BindingSource RoleBindingSource { get; }
         BindingSource AccountRolesBindingSource { get; }
-        event EventHandler ApllyAccountSettings;
+        event EventHandler ApplyAccountSettings;
         event EventHandler ApplyRoles;
         event ValidateRowEventHandler ValidateRow;
         /// <summary>

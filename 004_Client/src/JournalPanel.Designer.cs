@@ -70,7 +70,7 @@ namespace Client
             this._closeButton.Size = new System.Drawing.Size(75, 23);
             this._closeButton.TabIndex = 7;
             this._closeButton.Text = "Закрыть";
-            this._closeButton.Click += new System.EventHandler(this._cloaseButton_Click);
+            this._closeButton.Click += new System.EventHandler(this._closeButton_Click);
             // 
             // _deleteButton
             // 

@@ -52,7 +52,7 @@ namespace Client
         /// Closing handlers receive null event args, not EventArgs.Empty, so they must not read
         /// them. Nothing happens when no handler is attached.
         /// </summary>
-        private void _cloaseButton_Click(object sender, EventArgs e)
+        private void _closeButton_Click(object sender, EventArgs e)
         {
             if (_closing != null)
                 _closing(this, null);

@@ -49,9 +49,9 @@ namespace Client
         }
         void _loadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {           
-            // A cancelled run skips the hook unless _needToCompliteWorckerWhenCancel is set. A
+            // A cancelled run skips the hook unless _needToCompleteWorkerWhenCancel is set. A
             // failed run still reaches it, so check e.Error before reading e.Result.
-            if (_needToCompliteWorckerWhenCancel || !e.Cancelled)
+            if (_needToCompleteWorkerWhenCancel || !e.Cancelled)
             {
               LoadEntityBck_RunWorkerCompleted(sender, e);
             }
@@ -82,7 +82,7 @@ namespace Client
 
         #region IPresenter Members
 
-        protected bool _needToCompliteWorckerWhenCancel;
+        protected bool _needToCompleteWorkerWhenCancel;
 
         void View_Closing(object sender, EventArgs e)
         {

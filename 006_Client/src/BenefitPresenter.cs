@@ -188,10 +188,10 @@ namespace Client
             var employees = (List<DoctorPermission>) result[1];
             TypedView.BenefitCancelReasonBindingSource.DataSource = (List<BenefitCancelReason>) result[2];
             TypedView.ShowProgress = false;
-            IntitializePrescription(prescriptionToEdit, employees);
+            InitializePrescription(prescriptionToEdit, employees);
         }
 
-        private void IntitializePrescription(Benefit benefit, List<DoctorPermission> employees)
+        private void InitializePrescription(Benefit benefit, List<DoctorPermission> employees)
         {
             // Entity points at the editable copy, so edits made through the form are what gets
             // saved and broadcast.

@@ -13,7 +13,7 @@ namespace Client
         /// </summary>
         bool Auto { get; set; }
 
-        event EventHandler StampChanget;
+        event EventHandler StampChanged;
         event EventHandler Save;
         event EventHandler AutoChanged;
 

@@ -215,7 +215,7 @@ namespace Client
 			if (e.Argument != null)
 			{
 				var condition = (LogicalOperation)e.Argument;
-				e.Result = LoadPescriptionViews(condition);
+				e.Result = LoadPrescriptionViews(condition);
 			}
 		}
 
@@ -383,7 +383,7 @@ namespace Client
 			RunAsyncLoad(args.Condition);
 		}
 
-		private List<NotImportedPrescriptionView> LoadPescriptionViews(LogicalOperation condition)
+		private List<NotImportedPrescriptionView> LoadPrescriptionViews(LogicalOperation condition)
 		{
 			if (_prescriptionState != null)
 			{

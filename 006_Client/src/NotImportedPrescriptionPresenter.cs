@@ -523,12 +523,12 @@ namespace Client
             _pharmacies = orgNames;
 
             TypedView.DrugMeasureBindingSource.DataSource = packingNames;
-            IntitializePrescription(pr, phDrViews, orgNames);
+            InitializePrescription(pr, phDrViews, orgNames);
             if (obs[5] != null)
                 TypedView.Patient = (Patient)obs[5];
         }
 
-        private void IntitializePrescription(NotImportedPrescription pr, List<DrugNameWithCount> phDrViews, List<OrganizationView> orgNames)
+        private void InitializePrescription(NotImportedPrescription pr, List<DrugNameWithCount> phDrViews, List<OrganizationView> orgNames)
         {
 
             TypedView.InitPanelLayout();

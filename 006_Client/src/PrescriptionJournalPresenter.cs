@@ -320,7 +320,7 @@ namespace Client
             {
                 LogicalOperation operationCondition = (LogicalOperation)e.Argument;
 
-                e.Result = LoadPescriptionViews(operationCondition);
+                e.Result = LoadPrescriptionViews(operationCondition);
             }
         }
 
@@ -487,7 +487,7 @@ namespace Client
         /// to that same object, so GetEntityView later copies the already changed conditions. A
         /// second search gets a fresh condition from the search panel.
         /// </summary>
-        private List<PrescriptionView> LoadPescriptionViews(LogicalOperation condition)
+        private List<PrescriptionView> LoadPrescriptionViews(LogicalOperation condition)
         {
             if (_prescriptionState.HasValue)
             {

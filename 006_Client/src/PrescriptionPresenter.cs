@@ -33,7 +33,7 @@ namespace Client
 
         private BackgroundWorker _patientPrescriptionLoad;
 
-        private BackgroundWorker _printWorcker = new BackgroundWorker();
+        private BackgroundWorker _printWorker = new BackgroundWorker();
 
         private PrescriptionView _currentPrView;
 
@@ -41,8 +41,8 @@ namespace Client
         {
             _curentOrganizationView = organizationView;
 
-            _printWorcker.DoWork += new DoWorkEventHandler(_printWorcker_DoWork);
-            _printWorcker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_printWorcker_RunWorkerCompleted);
+            _printWorker.DoWork += new DoWorkEventHandler(_printWorker_DoWork);
+            _printWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_printWorker_RunWorkerCompleted);
         }
 
         protected override string GetCaption()
@@ -432,11 +432,11 @@ namespace Client
 
                 TypedView.DrugMeasureBindingSource.DataSource = result.PackingNames;
 
-                IntitializePrescription(result.Prescription, result.dnwc);
+                InitializePrescription(result.Prescription, result.dnwc);
             }
         }
 
-        private void IntitializePrescription(Prescription pr, List<DrugNameWithCount> phDrViews)
+        private void InitializePrescription(Prescription pr, List<DrugNameWithCount> phDrViews)
         {
             // The layout and the prescription type are set before data is bound, because the
             // bindings below depend on them.
@@ -868,9 +868,9 @@ namespace Client
             }
             else
             {
-                if (!_printWorcker.IsBusy)
+                if (!_printWorker.IsBusy)
                 {
-                    _printWorcker.RunWorkerAsync(_editableObject.Current.Id);
+                    _printWorker.RunWorkerAsync(_editableObject.Current.Id);
                 }
             }
 
@@ -1088,7 +1088,7 @@ namespace Client
             }
         }
         //----------------ОСУЩЕСТВЛЯЕТ ПЕЧАТЬ РЕЦЕПТА БЕЗ ОТКРЫТИЯ ОКНА ПЕЧАТИ-----------------
-        void _printWorcker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void _printWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
             {
@@ -1096,7 +1096,7 @@ namespace Client
             }
         }
 
-        void _printWorcker_DoWork(object sender, DoWorkEventArgs e)
+        void _printWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             List<Condition> conditions = new List<Condition>();
             conditions.Add(new Condition("_id", Comparison.Equal, e.Argument));

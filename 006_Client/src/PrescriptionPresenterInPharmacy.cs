@@ -447,11 +447,11 @@ namespace Client
             TypedView.DrugMeasureBindingSource.DataSource = pckn;
             
             // отображаем рецепт
-            IntitializePrescription(pr, releasedDrName, phDrViews, dw, ephdr, drugsToRelease);
+            InitializePrescription(pr, releasedDrName, phDrViews, dw, ephdr, drugsToRelease);
         }
 
 
-        private void IntitializePrescription(Prescription pr, List<DrugNameWithCount> dw, List<DrugNameWithCount> phDrViews,
+        private void InitializePrescription(Prescription pr, List<DrugNameWithCount> dw, List<DrugNameWithCount> phDrViews,
             List<DoctorPermission> employees, List<EmployeePermission> phemployees, List<DrugsToRelease> releasedDtr)
         {
             // The layout is reset before binding, so state from a previous prescription does not

@@ -662,7 +662,7 @@ namespace Client
             return _filterNodes[index];
         }
 
-        private void ImcrementSearch(bool down)
+        private void IncrementalSearch(bool down)
         {
             DevExpress.XtraTreeList.Nodes.TreeListNode node = _drugTreeList.FocusedNode;
             DevExpress.XtraTreeList.Nodes.TreeListNode toFocusNode = SearchNode(node, _drugFilterButtonEdit.Text, down);
@@ -674,7 +674,7 @@ namespace Client
 
         private void DrugFilterButtonEdit_Properties_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            ImcrementSearch(true);
+            IncrementalSearch(true);
         }
 
         private void DrugFilterButtonEdit_KeyDown(object sender, KeyEventArgs e)
@@ -687,12 +687,12 @@ namespace Client
             }
             else if (e.KeyCode == Keys.Down)
             {
-                ImcrementSearch(true);
+                IncrementalSearch(true);
                 e.Handled = true;
             }
             else if (e.KeyCode == Keys.Up)
             {
-                ImcrementSearch(false);
+                IncrementalSearch(false);
                 e.Handled = true;
             }
             // Checked separately from the keys above. Return with exactly one selected node marks

@@ -77,15 +77,15 @@ namespace Client
         /// <summary>
         /// Событие изменения печатной формы
         /// </summary>
-        public event EventHandler StampChanget;
+        public event EventHandler StampChanged;
 
         /// <summary>
         /// Обработчик события изменения печатной формы
         /// </summary>
         private void StampMemoEdit_EditValueChanged(object sender, System.EventArgs e)
         {
-            if (StampChanget != null)
-                StampChanget(_stampMemoEdit.Text, EventArgs.Empty);
+            if (StampChanged != null)
+                StampChanged(_stampMemoEdit.Text, EventArgs.Empty);
         }
 
         /// <summary>

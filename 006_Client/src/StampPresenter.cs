@@ -81,7 +81,7 @@ namespace Client
             // opening the window alone does not mark changes.
             this.Entity = new Organization();
             Entity.Saved = true;
-            TypedView.StampChanget += new EventHandler(TypedView_StampChanget);
+            TypedView.StampChanged += new EventHandler(TypedView_StampChanged);
             TypedView.Save += new EventHandler(TypedView_Save);
             TypedView.AutoChanged += new EventHandler(TypedView_AutoChanged);
             
@@ -129,7 +129,7 @@ namespace Client
             TypedView.Close();
         }
 
-        void TypedView_StampChanget(object sender, EventArgs e)
+        void TypedView_StampChanged(object sender, EventArgs e)
         {
             Entity.Saved = false;
             // The caption is recomputed so it can reflect the unsaved state.
