@@ -156,8 +156,7 @@ namespace GALBERIX.DrugBenefit.Entities
         {
             // Only the "User" ruleset is checked here, so validators in other rulesets do not
             // block saving.
-            ValidationResults results = new ValidationResults();
-            results = Validation.Validate(this, "User");
+            ValidationResults results = Validation.Validate(this, "User");
 
             if (!results.IsValid)
             {

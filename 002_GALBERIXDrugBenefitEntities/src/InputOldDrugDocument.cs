@@ -119,9 +119,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// </summary>
         public void Save()
         {
-            ValidationResults values = new ValidationResults();
-
-            values = Validation.Validate<InputOldDrugDocument>(this, "User");
+            ValidationResults values = Validation.Validate<InputOldDrugDocument>(this, "User");
 
             if (DocumentDrugItems.Count == 0)
             {

@@ -105,8 +105,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// </summary>
         public void Save()
         {
-            ValidationResults results = new ValidationResults();
-            results = Validation.Validate<InvoiceDocumentPLPU>(this, "User");
+            ValidationResults results = Validation.Validate<InvoiceDocumentPLPU>(this, "User");
             if (!results.IsValid)
             {
                 throw new BusinessLogicException(results);

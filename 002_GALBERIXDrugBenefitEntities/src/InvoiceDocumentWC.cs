@@ -116,8 +116,7 @@ namespace GALBERIX.DrugBenefit.Entities
         /// </summary>
         public void Save()
         {
-            ValidationResults validationResults = new ValidationResults();
-            validationResults = Microsoft.Practices.EnterpriseLibrary.Validation.Validation.Validate<InvoiceDocumentWC>(this, "User");
+            ValidationResults validationResults = Microsoft.Practices.EnterpriseLibrary.Validation.Validation.Validate<InvoiceDocumentWC>(this, "User");
 
             if (!validationResults.IsValid) { throw new BusinessLogicException(validationResults); }
 

@@ -103,9 +103,8 @@ namespace GALBERIX.DrugBenefit.Entities
 
         public void Save()
         {
-            ValidationResults vrs = new ValidationResults();
             // Checks only the "User" ruleset; rules in other rulesets do not block saving.
-            vrs = Validation.Validate<WriteOffInPharmacy>(this, "User");
+            ValidationResults vrs = Validation.Validate<WriteOffInPharmacy>(this, "User");
             if (!vrs.IsValid)
                 throw new BusinessLogicException(vrs);
 

@@ -250,7 +250,7 @@ namespace Client
 
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            List<DrugView> drugs = new List<DrugView>();
+            List<DrugView> drugs;
 
             // The view is unlocked before checking for an error, so a failed load does not leave
             // the form read-only.

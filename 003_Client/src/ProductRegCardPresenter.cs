@@ -123,8 +123,7 @@ namespace Client
                 List<CustomReportGrouping> currentGroupings = new List<CustomReportGrouping>();
                 currentGroupings.Add(CustomReportGrouping.Month);
                 currentGroupings.Add(CustomReportGrouping.DocumentText);
-                List<GroupingResult> currentResult = new List<GroupingResult>();
-                currentResult = Proxy.Instance.GetRemainsCustomReport(currentGroupings, TypedView.Filters, User.Instance.UserId);
+                List<GroupingResult> currentResult = Proxy.Instance.GetRemainsCustomReport(currentGroupings, TypedView.Filters, User.Instance.UserId);
                 foreach (GroupingResult gr in currentResult)
                 {
                     CustomizableRemains currentRemains = new CustomizableRemains();
@@ -165,8 +164,7 @@ namespace Client
                 TypedView.Filters[CustomReportFilters.StartDate] = new DateTime(2009, 1, 1);
             
             
-                List<GroupingResult> totalResult = new List<GroupingResult>();
-                totalResult = Proxy.Instance.GetRemainsCustomReport(currentGroupings, TypedView.Filters, User.Instance.UserId);
+                List<GroupingResult> totalResult = Proxy.Instance.GetRemainsCustomReport(currentGroupings, TypedView.Filters, User.Instance.UserId);
                 if (totalResult != null)
                 {
                     foreach (GroupingResult gr in totalResult)

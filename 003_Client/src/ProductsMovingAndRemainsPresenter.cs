@@ -98,7 +98,7 @@ namespace Client
                         break;
                 }
 
-                List<RemainsCustomReport> rows = new List<RemainsCustomReport>();
+                List<RemainsCustomReport> rows;
                 // For the Drug grouping the third argument is a list holding Drug and Organization
                 // instead of the visual grouping.
                 if (TypedView.VisualGrouping != CustomReportGrouping.Drug)

@@ -71,10 +71,10 @@ namespace Client
 
                 // Administrators may pick any LPU; other users see only their own organisation.
                 List<OrganizationView> lpulist = null;
-                if (((User)User.Instance).Actions.Contains(ActionCode.EditUser))
+                if (User.Instance.Actions.Contains(ActionCode.EditUser))
                     lpulist = GALBERIX.DrugBenefit.Entities.Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Lpu));
                 else
-                    lpulist = GALBERIX.DrugBenefit.Entities.Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, ((User)User.Instance).OrganizationId));
+                    lpulist = GALBERIX.DrugBenefit.Entities.Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, User.Instance.OrganizationId));
 
                 // The order matters: index 0 is the LPU list and index 1 the funding sources, as
                 // read back in RunWorkerCompleted.

@@ -138,10 +138,7 @@ namespace Client {
 
                     try {
                         while (reader.Read() && !_worker.CancellationPending) {
-                            Prescription record = new Prescription();
-                            // The record from ReadPrescriptionData replaces the one made on the
-                            // line above.
-                            record = ReadPrescriptionData(reader);
+                            Prescription record = ReadPrescriptionData(reader);
                             list.Add(record);
                             counter++;
 

@@ -101,7 +101,7 @@ namespace Client
 
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            List<DoctorPermission> doctorPermissionList = new List<DoctorPermission>();
+            List<DoctorPermission> doctorPermissionList;
 
             this.TypedView.ReadOnly(false);
 

@@ -167,8 +167,7 @@ namespace Client
                     pr.WriteOutDoctor = lastDoctorGuid.Value;
             }
 
-            List<PharmacyDrugsView> phDrViews = new List<PharmacyDrugsView>();
-                phDrViews = PharmacyDrugsView.Get(Proxy.Instance, Guid.Empty);
+            List<PharmacyDrugsView> phDrViews = PharmacyDrugsView.Get(Proxy.Instance, Guid.Empty);
 
             LogicalOperation lo = new LogicalOperation(LogicalOperationType.And);
             lo.Conditions.Add(new Condition("_deleted", Comparison.Equal, false));

@@ -114,38 +114,38 @@ namespace Client
             // organization, with its second button hidden.
             if (_prescriptionState == PrescriptionState.Deferred || _prescriptionState == PrescriptionState.Written)
             {
-                ((IJournalView)TypedView).Journal.JournalSearch = new PrescriptionLpuSearchPanel();
-                ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizathionList;
+                TypedView.Journal.JournalSearch = new PrescriptionLpuSearchPanel();
+                ((PrescriptionLpuSearchPanel)TypedView.Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizathionList;
 
                 if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
-                { ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Enabled = true; }
+                { ((PrescriptionLpuSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = true; }
                 else
                 {
-                    ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Enabled = false;
-                    ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.EditValue = User.Instance.OrganizationId;
-                    ((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Properties.Buttons[1].Visible = false;
+                    ((PrescriptionLpuSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = false;
+                    ((PrescriptionLpuSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.EditValue = User.Instance.OrganizationId;
+                    ((PrescriptionLpuSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Properties.Buttons[1].Visible = false;
                 }
             }
             else
             {
-                ((IJournalView)TypedView).Journal.JournalSearch = new PrescriptionSearchPanel();
-                ((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizathionList;
+                TypedView.Journal.JournalSearch = new PrescriptionSearchPanel();
+                ((PrescriptionSearchPanel)TypedView.Journal.JournalSearch).OrganizationViewBindingSource.DataSource = organizathionList;
 
                 if (User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations)
                     || (_prescriptionState == PrescriptionState.Released && User.Instance.Actions.Contains(ActionCode.ShowAllOrgsReleasePrescriptionJournal)))
-                { ((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Enabled = true; }
+                { ((PrescriptionSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = true; }
                 else
                 {
-                    ((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Enabled = false;
-                    ((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.EditValue = User.Instance.OrganizationId;
-                    ((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Properties.Buttons[1].Visible = false;
+                    ((PrescriptionSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Enabled = false;
+                    ((PrescriptionSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.EditValue = User.Instance.OrganizationId;
+                    ((PrescriptionSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Properties.Buttons[1].Visible = false;
                 }
             }
 
-            ((IJournalView)TypedView).Journal.JournalSearch.SearchBegin += JournalSearch_SearchBegin;
+            TypedView.Journal.JournalSearch.SearchBegin += JournalSearch_SearchBegin;
 
 
-            ((IJournalView)TypedView).Journal.JournalDoubleClick += Journal_JournalDoubleClick;
+            TypedView.Journal.JournalDoubleClick += Journal_JournalDoubleClick;
 
             TypedView.PrintPrescription += TypedView_PrintPrescription;
 
@@ -189,7 +189,7 @@ namespace Client
                 caption.Append(" по ЛПУ");
             }
 
-            ((IJournalView)TypedView).JournalFormCaption.Text = caption.ToString();
+            TypedView.JournalFormCaption.Text = caption.ToString();
 
             return caption.ToString();
         }
@@ -206,7 +206,7 @@ namespace Client
                 return;
             }
 
-            object obj = ((IJournalView)TypedView).Journal.GetSelected();
+            object obj = TypedView.Journal.GetSelected();
             if (obj == null)
             {
                 return;
@@ -255,7 +255,7 @@ namespace Client
         {
             try
             {
-                PrescriptionView pView = (PrescriptionView)((IJournalView)TypedView).Journal.GetSelected();
+                PrescriptionView pView = (PrescriptionView)TypedView.Journal.GetSelected();
                 if (pView == null)
                 {
                     // The state is restored first. The row is removed from the list only after
@@ -267,7 +267,7 @@ namespace Client
 
                 prescription.RestoreState(args.State);
 
-                ((IJournalView)TypedView).Journal.JournalBindingSource.Remove(pView);
+                TypedView.Journal.JournalBindingSource.Remove(pView);
             }
             catch (Exception ex)
             {
@@ -287,7 +287,7 @@ namespace Client
             {
                 try
                 {
-                    PrescriptionView view = (PrescriptionView)((IJournalView)TypedView).Journal.GetSelected();
+                    PrescriptionView view = (PrescriptionView)TypedView.Journal.GetSelected();
                     if (view == null)
                     {
                         throw new BusinessLogicException("Рецепт не выбран");
@@ -304,7 +304,7 @@ namespace Client
 
                     prescription.Cancel();
 
-                    ((IJournalView)TypedView).Journal.JournalBindingSource.Remove(view);
+                    TypedView.Journal.JournalBindingSource.Remove(view);
                 }
                 catch (Exception ex)
                 {
@@ -331,8 +331,8 @@ namespace Client
         /// </summary>
         protected override void LoadEntityBck_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ((IJournalView)TypedView).Journal.ShowProgression = false;
-            ((IJournalView)TypedView).ReadOnly(false);
+            TypedView.Journal.ShowProgression = false;
+            TypedView.ReadOnly(false);
 
             if (e.Error != null)
             {
@@ -378,32 +378,32 @@ namespace Client
 
                 List<PrescriptionView> entityList = (List<PrescriptionView>)e.Result;
 
-                ((IJournalView)TypedView).Journal.SetData(entityList);
+                TypedView.Journal.SetData(entityList);
 
 
 
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["PrescriptionNumber"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                TypedView.Journal.JournalGridView.Columns["PrescriptionNumber"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 
                 if (_prescriptionState == PrescriptionState.Created)//отображаемые рецепты - только выписанные 
                 {
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleaseDate"].Visible = false;
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleaseFio"].Visible = false;
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleaseDrugName"].Visible = false;
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleaseDrugCount"].Visible = false;                    
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["NoGoods"].Visible = false;                    
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["IsEssential"].Visible = false;                                        
+                    TypedView.Journal.JournalGridView.Columns["ReleaseDate"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["ReleaseFio"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["ReleaseDrugName"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["ReleaseDrugCount"].Visible = false;                    
+                    TypedView.Journal.JournalGridView.Columns["NoGoods"].Visible = false;                    
+                    TypedView.Journal.JournalGridView.Columns["IsEssential"].Visible = false;                                        
                 }
                 else if (_prescriptionState == PrescriptionState.Released)//отображаемые рецепты - только отпущенные 
                 {
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["WriteOutEmployee"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["WriteOutEmployee"].Visible = false;
                 }
                 else if (_prescriptionState == PrescriptionState.Canceled)
                 {
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["NoGoods"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["NoGoods"].Visible = false;
                 }
                 else if (_prescriptionState == PrescriptionState.Deferred)
                 {
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["NoGoods"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["NoGoods"].Visible = false;
                 }
 
 
@@ -412,48 +412,48 @@ namespace Client
                 // unfiltered journal.
                 if (_prescriptionState.HasValue && (_prescriptionState != PrescriptionState.Released && _prescriptionState != PrescriptionState.Written))
                 {
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["Price"].Visible = false;
-                    ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["Price"].Visible = false;
+                    TypedView.Journal.JournalGridView.Columns["ReleasePriceSum"].Visible = false;
                 }
                 else
                 {
-                    ((IJournalView)TypedView).Journal.JournalGridView.OptionsView.ShowFooter = true;
+                    TypedView.Journal.JournalGridView.OptionsView.ShowFooter = true;
                 }
 
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["Price"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["Price"].DisplayFormat.FormatString = "{0:c2}";
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["Price"].AppearanceCell.Options.UseTextOptions = true;
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["Price"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+                TypedView.Journal.JournalGridView.Columns["Price"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                TypedView.Journal.JournalGridView.Columns["Price"].DisplayFormat.FormatString = "{0:c2}";
+                TypedView.Journal.JournalGridView.Columns["Price"].AppearanceCell.Options.UseTextOptions = true;
+                TypedView.Journal.JournalGridView.Columns["Price"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].SummaryItem.FieldName = "ReleasePriceSum";
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].SummaryItem.DisplayFormat = "{0:c2}";
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleaseDrugCount"].SummaryItem.FieldName = "ReleaseDrugCount";
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleaseDrugCount"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+                TypedView.Journal.JournalGridView.Columns["ReleasePriceSum"].SummaryItem.FieldName = "ReleasePriceSum";
+                TypedView.Journal.JournalGridView.Columns["ReleasePriceSum"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+                TypedView.Journal.JournalGridView.Columns["ReleasePriceSum"].SummaryItem.DisplayFormat = "{0:c2}";
+                TypedView.Journal.JournalGridView.Columns["ReleaseDrugCount"].SummaryItem.FieldName = "ReleaseDrugCount";
+                TypedView.Journal.JournalGridView.Columns["ReleaseDrugCount"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
 
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                ((IJournalView)TypedView).Journal.JournalGridView.Columns["ReleasePriceSum"].DisplayFormat.FormatString = "{0:c2}";
+                TypedView.Journal.JournalGridView.Columns["ReleasePriceSum"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                TypedView.Journal.JournalGridView.Columns["ReleasePriceSum"].DisplayFormat.FormatString = "{0:c2}";
                 
 
 
                 // Matches by the visible caption text, so renaming a column caption changes which
                 // columns get the wider width.
-                foreach (DevExpress.XtraGrid.Columns.GridColumn column in ((IJournalView)TypedView).Journal.JournalGridView.Columns)
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in TypedView.Journal.JournalGridView.Columns)
                 {
                     if (column.Caption.Contains("Сумма"))
                     {
                         column.Width = 150;
                     }
                 }
-                ((IJournalView)TypedView).Journal.JournalGridView.UpdateColumnsCustomization();                
+                TypedView.Journal.JournalGridView.UpdateColumnsCustomization();                
 
                 // RunWorkerCompleted fires after every search. This check stops the "Итого" group
                 // summary from being added again on each search. It assumes the summary added here
                 // ends up at index 1. If the grid arrives with a different number of predefined
                 // group summaries, the check fails and a duplicate is added every time.
-                if (((IJournalView)TypedView).Journal.JournalGridView.GroupSummary.Count < 2 || ((IJournalView)TypedView).Journal.JournalGridView.GroupSummary[1].FieldName != "ReleasePriceSum")
+                if (TypedView.Journal.JournalGridView.GroupSummary.Count < 2 || TypedView.Journal.JournalGridView.GroupSummary[1].FieldName != "ReleasePriceSum")
                 {
-                    ((IJournalView)TypedView).Journal.JournalGridView.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[]{
+                    TypedView.Journal.JournalGridView.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[]{
                 new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "ReleasePriceSum", null, "Итого: {0:c2}")});
                 }
             }
@@ -470,8 +470,8 @@ namespace Client
                 return;
             }
 
-            ((IJournalView)TypedView).ReadOnly(true);
-            ((IJournalView)TypedView).Journal.ShowProgression = true;
+            TypedView.ReadOnly(true);
+            TypedView.Journal.ShowProgression = true;
 
             // Stored so that later RefreshEntity calls re-check changed entities against the same
             // filter.
@@ -541,7 +541,7 @@ namespace Client
             {
                 return;
             }
-            object obj = ((IJournalView)TypedView).Journal.GetSelected();
+            object obj = TypedView.Journal.GetSelected();
             if (obj == null)
             {
                 return;
@@ -551,13 +551,13 @@ namespace Client
 
             //если в фильтре был отмечен ЛПУ, то берем её как текущую
             //в противном случае узнаем информацию о рецепте
-            if (((IJournalView)TypedView).Journal.JournalSearch is PrescriptionLpuSearchPanel)
+            if (TypedView.Journal.JournalSearch is PrescriptionLpuSearchPanel)
             {
-                organizationView = (OrganizationView)((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Properties.GetDataSourceRowByKeyValue(((PrescriptionLpuSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.EditValue);
+                organizationView = (OrganizationView)((PrescriptionLpuSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Properties.GetDataSourceRowByKeyValue(((PrescriptionLpuSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.EditValue);
             }
-            else if (((IJournalView)TypedView).Journal.JournalSearch is PrescriptionSearchPanel)
+            else if (TypedView.Journal.JournalSearch is PrescriptionSearchPanel)
             {
-                organizationView = (OrganizationView)((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.Properties.GetDataSourceRowByKeyValue(((PrescriptionSearchPanel)((IJournalView)TypedView).Journal.JournalSearch).HcuLookUpEdit.EditValue);
+                organizationView = (OrganizationView)((PrescriptionSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.Properties.GetDataSourceRowByKeyValue(((PrescriptionSearchPanel)TypedView.Journal.JournalSearch).HcuLookUpEdit.EditValue);
             }
 
 
@@ -680,7 +680,7 @@ namespace Client
             {
                 return;
             }
-            BindingSource source = ((IJournalView)TypedView).Journal.JournalBindingSource;
+            BindingSource source = TypedView.Journal.JournalBindingSource;
             int position = -1;
             for (int i = 0; i < source.Count; i++)
             {

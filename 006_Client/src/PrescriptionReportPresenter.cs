@@ -23,7 +23,7 @@ namespace Client
         protected override string GetCaption()
         {
             if (_reportEntity != null)
-                return "Рецепт: " + ((PrescriptionView)_reportEntity).PersonFio;
+                return "Рецепт: " + _reportEntity.PersonFio;
             else
                 return "Рецепт";
         }

@@ -38,16 +38,16 @@ namespace Client.VersionInfo
 					if (file.Contains(".all."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.WriteOutPrescription) && file.Contains(".hcu."))
+					if (User.Instance.Actions.Contains(ActionCode.WriteOutPrescription) && file.Contains(".hcu."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.ReleasePrescription) && file.Contains(".pharmacy."))
+					if (User.Instance.Actions.Contains(ActionCode.ReleasePrescription) && file.Contains(".pharmacy."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.EditInvoiceCW) && file.Contains(".warehouse."))
+					if (User.Instance.Actions.Contains(ActionCode.EditInvoiceCW) && file.Contains(".warehouse."))
 						htmlFilesPath.Add(file);
 
-					if (((User)User.Instance).Actions.Contains(ActionCode.EditUser) && file.Contains(".admin."))
+					if (User.Instance.Actions.Contains(ActionCode.EditUser) && file.Contains(".admin."))
 						htmlFilesPath.Add(file);
 				}
 
