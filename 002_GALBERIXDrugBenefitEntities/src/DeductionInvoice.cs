@@ -105,7 +105,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 // The new reason is stored before the comparison. Switching to any reason except 4
                 // wipes the comment, so set the reason before the comment.
                 _deductionReasonId = value;
-                if (_deductionReasonId != 4)
+                if (_deductionReasonId != (byte)DeductionReason.Other)
                     _writeOffReasonComment = string.Empty;
                 Saved = false;
             }

@@ -63,11 +63,11 @@ namespace GALBERIX.DrugBenefit.Entities
         {
             get 
             {
-                if (_budget == 1)
+                if (_budget == (byte)GALBERIX.DrugBenefit.Entities.Budget.Regional)
                 {
                     return "Региональный бюждет";
                 }
-                else if (_budget == 2)
+                else if (_budget == (byte)GALBERIX.DrugBenefit.Entities.Budget.Federal)
                 {
                     return "Федеральный бюджет";
                 }

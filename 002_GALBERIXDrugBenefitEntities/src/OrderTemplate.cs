@@ -276,8 +276,8 @@ namespace GALBERIX.DrugBenefit.Entities
             {
                 // Budget 1 and 2 have names; any other value, the default 0 included, reads as "Не
                 // задан".
-                if (_budget == 1) return "Региональный бюждет";
-                else if (_budget == 2) return "Федеральный бюджет";
+                if (_budget == (byte)GALBERIX.DrugBenefit.Entities.Budget.Regional) return "Региональный бюждет";
+                else if (_budget == (byte)GALBERIX.DrugBenefit.Entities.Budget.Federal) return "Федеральный бюджет";
                 else return "Не задан";
             }
         }

@@ -87,9 +87,9 @@ namespace GALBERIX.DrugBenefit.Entities
             {
                 // 1 is regional and 2 is federal. Any other value, including the default 0, shows
                 // as not set.
-                if (_budget == 1)
+                if (_budget == (byte)GALBERIX.DrugBenefit.Entities.Budget.Regional)
                     return "Региональный бюждет";
-                else if (_budget == 2)
+                else if (_budget == (byte)GALBERIX.DrugBenefit.Entities.Budget.Federal)
                     return "Федеральный бюджет";
                 else
                     return "Не задан";

@@ -528,7 +528,7 @@ namespace GALBERIX.DrugBenefit.Entities
             {
                 // Position state 3 hides the reason stored in the column and shows an empty
                 // string.
-                if (this._invoicePositionState == 3)
+                if (this._invoicePositionState == (byte)GALBERIX.DrugBenefit.Entities.InvoicePositionState.Active)
                 {
                     return "";
                 }

@@ -244,7 +244,7 @@ namespace Client
 				// does not overwrite the user's choice.
 				if (TypedView.ReportParameters.Budget == null)
 				{
-					TypedView.DefaultBudget = 1;
+					TypedView.DefaultBudget = (byte)Budget.Regional;
 				}
 			}
 			else

@@ -241,7 +241,7 @@ namespace Client
                     {
                         if (wdd.CountToReplace != null && wdd.CountToReplace > 0)
                         {
-                            if (wdd.InvoicePositionState != 3)
+                            if (wdd.InvoicePositionState != (byte)InvoicePositionState.Active)
                             {
                                 MessageBox.Show("Среди выбранных позиций есть непрошедшие сертификацию. Перемещать можно только сертифицированные ЛС.", "Перемещение не возможно.",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -291,7 +291,7 @@ namespace Client
                     {
                         if (wdd.CountToReplace != null && wdd.CountToReplace > 0)
                         {
-                            if (wdd.InvoicePositionState != 3 && wdd.InvoicePositionState != 2)
+                            if (wdd.InvoicePositionState != (byte)InvoicePositionState.Active && wdd.InvoicePositionState != (byte)InvoicePositionState.Certified)
                             {
                                 MessageBox.Show("Среди выбранных позиций есть непрошедшие сертификацию. Перемещать можно только сертифицированные ЛС.", "Перемещение не возможно.",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -550,7 +550,7 @@ namespace Client
                     {
                         if (wdd.CountToReplace != null && wdd.CountToReplace > 0)
                         {
-                            if (wdd.InvoicePositionState != 3)
+                            if (wdd.InvoicePositionState != (byte)InvoicePositionState.Active)
                             {
                                 MessageBox.Show("Среди выбранных позиций есть непрошедшие сертификацию. Перемещать можно только сертифицированные ЛС.", "Перемещение не возможно.",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Information);

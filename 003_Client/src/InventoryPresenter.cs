@@ -206,7 +206,7 @@ namespace Client
 			if( _editableObject.Current.Id == null )
 			{
 				_editableObject.Current.WarehouseDivisionId = 1;
-				_editableObject.Current.Budget = 1;
+				_editableObject.Current.Budget = (byte)Budget.Regional;
 			}
 			// This handler was already attached in OnViewSet, so after a load it runs twice for
 			// each change; that only sets Saved to false again.

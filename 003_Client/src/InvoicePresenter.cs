@@ -480,14 +480,14 @@ namespace Client
 
                 foreach (DrugView drug in _allDrugs)
                 {
-                    if (this.TypedView.Budget == 2)
+                    if (this.TypedView.Budget == (byte)Budget.Federal)
                     {
                         if (drug.Type == (int)Domain.ByteDrugType.AllDrugList || drug.Type == (int)Domain.ByteDrugType.FederalDrugList)
                         {
                             filteredDrugViews.Add(drug);
                         }
                     }
-                    else if (this.TypedView.Budget == 1)
+                    else if (this.TypedView.Budget == (byte)Budget.Regional)
                     {
                         if (drug.Type == (int)Domain.ByteDrugType.AllDrugList || drug.Type == (int)Domain.ByteDrugType.RegionalDrugList)
                         {

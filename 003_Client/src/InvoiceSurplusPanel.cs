@@ -388,7 +388,7 @@ namespace Client
             // State 3 marks a position that, per its message, already has goods movement. This
             // check replaces the earlier messages instead of adding to them, and discards the
             // row's pending edits.
-            if ((e.Row as InvoiceCWDrugItem).InvoicePositionState == 3)
+            if ((e.Row as InvoiceCWDrugItem).InvoicePositionState == (byte)InvoicePositionState.Active)
             {
                 e.Valid = false;
                 _documentGridView.CancelUpdateCurrentRow();

@@ -111,7 +111,7 @@ namespace Client
                     args.Add("Budget", _budgetLookUpEdit.EditValue);
                 }
                 else
-                    args.Add("Budget",(Budget)0);
+                    args.Add("Budget",Budget.NotSet);
                 #endregion
             }
             catch (BusinessLogicException exception)

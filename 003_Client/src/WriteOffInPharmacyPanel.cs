@@ -278,7 +278,7 @@ namespace Client {
             // The comment can be edited only while the chosen reason has Id 4. Any other reason
             // locks the comment and clears it, so no leftover text is saved with that reason.
             // EditValue is cast to byte, so reason Ids must be bytes.
-            if(!(_writeOffReasonLookUpEdit.EditValue is byte) || (byte)_writeOffReasonLookUpEdit.EditValue != 4)
+            if(!(_writeOffReasonLookUpEdit.EditValue is byte) || (byte)_writeOffReasonLookUpEdit.EditValue != (byte)DeductionReason.Other)
             {
                 _commentTextEdit.Properties.ReadOnly = true;
                 _commentTextEdit.EditValue = string.Empty;

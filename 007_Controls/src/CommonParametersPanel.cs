@@ -258,7 +258,7 @@ namespace Controls
                     // substrings. Matching is by substring, so "308 " needs the trailing space and
                     // any longer number containing a listed one also matches. The continue keeps a
                     // matched division from being added again by the shared check below.
-                    if (_reportParameters.Budget == 2 && _reportParameters.Budget != null)
+                    if (_reportParameters.Budget == (byte)Budget.Federal && _reportParameters.Budget != null)
                     {
                         if (wd.Name.ToLower().Contains("505")
                         ||wd.Name.ToLower().Contains("905")
@@ -276,7 +276,7 @@ namespace Controls
 
                     // Budget 1 works the same way with its own substrings. "54" matches any name
                     // containing those two digits, such as "541".
-                    if (_reportParameters.Budget == 1 && _reportParameters.Budget != null)
+                    if (_reportParameters.Budget == (byte)Budget.Regional && _reportParameters.Budget != null)
                     {
                         if (wd.Name.ToLower().Contains("504")
                         || wd.Name.ToLower().Contains("5024")
@@ -303,7 +303,7 @@ namespace Controls
                         || wd.Name.ToLower().Contains("33")
                         || wd.Name.ToLower().Contains("331"))
                         _warehouseDivisionComboBoxEdit.Properties.Items.Add(wd.Name);                   
-                    else if ((_reportParameters.Budget == 3 && _reportParameters.Budget != null) || (_reportParameters.Budget == 0 && _reportParameters.Budget != null))
+                    else if ((_reportParameters.Budget == (byte)Budget.All && _reportParameters.Budget != null) || (_reportParameters.Budget == (byte)Budget.NotSet && _reportParameters.Budget != null))
                         _warehouseDivisionComboBoxEdit.Properties.Items.Add(wd.Name);
                 }               
             }

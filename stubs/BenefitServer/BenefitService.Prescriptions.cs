@@ -278,8 +278,8 @@ namespace BenefitServer
                 return Stock(pharmacyId).Where(w => drugId == null || (isDrugName ? DrugNameOf(w.DrugId) : w.DrugId) == drugId)
                     .GroupBy(w => GroupOf(w.DrugId))
                     .Select(g => View<PharmacyDrugsView>(null, "_groupId", g.Key,
-                        "_regionalCount", (decimal)g.Where(w => w.Budget == 1).Sum(w => w.Count),
-                        "_federalCount", (decimal)g.Where(w => w.Budget == 2).Sum(w => w.Count))).ToList();
+                        "_regionalCount", (decimal)g.Where(w => w.Budget == (byte)Budget.Regional).Sum(w => w.Count),
+                        "_federalCount", (decimal)g.Where(w => w.Budget == (byte)Budget.Federal).Sum(w => w.Count))).ToList();
         }
 
         static int? DrugNameOf(int? drugId)
