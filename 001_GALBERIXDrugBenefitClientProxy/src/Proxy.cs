@@ -671,7 +671,7 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         /// <returns>Список сущностей</returns>
         public byte[] GetDirectoryCompressed(string entityName, ICondition condition, int maxCount, Guid userId)
         {
-            // Returns GZip-compressed bytes, not entities, so the caller has to decompress them.
+            // Returns Deflate-compressed bytes, not entities, so the caller has to decompress them.
             // There is no fault translation here.
             return Client.GetDirectoryCompressed(entityName, condition, maxCount, userId);
         }
