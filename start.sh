@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds if needed, starts the server stand-in on 127.0.0.1 (if not already listening), then the client.
-# Extra arguments go to the client (four GUIDs: a silent start, see 003_Client/src/Program.cs).
+# Extra arguments go to the client (four GUIDs: a silent start, see Client/src/Program.cs).
 set -euo pipefail
 cd "$(dirname "$0")"
 if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
@@ -15,7 +15,7 @@ if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
   for _ in $(seq 1 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
   echo "Server stand-in started on 127.0.0.1:$port (log: $server/server.log)"
 fi
-client=003_Client/bin/Debug/net48
+client=Client/bin/Debug/net48
 if [ ! -f "$client/Client.exe" ]; then
   echo "The client is not in the build yet."
   exit 0
