@@ -116,12 +116,6 @@ namespace Client
                 base.TypedView.EntityReportViewer.DataSources.Clear();
                 this.TypedView.GenerateReportEnabled = true;
 
-                if (e.Error != null)
-                {
-                    OnException(e.Error);
-                    return;
-                }
-
                 List<BenefitView> reports = (List<BenefitView>)e.Result;
                 BindingSource s = new BindingSource(typeof(BenefitView), "");
                 s.DataSource = reports;
