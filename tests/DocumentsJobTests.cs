@@ -245,6 +245,11 @@ namespace Tests
             Assert.Equal(Lpu2, ((InvoiceDocumentPLPU)opened.Presenter.Entity).DestinationHcuId);
             opened.Close();
             journal.Close();
+            // Another pharmacy may not delete the move, even with the right to delete documents.
+            Screens.Login("pharmacy12");
+            User.Instance.Actions.Add(ActionCode.DeleteDocuments);
+            Assert.Throws<GALBERIX.ValidationErrors.BusinessLogicException>(() => ((InvoiceDocumentPLPU)item.Presenter.Entity).DeleteDocument());
+            Screens.Login("pharmacy");
             WarehouseDrugs rest = Stock("L1").Single(s => s.LpuId == Lpu);
             rest.CountToReplace = 3;
             Assert.Empty(Save(Screens.Create("WriteOffInPharmacyWorkItem", new List<WarehouseDrugs> { rest }), i =>
@@ -268,6 +273,8 @@ namespace Tests
             Assert.Equal(new[] { "аптека 12 для ЛПУ 2:5" }, Places("A1"));
 
             Screens.Login("pharmacy12");
+            User.Instance.Actions.Add(ActionCode.DeleteDocuments);
+            Assert.Throws<GALBERIX.ValidationErrors.BusinessLogicException>(() => ((InvoiceDocumentPP)item.Presenter.Entity).DeleteDocument());
             item = Screens.Create("InvoicePPWorkItem", Directory<InvoiceDocumentPPView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, id)).Single());
             Open(item);
             Click(item, "TypedView_Accept");

@@ -169,7 +169,7 @@ namespace GALBERIX.DrugBenefit.Entities
                 "Недостаточно прав для удаления документа", this, null, null, null);
                 results.AddResult(res);
 
-            }else if (User.Instance.OrganizationTypeId != OrganizationType.Pharmacy && !User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
+            }else if ((User.Instance.OrganizationTypeId != OrganizationType.Pharmacy || User.Instance.OrganizationId != _pharmacyId) && !User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations))
             {
                 ValidationResult res = new ValidationResult(
                     "Нельзя отменять документ, созданный другой организацией либо другим отделом.", this, null, null, null);

@@ -270,15 +270,15 @@ namespace GALBERIX.DrugBenefit.Entities
 
             valResults = new ValidationResults();
 
-            // Deleting requires the DeleteDocuments right. In addition, the user must belong to a
-            // pharmacy or have ManageAllOrganizations.
+            // Deleting requires the DeleteDocuments right. In addition, the user must belong to the
+            // sending pharmacy or have ManageAllOrganizations.
             if (!User.Instance.Actions.Contains(ActionCode.DeleteDocuments))
             {
                 ValidationResult vResult = new ValidationResult("Недостаточно прав для удаления документа", this, null, null, null);
                 valResults.AddResult(vResult);
             }
             else
-                if ((User.Instance.OrganizationTypeId != OrganizationType.Pharmacy) && (!User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations)))
+                if ((User.Instance.OrganizationTypeId != OrganizationType.Pharmacy || User.Instance.OrganizationId != _sourcePharmacyId) && (!User.Instance.Actions.Contains(ActionCode.ManageAllOrganizations)))
                 {
                     ValidationResult vResult = new ValidationResult("Нельзя отменять документ, созданный другой организацией либо другим отделом.", this, null, null, null);
                     valResults.AddResult(vResult);
