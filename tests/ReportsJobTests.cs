@@ -239,8 +239,14 @@ namespace Tests
         public void MovingReportsShowWhatADocumentBroughtIntoTheWarehouseToday(string workItem, string shown)
         {
             Assert.True(Receipt.Value > 0);
-            // «Ведомость движения» is grouped by its second choice, the series.
-            Control view = BuildStock(workItem, c => { foreach (RadioGroup g in c.Controls.Find("_radioGroupGrouping", true)) g.SelectedIndex = 1; }, Warehouse, "_applySimpleButton");
+            // «Ведомость движения» is grouped by its second choice, the series, and chosen by its document types: the receipt
+            // and the pharmacy's move between LPUs.
+            Control view = BuildStock(workItem, c =>
+            {
+                foreach (RadioGroup g in c.Controls.Find("_radioGroupGrouping", true)) g.SelectedIndex = 1;
+                foreach (CheckedComboBoxEdit types in c.Controls.Find("_checkedComboBoxEdit", true))
+                    types.Properties.Items[0].CheckState = types.Properties.Items[11].CheckState = CheckState.Checked;
+            }, Warehouse, "_applySimpleButton");
 
             RemainsCustomReport row = Rows<RemainsCustomReport>(view, "_reportGridControl").Single();
             // «Движение товаров» shows each movement by its date and document, the other the balances around it.

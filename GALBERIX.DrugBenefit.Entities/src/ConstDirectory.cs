@@ -334,9 +334,8 @@ namespace GALBERIX.DrugBenefit.Entities
 		}
 
 		/// <summary>
-		/// Turns a moving-document code from MovingDocTypes into a DocumentType. Only codes 0 to 10
-		/// are handled. Code 11 is listed in MovingDocTypes but is not mapped here, so passing 11,
-		/// or any higher value, ends in the default branch and throws.
+		/// Turns a moving-document code from MovingDocTypes into a DocumentType. Codes 0 to 11
+		/// are handled; any higher value ends in the default branch and throws.
 		/// </summary>
 		public static DocumentType GetMovingDocumentType (byte value)
 		{
@@ -364,6 +363,8 @@ namespace GALBERIX.DrugBenefit.Entities
 					return DocumentType.InvoiceWHCU;
 				case 10:
 					return DocumentType.InputOldDrug;
+				case 11:
+					return DocumentType.InvoicePLpu;
 				default:
 					// Throws a plain Exception with no message for any code that has no mapping.
 					throw new System.Exception();
