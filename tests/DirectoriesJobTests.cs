@@ -325,6 +325,20 @@ namespace Tests
             CertificateView saved = Directory<CertificateView>.Get(Proxy.Instance, new Condition("_number", Comparison.Equal, "РОСС RU.0001")).Single();
             Assert.Equal(new object[] { certificate.Id, "Региональный фонд (заявитель)", "Департамент здравоохранения" }, new object[] { saved.Id, saved.DeclaratorId, saved.RegisterOrganizationName });
 
+            // Saved again while the journal lists it, the declaration stays one row.
+            WorkItem journal = Open("CertificateJournalWorkItem");
+            try
+            {
+                Press(journal.View, "Найти");
+                BindingSource rows = ((JournalPanel)journal.View).Journal.JournalBindingSource;
+                Screens.Pump(() => rows.Count > 0);
+                card = Screens.Create("CertificateWorkItem", saved);
+                Assert.Equal(0, Save(card, delegate { ((Certificate)card.Presenter.View.BindingData.DataSource).Number = "РОСС RU.0002"; }));
+                Assert.Equal("РОСС RU.0002", rows.Cast<CertificateView>().Single(v => v.Id == certificate.Id).Number);
+            }
+            finally { Close(card, journal); }
+
+
             Certificate blank = new Certificate(Proxy.Instance) { RegisterOrganizationId = certificate.RegisterOrganizationId };
             GALBERIX.ValidationErrors.BusinessLogicException refused = Assert.Throws<GALBERIX.ValidationErrors.BusinessLogicException>(() => blank.Save());
             Assert.Equal(new[] { "Необходимо указать номер сертификата" }, refused.ValidationResults.Select(r => r.Message));

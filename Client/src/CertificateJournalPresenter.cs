@@ -135,10 +135,13 @@ namespace Client
             Entity modified = null;
             switch (action)
             {
-                // Update appends the view row whenever it still matches the search.
+                // Update replaces the listed row, or appends it when it is not listed, whenever it
+                // still matches the search.
                 case GALBERIX.DrugBenefit.Entities.EntityAction.SAVE:
                     modified = GetEntityView(entity);
-                    if (modified != null) //значит происходит обновление. Иначе - создание
+                    if (modified != null && index != -1) // запись заменяется в журнале
+                        binding.List[index] = modified;
+                    else if (modified != null)
                         binding.Add(modified);
                     break;
                 case GALBERIX.DrugBenefit.Entities.EntityAction.DELETE:
