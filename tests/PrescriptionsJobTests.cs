@@ -155,6 +155,25 @@ namespace Tests
             SmartApplication.Instance.CloseApplication();
         }
 
+        /// <summary>The not-imported prescription opens for a user of an organization that neither writes out nor releases;
+        /// a trade name offers only its own drugs' dosages, none for Сиофор (a drug of the other list), not Энап's.</summary>
+        [Fact]
+        public void NotImportedPrescriptionOpensWithTheDosagesOfEachName()
+        {
+            NotImportedPrescriptionView kept = Directory<NotImportedPrescriptionView>.Get(Proxy.Instance, new Condition("_prescriptionNumber", Comparison.Equal, "000201")).Single();
+            User.Instance.Actions.Remove(ActionCode.WorkWith);
+            NotImportedPrescriptionWorkItem item = new NotImportedPrescriptionWorkItem(Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_id", Comparison.Equal, User.Instance.OrganizationId)).Single());
+            item.EditPrescription(kept);
+            SmartApplication.Instance.TabWorkspace.ShowWorkItem(item);
+            Func<string, BindingSource> source = name => (BindingSource)item.Presenter.View.GetType().GetProperty(name).GetValue(item.Presenter.View);
+            Screens.Pump(() => source("PharmacyDrugViewsBindingSource").Count > 0);
+            DrugNameWithCount siofor = source("PharmacyDrugViewsBindingSource").Cast<DrugNameWithCount>().Single(n => n.Name == "Сиофор" && n.Id < 0);
+            item.Presenter.GetType().GetMethod("TypedView_DrugChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(item.Presenter, new object[] { siofor, EventArgs.Empty });
+            Assert.Empty(source("DrugNameDosagePackingBindingSource"));
+            item.Presenter.Entity.Saved = true;
+            SmartApplication.Instance.CloseApplication();
+        }
+
         [Fact]
         public void DeferredPrescriptionIsShownDeferredAndOnlyAWrittenOneCanBeDeferred()
         {

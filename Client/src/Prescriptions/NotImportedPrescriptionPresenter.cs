@@ -330,8 +330,8 @@ namespace Client
             result.Add(employees);
 
             // Which pharmacies are listed depends on the organization: a clinic without WorkWith
-            // sees only its linked pharmacies, a pharmacy sees none, and a WorkWith user sees
-            // every pharmacy.
+            // sees only its linked pharmacies, a pharmacy sees none, a WorkWith user sees every
+            // pharmacy, and any other user sees none.
             List<OrganizationView> _pharm;
             if (_curentOrganizationView.OrganizationTypeId == OrganizationType.Lpu
                 && !User.Instance.Actions.Contains(ActionCode.WorkWith))//ЛПУ
@@ -354,6 +354,8 @@ namespace Client
                 result.Add(new List<OrganizationView>());
             else if (User.Instance.Actions.Contains(ActionCode.WorkWith))//кадровый сотрудник
                 result.Add(Directory<OrganizationView>.Get(Proxy.Instance, new Condition("_organizationTypeId", Comparison.Equal, OrganizationType.Pharmacy)));
+            else
+                result.Add(new List<OrganizationView>());
 
             List<PackingName> _packingNames = Directory<PackingName>.Get(Proxy.Instance, new Condition("_deleted", Comparison.Equal, false));
             result.Add(_packingNames);
@@ -378,9 +380,8 @@ namespace Client
                             drDos.Packing = drView.Packing.Value;
                             _drugNameDosage.Add(drDos);
                         }
-                        // The prescription's current drug adds a row even when its DrugNameId
-                        // differs from this name. Duplicates created this way are removed further
-                        // down.
+                        // The prescription's current drug adds a row under its own name on every
+                        // pass. Duplicates created this way are removed further down.
                         if (pr.WriteOutDrugId != null)
                             if (drView.Id == pr.WriteOutDrugId.Value)
                             {
@@ -388,7 +389,7 @@ namespace Client
                                 drDos.Id = _id;
                                 _id++;
                                 drDos.Dosage = drView.DosageOnly;
-                                drDos.DrugNameId = drName.Id.Value;
+                                drDos.DrugNameId = drView.DrugNameId;
                                 drDos.Packing = drView.Packing.Value;
                                 _drugNameDosage.Add(drDos);
                             }
