@@ -73,6 +73,13 @@ namespace Tests
 
             Assert.Contains(pharmacies, o => o.Id == Pharmacy);
             Assert.All(pharmacies, o => Assert.Equal(OrganizationType.Pharmacy, o.OrganizationType));
+
+            // An entry without the field's value matches neither a value nor a pattern: MNN names have no MNN, the seed's
+            // organizations no KPP.
+            List<DrugName> enap = Directory<DrugName>.Get(Proxy.Instance, new Condition("_mnnId", Comparison.Equal, 1));
+            Assert.Contains(enap, n => n.Name == "Энап");
+            Assert.All(enap, n => Assert.False(n.IsMnn));
+            Assert.All(Directory<Organization>.Get(Proxy.Instance, new Condition("_kpp", Comparison.Equal, "%")), o => Assert.NotNull(o.Kpp));
         }
 
         [Fact]

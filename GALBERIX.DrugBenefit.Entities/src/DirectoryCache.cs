@@ -161,10 +161,6 @@ namespace GALBERIX.DrugBenefit.Entities
                     int currentVersion = FileSystemMapper.Instance.GetDirectoryVersion(directoryType);
 
                     rows = dataProxy.GetDirectoryVersion((Directory) CreateObject(directoryType), currentVersion, User.Instance.UserId);
-                    // The time is recorded before the merge, so if the merge throws, the put time
-                    // stays and the next call takes the already-loaded branch with no list entry
-                    // and fails.
-                    _localCachePutTimes.Add(directoryType, DateTime.Now);
                     if (rows != null && rows.Count > 0)
                     {
                         // есть обновления
@@ -186,6 +182,9 @@ namespace GALBERIX.DrugBenefit.Entities
                         // нет обновлений - просто загружаем старую сущность с диска
                         entity = FileSystemMapper.Instance.LoadDirectory(directoryType);
                     }
+                    // The time is recorded with the list, so a load, merge or save that throws
+                    // leaves neither and the next call loads again.
+                    _localCachePutTimes.Add(directoryType, DateTime.Now);
                     _localCacheDirectories.Add(directoryType, entity);
                 }
 
@@ -289,14 +288,14 @@ namespace GALBERIX.DrugBenefit.Entities
 
             // A string value is a pattern: it is escaped and anchored, then each % becomes .* as
             // in SQL LIKE. For example "Ива%" matches "Иванов" but not "Иван" with a leading
-            // space, and the match is case-sensitive.
+            // space, and the match is case-sensitive. A null field matches no pattern.
             if (c.Value.GetType() == typeof (string))
             {
                 var pattern = (string) c.Value;
                 var input = (string) value;
                 pattern = "^" + Regex.Escape(pattern) + "$";
                 pattern = pattern.Replace("%", ".*");
-                var result = Regex.IsMatch(input, pattern, RegexOptions.Compiled);
+                var result = input != null && Regex.IsMatch(input, pattern, RegexOptions.Compiled);
                 switch (c.Comparison)
                 {
                     case Comparison.Equal:
@@ -309,13 +308,14 @@ namespace GALBERIX.DrugBenefit.Entities
             }
             
             // Uses Equals on the boxed field value, so the condition value must be the same CLR
-            // type as the field; for example an int 5 never equals a long 5.
+            // type as the field; for example an int 5 never equals a long 5. A null field equals
+            // no value.
             switch (c.Comparison)
             {
                 case Comparison.Equal:
-                    return value.Equals(c.Value);
+                    return Equals(value, c.Value);
                 case Comparison.NotEqual:
-                    return !value.Equals(c.Value);
+                    return !Equals(value, c.Value);
                 default:
                     throw new Exception();
             }
