@@ -82,6 +82,27 @@ namespace Tests
             Assert.All(Directory<Organization>.Get(Proxy.Instance, new Condition("_kpp", Comparison.Equal, "%")), o => Assert.NotNull(o.Kpp));
         }
 
+        /// <summary>A client idle past its timeout is rebuilt at the address given to ReOpen, here one where no server listens.</summary>
+        [Fact]
+        public void ProxiesRebuiltAfterIdlingKeepTheReopenedAddress()
+        {
+            const System.Reflection.BindingFlags field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            BasicProxy.Instance.ReOpen("http://127.0.0.1:9");
+            Proxy.Instance.ReOpen("http://127.0.0.1:9");
+            try
+            {
+                typeof(BasicProxy).GetField("_lastAccessTime", field).SetValue(BasicProxy.Instance, DateTime.MinValue);
+                typeof(Proxy).GetField("_lastAccessTime", field).SetValue(Proxy.Instance, DateTime.MinValue);
+                Assert.ThrowsAny<CommunicationException>(() => BasicProxy.Instance.Authenticate("doctor", "doctor"));
+                Assert.ThrowsAny<CommunicationException>(() => Proxy.Instance.GetUserActions(Guid.Empty));
+            }
+            finally
+            {
+                BasicProxy.Instance.ReOpen(ServerFixture.Address);
+                Proxy.Instance.ReOpen(ServerFixture.Address);
+            }
+        }
+
         [Fact]
         public void DirectoryGetFiltersByLogicalOperation()
         {

@@ -22,6 +22,12 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         private BasicClient _client;
 
         /// <summary>
+        /// The address last passed to ReOpen.
+        /// </summary>
+        private static string _address;
+
+
+        /// <summary>
         /// Gets BasicProxy instance.
         /// </summary>
         public static BasicProxy Instance
@@ -113,9 +119,8 @@ namespace GALBERIX.DrugBenefit.ClientProxy
             lock (locker)
             {
                 CloseProxy();
-                // Only the parameterless constructor is used here, so a client replaced after
-                // ReOpen loses the address passed there.
-                _instance._client = new BasicClient();
+                // A client replaced after ReOpen keeps the address passed there.
+                _instance._client = _address == null ? new BasicClient() : new BasicClient("WSHttpBinding_IBasicProxy", _address);
             }
         }
 
@@ -129,6 +134,7 @@ namespace GALBERIX.DrugBenefit.ClientProxy
             {
                 // Closes the current client first so only one client is held at a time.
                 CloseProxy();
+                _address = address;
                 _instance._client = new BasicClient("WSHttpBinding_IBasicProxy", address);
             }
         }

@@ -40,6 +40,12 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         private Client _client;
 
         /// <summary>
+        /// Адрес, заданный в ReOpen
+        /// </summary>
+        private static string _address;
+
+
+        /// <summary>
         /// Получает экземпляр прокси-класса
         /// </summary>
         /// <value>The instance.</value>
@@ -153,10 +159,9 @@ namespace GALBERIX.DrugBenefit.ClientProxy
                 // its connection would stay held with nothing left to reference it.
                 CloseProxy();
 
-                // Builds the client from the default endpoint configuration. This means a client
-                // that was recreated after ReOpen goes back to the configured address, not the
-                // address passed to ReOpen.
-                _instance._client = new Client();
+                // Builds the client from the default endpoint configuration, or at the address
+                // last passed to ReOpen.
+                _instance._client = _address == null ? new Client() : new Client("WSHttpBinding_IBenefitProxy", _address);
             }
         }
 
@@ -175,6 +180,7 @@ namespace GALBERIX.DrugBenefit.ClientProxy
                 // Uses the named endpoint configuration with the given address in place of the
                 // configured one. The new client is not opened here; the Client property opens it
                 // on the next service call.
+                _address = address;
                 _instance._client = new Client("WSHttpBinding_IBenefitProxy", address);
             }
         }
