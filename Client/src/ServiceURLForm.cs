@@ -25,8 +25,8 @@ namespace Client
             // The "address" key must already exist in appSettings, or the indexer returns null.
             oAppSettings.Settings["address"].Value = textEdit1.Text.Trim();
 
-            ConfigurationManager.RefreshSection("appSettings");
             oConfig.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
             // Cleared before Close so FormClosing neither prompts again nor saves twice.
             _changed = false;
             Close();
