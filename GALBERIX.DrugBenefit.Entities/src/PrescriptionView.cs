@@ -329,9 +329,9 @@ namespace GALBERIX.DrugBenefit.Entities
         [Field("Сумма")]
         public decimal ReleasePriceSum { get { return _releasePriceSum; } }
         /// <summary>
-        /// There is no zero guard here, so a zero ReleaseDrugCount throws DivideByZeroException.
+        /// Zero while nothing is released.
         /// </summary>
-        public decimal ReleasePrice { get { return _releasePriceSum / _releaseDrugCount; } }
+        public decimal ReleasePrice { get { return _releaseDrugCount == 0 ? 0 : _releasePriceSum / _releaseDrugCount; } }
         [Field("Без списания")]
         public bool NoGoods { get { return _noGoods; } }
 
