@@ -11,7 +11,7 @@ namespace Tests
 {
     /// <summary>
     /// Starts the server stand-in once for the whole run, at the test configuration's address (a loopback port of its
-    /// own), and points the client's proxies at it; a proxy rebuilt from the configuration reaches the same server.
+    /// own), and points the client's proxies at it; a proxy rebuilt later keeps that address.
     /// </summary>
     public class ServerFixture
     {

@@ -26,7 +26,6 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         /// </summary>
         private static string _address;
 
-
         /// <summary>
         /// Gets BasicProxy instance.
         /// </summary>

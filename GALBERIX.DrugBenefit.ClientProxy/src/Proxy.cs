@@ -44,7 +44,6 @@ namespace GALBERIX.DrugBenefit.ClientProxy
         /// </summary>
         private static string _address;
 
-
         /// <summary>
         /// Получает экземпляр прокси-класса
         /// </summary>
