@@ -338,7 +338,6 @@ namespace Tests
             }
             finally { Close(card, journal); }
 
-
             Certificate blank = new Certificate(Proxy.Instance) { RegisterOrganizationId = certificate.RegisterOrganizationId };
             GALBERIX.ValidationErrors.BusinessLogicException refused = Assert.Throws<GALBERIX.ValidationErrors.BusinessLogicException>(() => blank.Save());
             Assert.Equal(new[] { "Необходимо указать номер сертификата" }, refused.ValidationResults.Select(r => r.Message));
