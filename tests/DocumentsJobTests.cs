@@ -258,6 +258,10 @@ namespace Tests
                 Saveable(i);
             }));
             Assert.Equal(new[] { "аптека для ЛПУ 2:2", "аптека:2" }, Places("L1"));
+            // Its own pharmacy, given the right, deletes it: the move is undone.
+            User.Instance.Actions.Add(ActionCode.DeleteDocuments);
+            ((InvoiceDocumentPLPU)item.Presenter.Entity).DeleteDocument();
+            Assert.Equal(new[] { "аптека:4" }, Places("L1"));
         }
 
         [Fact]

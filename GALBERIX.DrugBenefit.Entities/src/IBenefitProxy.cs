@@ -52,6 +52,7 @@ namespace GALBERIX.DrugBenefit.Entities
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.InvoiceCWDrugItem))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.InvoiceCWView))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.InvoiceDocumentCW))]
+    [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.InvoiceDocumentPLPU))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.InvoiceDocumentPP))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.InvoiceDocumentPPView))]
     [ServiceKnownType(typeof(GALBERIX.DrugBenefit.Entities.InvoiceDocumentPW))]
