@@ -87,7 +87,7 @@ namespace Tests
             }
         }
 
-        /// <summary>The update.xml of a downloaded update adds its settings to the program's config beside those there.</summary>
+        /// <summary>The update.xml of a downloaded update adds its settings to the program's config beside those there, and a new section with what it holds.</summary>
         [Fact]
         public void UpdateAddsTheSettingsOfItsUpdateXmlToTheProgramsConfig()
         {
@@ -96,13 +96,14 @@ namespace Tests
             string config = Application.ExecutablePath + ".config";
             byte[] kept = File.ReadAllBytes(config);
             System.IO.Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "update.xml"), "<configuration><appSettings><add key=\"UpdateCheck\" value=\"2\" /></appSettings></configuration>");
+            File.WriteAllText(Path.Combine(folder, "update.xml"), "<configuration><appSettings><add key=\"UpdateCheck\" value=\"2\" /></appSettings><connectionStrings><add name=\"benefit\" connectionString=\"Data Source=localhost\" /></connectionStrings></configuration>");
             try
             {
                 typeof(UpdateManager.Updater).GetMethod("UpdateAppConfig", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(updater, null);
                 XmlDocument merged = new XmlDocument();
                 merged.Load(config);
                 Assert.Equal(new[] { "address", "UpdateCheck" }, merged.SelectNodes("/configuration/appSettings/add/@key").Cast<XmlNode>().Select(k => k.Value));
+                Assert.Equal("Data Source=localhost", merged.SelectSingleNode("/configuration/connectionStrings/add[@name='benefit']/@connectionString")?.Value);
             }
             finally
             {

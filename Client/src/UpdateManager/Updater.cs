@@ -351,7 +351,7 @@ namespace UpdateManager
             else
             {
                 appConfigNode = appConfigXml.CreateElement(updateNode.Name);
-                appConfigNode.InnerText = updateNode.InnerText;
+                appConfigNode.InnerXml = updateNode.InnerXml;
 
                 parentAppNode.AppendChild(appConfigNode);
             }
